@@ -1,0 +1,14 @@
+using ElraDor.Animation;
+using ElraDor.Interface;
+using ElraDor.Layout;
+using System.Windows;
+
+namespace ElraDor.AppWindow
+{
+    /// <summary>
+    /// Static class: it cannot be instantiated, and its members are called through the type.
+    /// </summary>
+    public static class AppWindowLogic
+    {
+    }
+}

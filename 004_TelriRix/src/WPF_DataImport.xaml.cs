@@ -1,0 +1,32 @@
+using MahApps.Metro.Controls;
+using MahApps.Metro.Controls.Dialogs;
+using System.Windows;
+using System.Windows.Media.Animation;
+using System.Windows.Controls;
+using BELMETRA_DataAccessHelper;
+using System.Xml.Serialization;
+using System.Windows.Threading;
+using System.Windows.Forms;
+
+namespace TelriRix
+{
+    /// <summary>
+    /// WPF_DataImport.xaml 的交互逻辑
+    /// </summary>
+    public partial class WPF_DataImport : MetroWindow
+    {
+        public WPF_DataImport()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Wired to the outer Grid, so pressing anywhere in the content area drags the window.
+        /// </summary>
+        private void StackPanel_MouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
+        {
+            // DragMove needs the left button held down, as it is during this event.
+            this.DragMove();
+        }
+    }
+}

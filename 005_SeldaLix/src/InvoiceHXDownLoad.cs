@@ -1,0 +1,81 @@
+using System;
+using System.Threading;
+using System.Net.Sockets;
+using SeldaLix;
+using Entities.InvoiceEntities;
+using System.Web;
+using Newtonsoft.Json;
+
+namespace SeldaLix
+{
+    public class InvoiceHXDownLoad
+    {
+        public delegate uint DoHandler(string res);
+
+        private readonly ManualResetEvent _mTimeoutObject;
+        private bool _mBoTimeout;
+        GxRzOcxLib.GxRzOcx ocx = new GxRzOcxLib.GxRzOcx();
+        private uint result;
+        public DoHandler Do;
+
+        /// <summary>
+        /// 日志记录路径
+        /// </summary>
+        private String LogPath = AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "\\EVBEVELLog";
+
+        public InvoiceHXDownLoad()
+        {
+            _mTimeoutObject = new ManualResetEvent(true);
+        }
+
+        /// <summary>
+        /// Returns true when Do threw or did not finish within timeSpan, and false when it
+        /// completed in time or when Do is null.
+        /// </summary>
+        public bool DoWithTimeout(TimeSpan timeSpan, string res)
+        {
+            if (Do == null)
+            {
+                return false;
+            }
+            // Reset before starting the call so that only the callback's Set can end the wait
+            // early.
+            _mTimeoutObject.Reset();
+            _mBoTimeout = true;
+
+            Do.BeginInvoke(res, new AsyncCallback(DoAsyncCallBack), null);
+
+            if (!_mTimeoutObject.WaitOne(timeSpan, false))
+            {
+                _mBoTimeout = true;
+            }
+
+            return _mBoTimeout;
+        }
+
+
+        private void DoAsyncCallBack(IAsyncResult result)
+        {
+            try
+            {
+                this.result = Do.EndInvoke(result);
+                _mBoTimeout = false;
+            }
+            catch (Exception)
+            {
+                _mBoTimeout = true;
+            }
+            finally
+            {
+                // Set in finally so the waiting caller wakes even when Do throws.
+                _mTimeoutObject.Set();
+            }
+        }
+
+
+        public void DoSomething()
+        {
+            Thread.Sleep(new TimeSpan(0, 0, 0, 2));
+        }
+    }
+}
