@@ -1,5 +1,3 @@
-using Norroza.ORM.Attribute;
-using Norroza.Entities;
 
 namespace Entities
 {

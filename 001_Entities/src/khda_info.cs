@@ -160,12 +160,8 @@ namespace Entities
         public string UpdateTime { get { return _UpdateTime;}    }
         public string AddUserID { get { return _AddUserID;} set { _AddUserID=value;} }
         public string EnterpriseTypeName { get { return _qylxName;} set { _qylxName=value;} }
-        /// <summary>
-        /// Unlike the setters above, this slot number does not match the field's position in the
-        /// declaration order.
-        /// </summary>
-        public string SystemSdId { get { return _XTTS_SD_ID;} set { _XTTS_SD_ID=value;this[65] = value;} }
-        public string Max_sb_ym { get { return _Max_sb_ym;} set { _Max_sb_ym=value;this[66] = value;} }
+        public string SystemSdId { get { return _XTTS_SD_ID;} set { _XTTS_SD_ID=value;this[62] = value;} }
+        public string Max_sb_ym { get { return _Max_sb_ym;} set { _Max_sb_ym=value;this[63] = value;} }
 
     }
 }

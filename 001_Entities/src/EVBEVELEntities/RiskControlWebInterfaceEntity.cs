@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using Maticsoft.Model;
-using Core.Serialization;
 
 namespace Entities.EVBEVELEntities
 {

@@ -1,4 +1,3 @@
-using Common.AtSql;
 
 
 namespace Entities.InvoiceEntities

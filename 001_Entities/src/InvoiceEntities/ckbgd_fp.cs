@@ -1,5 +1,3 @@
-using Norroza.ORM.Attribute;
-using Norroza.Entities;
 using System;
 
 namespace Entities.InvoiceEntities

@@ -1,4 +1,3 @@
-using System.Data.Linq.Mapping;
 
 namespace Entities.RiskControlEntities
 {

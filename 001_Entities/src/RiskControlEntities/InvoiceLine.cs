@@ -1,5 +1,4 @@
 using System;
-using SqlDb;
 namespace Entities.RiskControlEntities
 {
 	/// <summary>

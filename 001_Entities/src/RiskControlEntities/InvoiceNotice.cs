@@ -2,7 +2,6 @@ namespace Entities.RiskControlEntities
 {
 	using System;
 	using System.Data.Common;
-	using DbProvider;
 
 	/// <summary>
 	/// 	<para>Class to represent an entity from the table<strong> kp_tzd </strong>.

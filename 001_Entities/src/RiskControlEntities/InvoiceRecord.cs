@@ -1,6 +1,5 @@
 namespace Entities.RiskControlEntities
 {
-    using ExtLibrary.WM.ORM.Metadata;
     using System;
 
     /// <summary>

@@ -1,4 +1,3 @@
-using Common;
 namespace Entities.RiskControlEntities {
     /// <summary>
     /// Plain record: every setter stores the value as given, with no trimming, parsing or

@@ -1,6 +1,4 @@
 using System;
-using Soar.BaseClass.DAL;
-using Soar.BaseClass;
 
 namespace Entities.RiskControlEntities
 {

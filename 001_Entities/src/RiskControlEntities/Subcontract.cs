@@ -1,7 +1,6 @@
 using System;
 
 namespace Entities.RiskControlEntities {
-    using Common;
 
     /// <summary>
     /// Each setter stores the value and then reports it to SetChanged under a column name taken

@@ -4,7 +4,7 @@ namespace Entities.RiskControlEntities
     /// <summary>
     /// nsb_info:实体类
     /// </summary>
-    public class nsb_info : Entities.RiskControlEntities.ParentClass
+    public class nsb_info : Entities.ParentClass
     {
         /// <summary>
         /// Setters hand Set_Validate the storage name, for example "bmzdkse" for

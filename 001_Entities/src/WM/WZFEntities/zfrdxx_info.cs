@@ -82,7 +82,7 @@ namespace Entities.WM.WZFEntities
         /// The Key attribute marks this property as the record's identity, so it should stay unique
         /// across stored records.
         /// </summary>
-        [Entities.WM.BaseClasses.Property("Key")]
+        [Property("Key")]
 		public string RegistrationId
 		{
 			get{ return _zfrdxx_ID; }

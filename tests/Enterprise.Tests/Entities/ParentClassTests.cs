@@ -1,0 +1,91 @@
+using System.Collections.Generic;
+using Entities;
+using Entities.InvoiceEntities;
+using Entities.RiskControlEntities;
+using Xunit;
+
+namespace Enterprise.Tests.Entities
+{
+    public class ParentClassTests
+    {
+        [Fact]
+        public void Selected_is_stored_and_notified()
+        {
+            var row = new user_info();
+            var changed = new List<string>();
+            row.PropertyChanged += (s, e) => changed.Add(e.PropertyName);
+
+            row.Selected = true;
+
+            Assert.True(row.Selected);
+            Assert.Equal(new[] { "Selected" }, changed);
+        }
+
+        [Fact]
+        public void Primary_key_comes_from_the_member_tagged_Key()
+        {
+            Assert.Equal("U1", new user_info { User_ID = "U1" }.GetPrimaryKeyValue());
+            var item = new InvoiceItem();
+            item["ckbgd_ID"] = "B7";
+            Assert.Equal("B7", item.GetPrimaryKeyValue());
+            Assert.Null(new dpcode_info().GetPrimaryKeyValue());
+        }
+
+        [Fact]
+        public void Setters_that_leave_the_field_to_the_base_write_it_and_mark_the_column()
+        {
+            var order = new ShipmentOrder { ShipmentId = "S1" };
+            var summary = new InvoiceSummary { SummaryNo = "N1" };
+            var record = new InvoiceRecord { InvoiceType = "专票" };
+            var item = new ContractProductItem { Quantity = 3 };
+
+            Assert.Equal("S1", order.ShipmentId);
+            Assert.Equal("S1", order.ChangedColumns["yzsj_id"]);
+            Assert.Equal("N1", summary.SummaryNo);
+            Assert.Equal("专票", record.InvoiceType);
+            Assert.Equal(3m, item.Quantity);
+            Assert.Equal(3m, item.ChangedColumns["qnt"]);
+        }
+
+        [Fact]
+        public void Set_Validate_converts_or_rejects_the_value()
+        {
+            var item = new ContractProductItem();
+            item.Set_Validate(item, "qnt", "2.5");
+            Assert.Equal(2.5m, item.Quantity);
+            Assert.ThrowsAny<System.FormatException>(() => item.Set_Validate(item, "qnt", "abc"));
+            Assert.Throws<System.ArgumentException>(() => item.Set_Validate(item, "nosuch", "x"));
+        }
+
+        [Fact]
+        public void Unchanged_value_is_not_marked()
+        {
+            var review = new ReviewRecord();
+            review.bicode = null;
+            Assert.False(review.IsChanged);
+            review.bicode = "USD";
+            Assert.Equal("USD", review.ChangedColumns["bicode"]);
+        }
+
+        [Fact]
+        public void Khda_slots_follow_the_field_order()
+        {
+            var company = new khda_info { CustomerId = "K1", SystemSdId = "SD", Max_sb_ym = "202401" };
+
+            Assert.Equal("K1", company[0]);
+            Assert.Equal("SD", company[62]);
+            Assert.Equal("202401", company[63]);
+            Assert.Equal("202401", company.ChangedColumns["Max_sb_ym"]);
+        }
+
+        [Fact]
+        public void Cmcode_fp_setters_store_their_value()
+        {
+            var code = new cmcode_fp { cmname = "钢材", Specification = "10mm", Quantity = 0.13m };
+
+            Assert.Equal("钢材", code.cmname);
+            Assert.Equal("10mm", code.Specification);
+            Assert.Equal(0.13m, code.Quantity);
+        }
+    }
+}
