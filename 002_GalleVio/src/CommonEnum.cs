@@ -10,13 +10,17 @@ namespace GalleVio
     {
         public enum DeclarationWays
         {
-            Local, Online
+            Local, Online, 离线申报, 服务器
         }
 
         public enum DeclareSystemType
         {
             Manufacturing,
-            ForeignTrade
+            ForeignTrade,
+            上元,
+            XCC,
+            Cas,
+            HdServer
         }
 
         public enum EnterpriseExportType
@@ -25,14 +29,16 @@ namespace GalleVio
             ProduceAgency,
             ProduceAgencyDelegation,
             ForeignTradeAutotrophy,
-            ForeignTradeAgency
+            ForeignTradeAgency,
+            None
         }
 
         public enum ExchangeRateType
         {
             HgRateDay,
             LjdateRateDay,
-            FocusDay
+            FocusDay,
+            Custom
         }
 
         public enum OnlineUpdateType
@@ -512,7 +518,12 @@ namespace GalleVio
             /// <summary>
             /// 多路客户端
             /// </summary>
-            DLClient
+            DLClient,
+            /// <summary>
+            /// 数据库中的选项配置
+            /// </summary>
+            DataBaseSource,
+            公司登录成功
         }
 
         public enum YZQFKTypeEnum
@@ -553,7 +564,8 @@ namespace GalleVio
         public enum InvoiceDownLoadSource
         {
             VatInvoice,
-            ConsumptionTaxInvoice
+            ConsumptionTaxInvoice,
+            ProvincialTaxBureau
         }
 
         /// <summary>
@@ -711,7 +723,12 @@ namespace GalleVio
             xttsWZFVersion,
 
             xttsAENHVersion,
-            xttsWZFENHVersion 
+            xttsWZFENHVersion,
+            None,
+            ERP,
+            报关单系统,
+            离境退税,
+            企业端
         }
 
         /// <summary>
@@ -889,7 +906,8 @@ namespace GalleVio
             /// finds nothing.
             /// </summary>
             JYHX,
-            ZYJY
+            ZYJY,
+            None
         }
     }
 }

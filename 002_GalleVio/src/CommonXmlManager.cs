@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
-using System.Windows;
-using System.Data.SqlClient;
 using System.IO;
 namespace GalleVio
 {

@@ -3,11 +3,7 @@ using System.Data;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Windows;
-using Newtonsoft.Json;
-using System.Collections;
-using System.Windows.Forms;
 using MatchingDocuments;
-using CustomsDeclaration;
 using PlatFormEntities;
 using Entities;
 using Entities.SC;
@@ -320,6 +316,26 @@ namespace GalleVio
         /// 企业海关编码
         /// </summary>
         public static string SysInfoCpcode;//登录时从管理端读取的企业海关编码
+        /// <summary>
+        /// 企业编码（t_syscfg_info.COMP_CODE）
+        /// </summary>
+        public static string CompCode;
+        /// <summary>
+        /// 是否查看企业认证状态
+        /// </summary>
+        public static bool EnterPriseViewSign;
+        /// <summary>
+        /// 是否远程申报
+        /// </summary>
+        public static bool RemoteDeclarationSign;
+        /// <summary>
+        /// 远程申报系统地址
+        /// </summary>
+        public static string DeclareSystemPath;
+        /// <summary>
+        /// 报关单读取Excel输出文件的执行参数
+        /// </summary>
+        public static string ExecutationParamentorCountsThreeReadExcelOutFile;
 
 
         public static AIjinglingConfigurationEntity XTTSAISettings;
@@ -527,6 +543,10 @@ namespace GalleVio
         /// AreaCode对应打印方式
         /// </summary>
         private static Dictionary<string, string> _areaCodeDictionary;
+        public static Dictionary<string, string> AreaCodeDictionary
+        {
+            get { return _areaCodeDictionary; }
+        }
         public static string TheAreaCode;
         #endregion 统一接口
         #region 异常申报
@@ -722,6 +742,7 @@ namespace GalleVio
         private static string _app_accessToken;
         public static string app_accessToken
         {
+            get { return _app_accessToken; }
             set { _app_accessToken = value; }
         }
 

@@ -1,9 +1,6 @@
-using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Linq;
 using System.Text;
-using System.Web;
 
 namespace GalleVio
 {

@@ -1,5 +1,4 @@
 using System.Drawing;
-using System.Windows.Forms;
 using System.Xml;
 using PlatFormEntities;
 using System.IO;

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using PlatFormEntities.SystemInfoEntities;
+using static PlatFormEntities.SystemInfoEntities;
 using System.Data;
 using PlatFormEntities;
 namespace GalleVio
@@ -29,7 +29,7 @@ namespace GalleVio
         public static List<string> listCol;
 
 
-        public static FkType fkType;
+        public static CommonEnum.FeedBackLXType fkType;
         public static DataSet dsMainMenu;
         /// <summary>
         /// 系统固定数据表

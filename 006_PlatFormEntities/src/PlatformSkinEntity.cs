@@ -53,6 +53,7 @@ namespace PlatFormEntities
         /// </summary>
         public ActionImages ChangeSkin
         {
+            get { return _changeSkin; }
             set { _changeSkin = value; }
         }
 
@@ -62,6 +63,7 @@ namespace PlatFormEntities
         private ActionImages _help = new ActionImages();
         public ActionImages Help
         {
+            get { return _help; }
             set { _help = value; }
         }
 
@@ -95,6 +97,7 @@ namespace PlatFormEntities
         private ActionImages _formNotice = new ActionImages();
         public ActionImages FormNotice
         {
+            get { return _formNotice; }
             set { _formNotice = value; }
         }
 
@@ -104,6 +107,7 @@ namespace PlatFormEntities
         private ActionImages _formMax = new ActionImages();
         public ActionImages FormMax
         {
+            get { return _formMax; }
             set { _formMax = value; }
         }
 
@@ -113,6 +117,7 @@ namespace PlatFormEntities
         private ActionImages _formNormal = new ActionImages();
         public ActionImages FormNormal
         {
+            get { return _formNormal; }
             set { _formNormal = value; }
         }
 
@@ -122,6 +127,7 @@ namespace PlatFormEntities
         private ActionImages _formClose = new ActionImages();
         public ActionImages FormClose
         {
+            get { return _formClose; }
             set { _formClose = value; }
         }
 
@@ -131,6 +137,7 @@ namespace PlatFormEntities
         private ActionImages _enterpriseInfo = new ActionImages();
         public ActionImages EnterpriseInfo
         {
+            get { return _enterpriseInfo; }
             set { _enterpriseInfo = value; }
         }
 
@@ -202,6 +209,7 @@ namespace PlatFormEntities
         private ActionImages _saveSetting = new ActionImages();
         public ActionImages SaveSetting
         {
+            get { return _saveSetting; }
             set { _saveSetting = value; }
         }
 
@@ -211,6 +219,7 @@ namespace PlatFormEntities
         private ActionImages _browseFile = new ActionImages();
         public ActionImages BrowseFile
         {
+            get { return _browseFile; }
             set { _browseFile = value; }
         }
 

@@ -1,0 +1,14 @@
+-- 本地申报库：作业用到的表。DataOperate 在默认库不存在时执行本文件建库；后续作业把各自的表加在这里。
+
+-- 系统配置（设置中心：企业认证查看、远程申报）
+CREATE TABLE IF NOT EXISTS t_syscfg_info (
+    COMP_CODE       TEXT,
+    ENTERPRISE_VIEW INTEGER,
+    IS_REMOTE       INTEGER,
+    SB_SYSTEM_PATH  TEXT
+);
+
+-- 保存在库中的选项xml（LoginStatus.DataBaseSource）
+CREATE TABLE IF NOT EXISTS t_option_xml (
+    OPTION_XML TEXT
+);

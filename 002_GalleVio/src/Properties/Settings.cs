@@ -1,0 +1,37 @@
+using System.Configuration;
+
+namespace GalleVio.Properties
+{
+    /// <summary>
+    /// 程序设置（app.config 可覆盖默认值）
+    /// </summary>
+    public sealed class Settings : ApplicationSettingsBase
+    {
+        private static readonly Settings defaultInstance = (Settings)Synchronized(new Settings());
+
+        public static Settings Default
+        {
+            get { return defaultInstance; }
+        }
+
+        /// <summary>
+        /// 选项xml文件，相对 GlobalMemoryData.FilePathTradeData
+        /// </summary>
+        [ApplicationScopedSetting]
+        [DefaultSettingValue("Config/OptionSettings.xml")]
+        public string OptionXmlPath
+        {
+            get { return (string)this["OptionXmlPath"]; }
+        }
+
+        /// <summary>
+        /// 本地申报库文件，相对程序目录
+        /// </summary>
+        [ApplicationScopedSetting]
+        [DefaultSettingValue("Data/LocalDb.db")]
+        public string LocalDbPath
+        {
+            get { return (string)this["LocalDbPath"]; }
+        }
+    }
+}
