@@ -2,21 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
-using System.Data.Odbc;
 using System.Xml;
-using System.Collections;
-using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.IO;
-using Entities.EVBEVELEntities;
-using Entities.PlatFormEntities;
 using GalleVio;
 using ETRIMP_DataAccessHelper;
-using System.IO.Compression;
 using System.Reflection;
-using System.Runtime.InteropServices;
 using Entities.InvoiceEntities;
-using System.Security.Cryptography;
+using Entities.RiskControlEntities;
 
 namespace SeldaLix
 {
@@ -198,7 +191,7 @@ namespace SeldaLix
         public void ZipFile(string strFile, string strZip, bool type = false)
         {
             GalleVio.FolderZip o = new GalleVio.FolderZip();
-            o.ZipFileDir(strFile, strZip, type);
+            o.ZipFileDirQuickly(strFile, strZip, type);
         }
         #endregion
 
@@ -291,7 +284,7 @@ namespace SeldaLix
         /// <param name="path"></param>
         /// <param name="selectZyfp">要解析的发票</param>
         /// <returns></returns>
-        public List<xfsfp_dz> xfsDzXmlToList(string path, List<string> selectZyfp = null)
+        public List<ConsumptionTaxInvoice> xfsDzXmlToList(string path, List<string> selectZyfp = null)
         {
             // Creates the hidden working folder tempDzfp\file under the application directory for
             // the decrypted files.
@@ -320,8 +313,8 @@ namespace SeldaLix
                 // not created and the list stayed empty, the method returns null.
                 if (fileList == null || !fileList.Contains("historyZjzysp_1.xml"))
                     return null;
-                List<xfsfp_dz> list = new List<xfsfp_dz>();
-                IList<xfsfp_dz> existCodeList = new InvoiceDataLogic().QueryData<xfsfp_dz>("t_xfsfp_info", "select jkshm,inv_no from t_xfsfp_info group by jkshm,inv_no");
+                List<ConsumptionTaxInvoice> list = new List<ConsumptionTaxInvoice>();
+                IList<ConsumptionTaxInvoice> existCodeList = new InvoiceDataLogic().QueryData<ConsumptionTaxInvoice>("t_xfsfp_info", "select jkshm,inv_no from t_xfsfp_info group by jkshm,inv_no");
                 foreach (string fileitem in fileList)
                 {
 
@@ -359,10 +352,12 @@ namespace SeldaLix
                                     inv_no = ele2.InnerText;
                                     // A row is kept only when its (jkshm, inv_no) pair is not
                                     // already in t_xfsfp_info; a null lookup result lets every row
-                                    // through.
+                                    // through. selectZyfp keys are jkshm followed directly by
+                                    // inv_no; a null list takes every row.
+                                    if (selectZyfp == null || selectZyfp.Count((c) => { return c == jkshm_no + inv_no; }) >= 1)
                                     if (existCodeList == null || (existCodeList.Count((c) => { return c.inv_no == inv_no && c.jkshm == jkshm_no; }) <= 0))
                                     {
-                                        xfsfp_dz zyItem = new xfsfp_dz();
+                                        ConsumptionTaxInvoice zyItem = new ConsumptionTaxInvoice();
                                         // Each new record gets a fresh 32-character hex id with no
                                         // dashes.
                                         zyItem.xfsfp_ID = Guid.NewGuid().ToString("N");
@@ -372,7 +367,7 @@ namespace SeldaLix
                                         XmlElement ele3 = node["tfrq"]; //消息正文主节点
                                         if (ele3 != null)
                                         {
-                                            zyItem.tfrq = GalleVio.CommonFunctions.ToDateTime(ele3.InnerText); ;
+                                            zyItem.kprq = GalleVio.CommonFunctions.ToDateTime(ele3.InnerText); ;
                                         }
                                         XmlElement ele4 = node["jkdjh"]; //消息正文主节点
                                         if (ele4 != null)
@@ -549,7 +544,7 @@ namespace SeldaLix
         /// </summary>
         /// <param name="path"></param>
         /// <returns></returns>
-        public List<VatInvoice> DzXmlToList(string path, List<string> selectZyfp = null)
+        public List<zzsfp> DzXmlToList(string path, List<string> selectZyfp = null)
         {
             // Creates the hidden working folder tempDzfp\file under the application directory for
             // the decrypted files.
@@ -580,8 +575,8 @@ namespace SeldaLix
                 if (fileList == null || !fileList.Contains("DzdzHwxxZzsfp_1.xml"))
                     return null;
 
-                List<VatInvoice> list = new List<VatInvoice>();
-                IList<VatInvoice> existCodeList = new InvoiceDataLogic().QueryData<VatInvoice>("t_fpcode_dz", "select fp_dm,fp_no from t_fpcode_dz group by fp_dm,fp_no");
+                List<zzsfp> list = new List<zzsfp>();
+                IList<zzsfp> existCodeList = new InvoiceDataLogic().QueryData<zzsfp>("t_fpcode_dz", "select fp_dm,fp_no from t_fpcode_dz group by fp_dm,fp_no");
                 foreach (string fileitem in fileList)
                 {
                     try
@@ -623,7 +618,7 @@ namespace SeldaLix
                                     if (selectZyfp == null || selectZyfp.Count((c) => { return c == fpdm + fpno; }) >= 1)
                                         if (existCodeList == null || (existCodeList.Count((c) => { return c.fp_dm == fpdm && c.fp_no == fpno; }) <= 0))
                                         {
-                                            VatInvoice zyItem = new VatInvoice();
+                                            zzsfp zyItem = new zzsfp();
                                             // Each new record gets a fresh 32-character hex id
                                             // with no dashes.
                                             zyItem.fpcode_ID = Guid.NewGuid().ToString("N");
@@ -673,11 +668,10 @@ namespace SeldaLix
                                             if (ele10 != null)
                                             {
                                                 zyItem.sl = GalleVio.CommonFunctions.ToDecimal(ele10.InnerText);
-                                                // The rate is scaled when the text contains "0.", so
-                                                // a fraction such as "0.13" becomes 13 and a whole
-                                                // number such as "13" stays 13, giving one percent
-                                                // form in sl.
-                                                if (ele10.InnerText.Contains("0."))
+                                                // A fraction such as "0.13" is scaled to 13; a
+                                                // percent such as "13" or "10.00" stays as it is,
+                                                // giving one percent form in sl.
+                                                if (zyItem.sl < 1)
                                                     zyItem.sl *= 100;
                                             }
                                             XmlElement ele11 = node["se"];

@@ -1,10 +1,5 @@
 using System;
 using System.Threading;
-using System.Net.Sockets;
-using SeldaLix;
-using Entities.InvoiceEntities;
-using System.Web;
-using Newtonsoft.Json;
 
 namespace SeldaLix
 {

@@ -26,6 +26,7 @@ namespace Entities.RiskControlEntities
         public string fp_dm
         {
             get { return _fp_dm; }
+            set { _fp_dm = value; }
         }
 
         public decimal je { get; set; }
@@ -72,6 +73,24 @@ namespace Entities.RiskControlEntities
         public string rzrq { get; set; }
 
         public string jhbz { get; set; }
+
+        public string spxh { get; set; }
+
+        public string qdbz { get; set; }
+
+        public string hwmc { get; set; }
+
+        public string dw { get; set; }
+
+        public string qnt { get; set; }
+
+        public string dj { get; set; }
+
+        public DateTime jhrq { get; set; }
+
+        public string jhyf { get; set; }
+
+        public string rzbz { get; set; }
 
         private string _xmht_no;
         public string xmht_no

@@ -12,3 +12,17 @@ CREATE TABLE IF NOT EXISTS t_syscfg_info (
 CREATE TABLE IF NOT EXISTS t_option_xml (
     OPTION_XML TEXT
 );
+
+-- 增值税发票电子底账（SeldaLix DzXmlToList：已在库的 fp_dm+fp_no 跳过）
+CREATE TABLE IF NOT EXISTS t_fpcode_dz (
+    fpcode_ID TEXT PRIMARY KEY,
+    fp_dm     TEXT,
+    fp_no     TEXT
+);
+
+-- 消费税发票（SeldaLix xfsDzXmlToList：已在库的 jkshm+inv_no 跳过）
+CREATE TABLE IF NOT EXISTS t_xfsfp_info (
+    xfsfp_ID TEXT PRIMARY KEY,
+    jkshm    TEXT,
+    inv_no   TEXT
+);
