@@ -105,6 +105,7 @@ namespace GalleVio
         {
             // Ends the target with a separator so that entry names can be appended directly.
             extractPath = extractPath.TrimEnd(@"/".ToCharArray()) + "//";
+            Directory.CreateDirectory(extractPath);
             int interval;
             byte[] buffer = new byte[bufferSize];
             using (var s = new ZipInputStream(File.OpenRead(zipFilePath)))
@@ -202,9 +203,9 @@ namespace GalleVio
                 if (Directory.Exists(file))
                 {
                     string pPath = parentPath;
-                    // The last backslash segment is the folder name, and the prefix grows per
+                    // The last path segment is the folder name, and the prefix grows per
                     // level. For example, "sub\" then "sub\deep\".
-                    pPath += file.Substring(file.LastIndexOf("\\") + 1);
+                    pPath += Path.GetFileName(file);
                     pPath += "\\";
                     ZipSetp(file, s, pPath);
                 }
@@ -220,7 +221,7 @@ namespace GalleVio
                         byte[] buffer = new byte[fs.Length];
                         fs.Read(buffer, 0, buffer.Length);
 
-                        string fileName = parentPath + file.Substring(file.LastIndexOf("\\") + 1);
+                        string fileName = parentPath + Path.GetFileName(file);
                         ZipEntry entry = new ZipEntry(fileName);
 
                         entry.DateTime = DateTime.Now;

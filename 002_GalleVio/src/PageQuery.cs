@@ -209,7 +209,7 @@ namespace GalleVio
             {
                 strSql = CreateSql(dsName);
             }
-            string sql1 = strSql + arg + GetSqlOrder(strSql); //没有where还要补排序 1030
+            string sql1 = (strSql.IndexOf(" ORDER BY") == -1 ? strSql + arg : strSql.Insert(strSql.IndexOf(" ORDER BY"), arg)) + GetSqlOrder(strSql); //没有where还要补排序 1030
             return sql1;
         }
 
