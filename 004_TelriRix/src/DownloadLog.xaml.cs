@@ -1,5 +1,3 @@
-using ElraDor.Helper;
-using TelriRix.ViewModel;
 using MahApps.Metro.Controls;
 using System.Windows;
 using System.Windows.Input;

@@ -1,7 +1,4 @@
-using BELMETRA_DataAccessHelper;
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Threading;
 
 namespace TelriRix
 {

@@ -1,6 +1,4 @@
-using SolroLixAppBizLogic;
 using System.Windows;
-using System.Windows.Controls;
 
 namespace TelriRix
 {

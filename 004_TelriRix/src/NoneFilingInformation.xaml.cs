@@ -1,17 +1,6 @@
-using TelriRix.ExcelService;
-using TelriRix.Helper;
-using TelriRix.Model;
-using TelriRix.Other;
-using DataAccess_CustomsDeclaration.CustomsDeclarationAPI;
-using DataAccess_CustomsDeclaration.CustomsDeclarationAPI.DBOEntity;
-using CustomsDeclaration;
 using MahApps.Metro.Controls;
 using System.Windows;
-using System.Windows.Controls;
 using System.Windows.Input;
-using System.Windows.Media.Animation;
-using DataAccess;
-using System.Data.SqlClient;
 
 namespace TelriRix
 {

@@ -1,9 +1,6 @@
 using System.Windows;
-using System.Windows.Controls;
 using System.Windows.Input;
 using MahApps.Metro.Controls;
-using Entities;
-using TelriRix.ViewModel;
 
 namespace TelriRix
 {

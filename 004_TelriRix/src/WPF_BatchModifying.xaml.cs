@@ -1,9 +1,4 @@
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Controls.Primitives;
-using System.Windows.Input;
-using CustomsDeclaration;
-using MessageBox = System.Windows.MessageBox;
 
 namespace TelriRix
 {

@@ -1,12 +1,4 @@
-using System.Windows;
-using System.Windows.Controls;
-using System.Linq.Expressions;
-using System.Windows.Markup;
 using MahApps.Metro.Controls;
-using BELMETRA_BusinessLogic;
-using BELMETRA_DeclarationSystemHelper;
-using GalleVio;
-using ElraDor;
 
 namespace TelriRix
 {

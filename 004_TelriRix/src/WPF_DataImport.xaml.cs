@@ -1,12 +1,4 @@
 using MahApps.Metro.Controls;
-using MahApps.Metro.Controls.Dialogs;
-using System.Windows;
-using System.Windows.Media.Animation;
-using System.Windows.Controls;
-using BELMETRA_DataAccessHelper;
-using System.Xml.Serialization;
-using System.Windows.Threading;
-using System.Windows.Forms;
 
 namespace TelriRix
 {

@@ -1,7 +1,3 @@
-using TelriRix.ViewModel;
-using MahApps.Metro.Controls.Dialogs;
-using System.Windows;
-using System.Windows.Controls;
 using System.Windows.Input;
 
 namespace TelriRix

@@ -1,6 +1,5 @@
 using MahApps.Metro.Controls;
 using System.Windows;
-using System.Windows.Controls;
 using System.Windows.Input;
 
 namespace TelriRix

@@ -1,7 +1,4 @@
-using SolroLixAppBizLogic;
 using MahApps.Metro.Controls;
-using System.Windows;
-using System.Windows.Controls;
 using System.Windows.Input;
 
 namespace TelriRix

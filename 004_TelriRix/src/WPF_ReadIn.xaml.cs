@@ -1,8 +1,5 @@
 using MahApps.Metro.Controls;
-using System.Windows;
-using System.Windows.Controls;
 using System.Windows.Input;
-using System.Windows.Media.Animation;
 
 namespace TelriRix
 {

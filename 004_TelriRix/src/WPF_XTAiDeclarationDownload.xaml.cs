@@ -1,17 +1,5 @@
 using System.Windows;
-using System.Windows.Controls;
 using MahApps.Metro.Controls;
-using BELMETRA_ControlLibrary;
-using ElraDor;
-using BELMETRA_BusinessLogic;
-using Entities;
-using SolroLixAppBizLogic;
-using BELMETRA_InterfaceClassLibraryLogic;
-using CustomsDeclarationWPF;
-using System.Windows.Threading;
-using GalleVio;
-using SolroLix.ViewModel;
-using Microsoft.Win32;
 
 
 

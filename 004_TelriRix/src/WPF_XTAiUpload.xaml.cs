@@ -1,9 +1,5 @@
-using System.Windows;
-using System.Windows.Controls;
 using System.Windows.Input;
 using MahApps.Metro.Controls;
-using BELMETRA_InterfaceClassLibraryLogic;
-using CustomsDeclarationWPF;
 
 namespace TelriRix
 {

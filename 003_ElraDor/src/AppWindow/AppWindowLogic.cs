@@ -1,6 +1,3 @@
-using ElraDor.Animation;
-using ElraDor.Interface;
-using ElraDor.Layout;
 using System.Windows;
 
 namespace ElraDor.AppWindow

@@ -1,5 +1,7 @@
-using ElraDor.Helper;
-using System.Windows;
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Data;
 
 namespace ElraDor.Converters
 {
@@ -9,5 +11,31 @@ namespace ElraDor.Converters
         /// One static instance of a converter that serves single and multi-value bindings.
         /// </summary>
         private static BoolToBoolConverter _instance;
+
+        /// <summary>
+        /// 取反
+        /// </summary>
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            return !(value is bool && (bool)value);
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            return !(value is bool && (bool)value);
+        }
+
+        /// <summary>
+        /// 全部为true才为true
+        /// </summary>
+        public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
+        {
+            return values.All(v => v is bool && (bool)v);
+        }
+
+        public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)
+        {
+            return null;
+        }
     }
 }

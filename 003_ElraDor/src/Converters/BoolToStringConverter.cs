@@ -14,7 +14,7 @@ namespace ElraDor.Converters
         {
             get
             {
-                return _instance;
+                return _instance ?? (_instance = new BoolToStringConverter());
             }
         }
 

@@ -40,6 +40,16 @@ namespace ElraDor.Converters
     {
         private static IsEmptyOrNoCountToVisibleConverter _instance;
 
+        /// <summary>
+        /// 同 IsEmptyOrNoCountToBoolConverter，true 为显示
+        /// </summary>
+        public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            var param = System.Convert.ToInt32(parameter);
+            var count = 0;
+            return (value is bool ? (bool)value : (value != null && int.TryParse(value.ToString(), out count) && count > param)) ? Visibility.Visible : Visibility.Collapsed;
+        }
+
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
             return Binding.DoNothing;

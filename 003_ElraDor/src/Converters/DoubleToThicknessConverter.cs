@@ -32,8 +32,10 @@ namespace ElraDor.Converters
 
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            // Only a Thickness passes this cast; any other value throws InvalidCastException.
-            return (Thickness)value;
+            // 把值放在参数所指的一边
+            var tb = (ThicknessBorder)Enum.Parse(typeof(ThicknessBorder), (String)parameter);
+            var d = System.Convert.ToDouble(value);
+            return new Thickness(tb == ThicknessBorder.Left ? d : 0, tb == ThicknessBorder.Top ? d : 0, tb == ThicknessBorder.Right ? d : 0, tb == ThicknessBorder.Bottom ? d : 0);
         }
 
         #endregion
@@ -59,5 +61,16 @@ namespace ElraDor.Converters
         }
 
         #endregion
+    }
+
+    /// <summary>
+    /// Thickness的一边
+    /// </summary>
+    public enum ThicknessBorder
+    {
+        Left,
+        Top,
+        Right,
+        Bottom
     }
 }

@@ -2,6 +2,7 @@ namespace ElraDor.Converters
 {
     using System;
     using System.Globalization;
+    using System.Windows;
     using System.Windows.Data;
 
     public class IntToVisibilityConverter : IValueConverter
@@ -25,10 +26,10 @@ namespace ElraDor.Converters
             switch (System.Convert.ToInt16(value))
             {
                 case 0:
-                    return "Collapsed";
+                    return Visibility.Collapsed;
 
                 default:
-                    return "Visible";
+                    return Visibility.Visible;
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Windows;
 using System.Windows.Data;
 using System.Globalization;
 
@@ -18,10 +19,10 @@ namespace ElraDor.Converters
             switch (System.Convert.ToString(value))
             {
                 case "0":
-                    return "Visible";
+                    return Visibility.Visible;
                 
                 default:
-                    return "Collapsed";
+                    return Visibility.Collapsed;
             }
         }
 

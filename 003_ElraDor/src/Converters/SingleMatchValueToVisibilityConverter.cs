@@ -1,3 +1,5 @@
+using System;
+using System.Globalization;
 using System.Windows;
 using System.Windows.Data;
 
@@ -9,5 +11,18 @@ namespace ElraDor.Converters
         /// Static field: one shared value for the type, not one per instance.
         /// </summary>
         private static SingleMatchValueToVisibilityConverter _instance;
+
+        /// <summary>
+        /// 值与参数的文本相同则显示
+        /// </summary>
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            return value != null && parameter != null && value.ToString() == parameter.ToString() ? Visibility.Visible : Visibility.Collapsed;
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            return Binding.DoNothing;
+        }
     }
 }

@@ -1,3 +1,5 @@
+using System;
+using System.Globalization;
 using System.Windows;
 using System.Windows.Data;
 
@@ -9,5 +11,18 @@ namespace ElraDor.Converters
         /// Static, so a single value exists for this type across the whole application.
         /// </summary>
         private static VisibilityToHiddenConverter _instance;
+
+        /// <summary>
+        /// 不显示时以Hidden代替Collapsed，保留所占位置
+        /// </summary>
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            return value is Visibility && (Visibility)value == Visibility.Visible ? Visibility.Visible : Visibility.Hidden;
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            return Binding.DoNothing;
+        }
     }
 }

@@ -54,10 +54,11 @@ namespace ElraDor.Interactivity
         {  
              // If the trigger argument is an EventArgs, it goes into EventArgs and Parameter stays
              // null. Any other argument goes into Parameter and EventArgs stays null.
-             if (this.CommandParameter == null ) //检查用户是否有指定Command的CommandParameter
+             object commandParameter = this.CommandParameter;
+             if (commandParameter == null ) //检查用户是否有指定Command的CommandParameter
             {
-                //如果用户未指定则创建自已的CommandParameter
-                CommandParameter = new ExCommandParameter { Sender = base.AssociatedObject, EventArgs = ((parameter as System.EventArgs)!=null)?(parameter as System.EventArgs):null,Parameter= ((parameter as System.EventArgs) != null)?null:parameter ,};
+                //如果用户未指定则每次以本次事件创建自已的CommandParameter
+                commandParameter = new ExCommandParameter { Sender = base.AssociatedObject, EventArgs = ((parameter as System.EventArgs)!=null)?(parameter as System.EventArgs):null,Parameter= ((parameter as System.EventArgs) != null)?null:parameter ,};
             }
 
             // The command is read from the dependency property, because Command has no getter. A
@@ -66,7 +67,7 @@ namespace ElraDor.Interactivity
 
             if (command != null)
             {
-                command.Execute(this.CommandParameter);
+                command.Execute(commandParameter);
                 return;
             }
         }

@@ -34,6 +34,12 @@ namespace ElraDor.UserControls
         public static void OnAnimatingChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             bool isAnimating = (bool)e.NewValue;
+            var anime = (ExportAnime)d;
+            // 导出中转动图标，结束时停止
+            if (isAnimating)
+                anime.exporting.Begin(anime, true);
+            else
+                anime.exporting.Stop(anime);
         }
     }
 }

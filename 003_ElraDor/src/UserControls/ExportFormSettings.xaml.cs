@@ -1,7 +1,5 @@
-using ETRIMP_InterfaceClassLibraryLogic;
 using System.Windows;
 using Microsoft.Win32;
-using Forms = System.Windows.Forms;
 using GalleVio;
 using MahApps.Metro.Controls;
 using MahApps.Metro.Controls.Dialogs;

@@ -734,7 +734,7 @@ namespace ElraDor.ViewModel
                     }
                     catch (Exception ex)
                     {
-                        ETRIMP_MessageBoxWPF.Show(null, ex.Message, ETRIMP_MessageBoxCaption.系统提示, ETRIMP_MessageBoxIcon.Warning, ETRIMP_MessageBoxButtons.OK);
+                        BELMETRA_MessageBoxWPF.Show(null, ex.Message, BELMETRA_MessageBoxCaption.系统提示, BELMETRA_MessageBoxIcon.Warning, BELMETRA_MessageBoxButtons.OK);
 
                         return false;
                     }
@@ -746,7 +746,7 @@ namespace ElraDor.ViewModel
             }
             else
             {
-                ETRIMP_MessageBoxWPF.Show(null, "参数数据中不存在企业信息表请关闭软件！", ETRIMP_MessageBoxCaption.系统提示, ETRIMP_MessageBoxIcon.Warning, ETRIMP_MessageBoxButtons.OK);
+                BELMETRA_MessageBoxWPF.Show(null, "参数数据中不存在企业信息表请关闭软件！", BELMETRA_MessageBoxCaption.系统提示, BELMETRA_MessageBoxIcon.Warning, BELMETRA_MessageBoxButtons.OK);
 
                 return false;
             }
@@ -913,12 +913,12 @@ namespace ElraDor.ViewModel
                         // the check. The exception is logged by the outer catch.
                         if (_generalSettingsModel.DigitalSignature && _generalSettingsModel.TheDevicePassword.Length == 0)
                         {
-                            ETRIMP_MessageBoxWPF.Show(null, "※启用数字签名，设备密码不能为空※", ETRIMP_MessageBoxCaption.系统提示, ETRIMP_MessageBoxIcon.Information, ETRIMP_MessageBoxButtons.OK);
+                            BELMETRA_MessageBoxWPF.Show(null, "※启用数字签名，设备密码不能为空※", BELMETRA_MessageBoxCaption.系统提示, BELMETRA_MessageBoxIcon.Information, BELMETRA_MessageBoxButtons.OK);
                             IsExit = true;
                         }
                         if (string.IsNullOrEmpty(_generalSettingsModel.LoginUsername.Trim()))
                         {
-                            ETRIMP_MessageBoxWPF.Show(null, "用户名不能为空！", ETRIMP_MessageBoxCaption.系统提示, ETRIMP_MessageBoxIcon.Information, ETRIMP_MessageBoxButtons.OK);
+                            BELMETRA_MessageBoxWPF.Show(null, "用户名不能为空！", BELMETRA_MessageBoxCaption.系统提示, BELMETRA_MessageBoxIcon.Information, BELMETRA_MessageBoxButtons.OK);
                             IsExit = true;
                         }
 
@@ -950,7 +950,7 @@ namespace ElraDor.ViewModel
                                                                       this.RiskControlSettingsViewModels.EMailServerName, "FK");
                                         if (!IsTureEmail)
                                         {
-                                            ETRIMP_MessageBoxWPF.Show(null, "您配置的风控邮箱有误,请确认后重试！", ETRIMP_MessageBoxCaption.系统提示, ETRIMP_MessageBoxIcon.Information, ETRIMP_MessageBoxButtons.OK);
+                                            BELMETRA_MessageBoxWPF.Show(null, "您配置的风控邮箱有误,请确认后重试！", BELMETRA_MessageBoxCaption.系统提示, BELMETRA_MessageBoxIcon.Information, BELMETRA_MessageBoxButtons.OK);
                                             IsExit = true;
                                         }
                                     }
@@ -975,7 +975,7 @@ namespace ElraDor.ViewModel
                                                                       FTCSSettingsViewModel.EMailServerName, "FK");
                                         if (!IsTureEmail)
                                         {
-                                            ETRIMP_MessageBoxWPF.Show(null, "您配置的风控邮箱有误,请确认后重试！", ETRIMP_MessageBoxCaption.系统提示, ETRIMP_MessageBoxIcon.Information, ETRIMP_MessageBoxButtons.OK);
+                                            BELMETRA_MessageBoxWPF.Show(null, "您配置的风控邮箱有误,请确认后重试！", BELMETRA_MessageBoxCaption.系统提示, BELMETRA_MessageBoxIcon.Information, BELMETRA_MessageBoxButtons.OK);
                                             IsExit = true;
                                         }
                                     }
@@ -1004,7 +1004,7 @@ namespace ElraDor.ViewModel
                                                                   GuideBillingSettingsViewModels.EMailServerName, "FP");
                                     if (!IsTureEmail)
                                     {
-                                        ETRIMP_MessageBoxWPF.Show(null, "您配置的发票邮箱有误,请确认后重试！", ETRIMP_MessageBoxCaption.系统提示, ETRIMP_MessageBoxIcon.Information, ETRIMP_MessageBoxButtons.OK);
+                                        BELMETRA_MessageBoxWPF.Show(null, "您配置的发票邮箱有误,请确认后重试！", BELMETRA_MessageBoxCaption.系统提示, BELMETRA_MessageBoxIcon.Information, BELMETRA_MessageBoxButtons.OK);
                                         IsExit = true;
                                     }
                                 }
@@ -1015,7 +1015,7 @@ namespace ElraDor.ViewModel
                         {
                             if (!guideBillingSettingsViewModels.IsHangXin && !guideBillingSettingsViewModels.IsBaiWang)
                             {
-                                ETRIMP_MessageBoxWPF.Show(null, "请先设置发票导出方式！", ETRIMP_MessageBoxCaption.系统提示, ETRIMP_MessageBoxIcon.Information, ETRIMP_MessageBoxButtons.OK);
+                                BELMETRA_MessageBoxWPF.Show(null, "请先设置发票导出方式！", BELMETRA_MessageBoxCaption.系统提示, BELMETRA_MessageBoxIcon.Information, BELMETRA_MessageBoxButtons.OK);
                                 IsExit = true;
                             }
                         }
@@ -1024,7 +1024,7 @@ namespace ElraDor.ViewModel
                         // rejects an empty AssociationOfCustomText.
                         if (GlobalSystemParam.CurrentSBVersionType == CommonEnum.DeclareSystemType.上元 && _matchingDocumentsModel.AssociationOfCustom && string.IsNullOrEmpty(_matchingDocumentsModel.AssociationOfCustomText))
                         {
-                            ETRIMP_MessageBoxWPF.Show(null, "智能配单中自定义关联号应为10位长度！", ETRIMP_MessageBoxCaption.系统提示, ETRIMP_MessageBoxIcon.Information, ETRIMP_MessageBoxButtons.OK);
+                            BELMETRA_MessageBoxWPF.Show(null, "智能配单中自定义关联号应为10位长度！", BELMETRA_MessageBoxCaption.系统提示, BELMETRA_MessageBoxIcon.Information, BELMETRA_MessageBoxButtons.OK);
                             IsExit = true;
                         }
                         // Nothing is saved and the window stays open if any check above failed.
@@ -1081,26 +1081,26 @@ namespace ElraDor.ViewModel
                     // whichever thread calls this method.
                     Application.Current.Dispatcher.Invoke(new Action(() =>
                       {
-                          ETRIMP_MessageBoxWPF.Show(null, "配置成功！", ETRIMP_MessageBoxCaption.系统提示, ETRIMP_MessageBoxIcon.Information, ETRIMP_MessageBoxButtons.OK);
+                          BELMETRA_MessageBoxWPF.Show(null, "配置成功！", BELMETRA_MessageBoxCaption.系统提示, BELMETRA_MessageBoxIcon.Information, BELMETRA_MessageBoxButtons.OK);
                       }));
                 }
                 else
                 {
                     Application.Current.Dispatcher.Invoke(new Action(() =>
                       {
-                          ETRIMP_MessageBoxWPF.Show(null, "请选择正确的印章文件！", ETRIMP_MessageBoxCaption.系统提示, ETRIMP_MessageBoxIcon.Error, ETRIMP_MessageBoxButtons.OK);
+                          BELMETRA_MessageBoxWPF.Show(null, "请选择正确的印章文件！", BELMETRA_MessageBoxCaption.系统提示, BELMETRA_MessageBoxIcon.Error, BELMETRA_MessageBoxButtons.OK);
                       }));
                 }
             }
             catch (System.Runtime.InteropServices.COMException ex)
             {
                 CommonFunctions.WriteExceptionLog(ex, "税控盘印章配置");
-                ETRIMP_MessageBoxWPF.Show(null, "电子签章组件检测失败，请安装电子签章组件后重试！[错误代码:QZ001]", ETRIMP_MessageBoxCaption.系统提示, ETRIMP_MessageBoxIcon.Error, ETRIMP_MessageBoxButtons.OK);
+                BELMETRA_MessageBoxWPF.Show(null, "电子签章组件检测失败，请安装电子签章组件后重试！[错误代码:QZ001]", BELMETRA_MessageBoxCaption.系统提示, BELMETRA_MessageBoxIcon.Error, BELMETRA_MessageBoxButtons.OK);
             }
             catch (Exception ex)
             {
                 CommonFunctions.WriteExceptionLog(ex, "税控盘印章配置");
-                ETRIMP_MessageBoxWPF.Show(null, "电子签章组件检测失败，请安装电子签章组件后重试！[错误代码:QZ003]", ETRIMP_MessageBoxCaption.系统提示, ETRIMP_MessageBoxIcon.Error, ETRIMP_MessageBoxButtons.OK);
+                BELMETRA_MessageBoxWPF.Show(null, "电子签章组件检测失败，请安装电子签章组件后重试！[错误代码:QZ003]", BELMETRA_MessageBoxCaption.系统提示, BELMETRA_MessageBoxIcon.Error, BELMETRA_MessageBoxButtons.OK);
             }
         }
         #endregion

@@ -434,14 +434,14 @@ namespace ElraDor.ViewModel
                 // An empty selection shows an error and returns before asking for confirmation.
                 if (SelectedDC == null || SelectedDC.Count() == 0)
                 {
-                    ETRIMP_MessageBoxWPF.Show(null, "请先勾选需要操作的数据", ETRIMP_MessageBoxCaption.系统提示, ETRIMP_MessageBoxIcon.Error, ETRIMP_MessageBoxButtons.OK);
+                    BELMETRA_MessageBoxWPF.Show(null, "请先勾选需要操作的数据", BELMETRA_MessageBoxCaption.系统提示, BELMETRA_MessageBoxIcon.Error, BELMETRA_MessageBoxButtons.OK);
                     return;
                 }
                 //判断用户的选项,如果为确定的话，执行删除结果集里主键值所对应的数据行的操作
                 string str = "确定要删除所选" + SelectedDC.Count() + "条数据么?";
                 // Only an explicit OK (true) deletes. Cancel or closing the box returns without
                 // change.
-                bool? result = ETRIMP_MessageBoxWPF.Show(null, str, ETRIMP_MessageBoxCaption.系统提示, ETRIMP_MessageBoxIcon.Question, ETRIMP_MessageBoxButtons.OKCancel);
+                bool? result = BELMETRA_MessageBoxWPF.Show(null, str, BELMETRA_MessageBoxCaption.系统提示, BELMETRA_MessageBoxIcon.Question, BELMETRA_MessageBoxButtons.OKCancel);
 
                 if (result == true)
                 {
@@ -487,7 +487,7 @@ namespace ElraDor.ViewModel
                             Application.Current.Dispatcher.Invoke(new Action(() =>
                             {
                                 WaitImg = false;
-                                ETRIMP_MessageBoxWPF.Show(null, "删除失败", ETRIMP_MessageBoxCaption.系统提示, ETRIMP_MessageBoxIcon.Error, ETRIMP_MessageBoxButtons.OK);
+                                BELMETRA_MessageBoxWPF.Show(null, "删除失败", BELMETRA_MessageBoxCaption.系统提示, BELMETRA_MessageBoxIcon.Error, BELMETRA_MessageBoxButtons.OK);
                             }));
 
                         }

@@ -1,6 +1,4 @@
-using ElraDor.ViewModel;
-using ETRIMP_DataAccess.SQLQueries.ParameterClass;
-using System.Windows;
+using ElraDor.Model;
 using System.Windows.Controls;
 
 namespace ElraDor.WPFControl
@@ -15,6 +13,16 @@ namespace ElraDor.WPFControl
             // InitializeComponent creates the view model DataContext and the grid; fields like gri
             // stay null until it runs.
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// 选中一行商品，显示该项的报关单
+        /// </summary>
+        private void Gri_OnSelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            var gridModel = gri.SelectedItem as CustomsDeclarationGridModel;
+            if (gridModel != null)
+                ThisViewModel.ConvertModel(gridModel);
         }
     }
 }

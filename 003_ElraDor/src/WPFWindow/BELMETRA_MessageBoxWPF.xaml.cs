@@ -1,5 +1,7 @@
 using System;
 using System.Windows;
+using System.Windows.Interop;
+using System.Windows.Media.Imaging;
 using MahApps.Metro.Controls;
 
 namespace ElraDor.WPFWindow
@@ -38,8 +40,25 @@ namespace ElraDor.WPFWindow
             // The title shows the enum member name, e.g. BELMETRA_MessageBoxCaption.系统提示 displays
             // "系统提示".
             TitalText.Text = caption.ToString();
-            return;
 
+            System.Drawing.Icon icon = null;
+            switch (msgBoxIcon)
+            {
+                case BELMETRA_MessageBoxIcon.Information: icon = System.Drawing.SystemIcons.Information; break;
+                case BELMETRA_MessageBoxIcon.Error: icon = System.Drawing.SystemIcons.Error; break;
+                case BELMETRA_MessageBoxIcon.Warning: icon = System.Drawing.SystemIcons.Warning; break;
+                case BELMETRA_MessageBoxIcon.Question: icon = System.Drawing.SystemIcons.Question; break;
+            }
+            if (icon == null)
+                PctIcon.Visibility = Visibility.Collapsed;
+            else
+                PctIcon.Source = Imaging.CreateBitmapSourceFromHIcon(icon.Handle, Int32Rect.Empty, BitmapSizeOptions.FromEmptyOptions());
+
+            // OK只有确定按钮；OKCancel有确定、取消；YesNo为是、否
+            if (msgBoxButtons == BELMETRA_MessageBoxButtons.OK)
+                BtnCancel.Visibility = Visibility.Collapsed;
+            else if (msgBoxButtons == BELMETRA_MessageBoxButtons.YesNo)
+                CreateYesNoButton();
         }
 
         /// <summary>
@@ -49,8 +68,8 @@ namespace ElraDor.WPFWindow
         /// <param name="msgText">显示内容</param>
         /// <param name="msgBoxIcon">窗体标题左边的图标</param>
         /// <param name="msgBoxButtons">窗体右下角的button类型</param>
-        /// <returns></returns>
-        public static bool? Show(MetroWindow owner = null, string msgText = "请输入提示信息",
+        /// <returns>确定/是为true，取消/否及关闭为false</returns>
+        public static bool? Show(Window owner = null, string msgText = "请输入提示信息",
             BELMETRA_MessageBoxCaption caption = BELMETRA_MessageBoxCaption.系统提示,
             BELMETRA_MessageBoxIcon msgBoxIcon = BELMETRA_MessageBoxIcon.Information,
             BELMETRA_MessageBoxButtons msgBoxButtons = BELMETRA_MessageBoxButtons.OK)
@@ -73,7 +92,8 @@ namespace ElraDor.WPFWindow
         /// </summary>
         private void CreateYesNoButton()
         {
-            return;
+            BtnOk.Content = "是";
+            BtnCancel.Content = "否";
         }
 
         /// <summary>
@@ -109,5 +129,41 @@ namespace ElraDor.WPFWindow
         {
             this.Close();
         }
+    }
+
+    /// <summary>
+    /// 提示框标题（显示枚举名）
+    /// </summary>
+    public enum BELMETRA_MessageBoxCaption
+    {
+        系统提示,
+        提示,
+        Information,
+        Error
+    }
+
+    /// <summary>
+    /// 提示框图标
+    /// </summary>
+    public enum BELMETRA_MessageBoxIcon
+    {
+        None,
+        Information,
+        信息 = Information,
+        Error,
+        Warning,
+        Question
+    }
+
+    /// <summary>
+    /// 提示框按钮
+    /// </summary>
+    public enum BELMETRA_MessageBoxButtons
+    {
+        OK,
+        Ok = OK,
+        确定 = OK,
+        OKCancel,
+        YesNo
     }
 }

@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using MahApps.Metro.Controls;
 using MahApps.Metro;
 using System.Windows.Input;
-using ElraDor.Model;
 
 
 
@@ -40,9 +39,13 @@ namespace ElraDor.WPFWindow
             Close();
         }
 
+        /// <summary>
+        /// DialogResult为true即关闭窗体，调用方再读取条件
+        /// </summary>
         private void btnOk_Click(object sender, RoutedEventArgs e)
         {
-         
+            DataGridDeclaration.CommitEdit(DataGridEditingUnit.Row, true);
+            DialogResult = true;
         }
     }
 

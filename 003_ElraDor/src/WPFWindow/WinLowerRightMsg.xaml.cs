@@ -48,15 +48,32 @@ namespace ElraDor.WPFWindow
              // Non-modal: returns at once. Because this hides rather than overrides Show, a call
              // through a Window reference skips it.
              base.Show(); 
+             // 自动关闭：5秒后关闭
+             if (_isAutoClose)
+             {
+                 timer = new DispatcherTimer { Interval = TimeSpan.FromSeconds(5) };
+                 timer.Tick += CloseWindow;
+                 timer.Start();
+             }
         } 
 
+        /// <summary>
+        /// 先淡出，淡出完成后才真正关闭
+        /// </summary>
         protected override void OnClosing(CancelEventArgs e)
         {
+            if (!_isExit)
+            {
+                e.Cancel = true;
+                ((Storyboard)FindResource("CloseStoryboard")).Begin(this);
+            }
             base.OnClosing(e);
         }
 
         private void CloseStoryboard_Completed(object sender, EventArgs e)
         {
+            _isExit = true;
+            Close();
         }
 
         private void Button_Click(object sender, RoutedEventArgs e)
@@ -66,6 +83,7 @@ namespace ElraDor.WPFWindow
 
         private void CloseWindow(object sender, EventArgs e)
         {
+            timer.Stop();
             base.Close();
         }
     }

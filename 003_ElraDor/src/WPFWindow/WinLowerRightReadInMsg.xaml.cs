@@ -1,7 +1,6 @@
 using MahApps.Metro.Controls;
 using System;
 using System.Windows;
-using System.Windows.Controls;
 using System.Windows.Threading;
 
 namespace ElraDor.WPFWindow
@@ -27,6 +26,13 @@ namespace ElraDor.WPFWindow
             // taskbar. This needs Width and Height set in XAML, because unset values are NaN.
             Left = screenWorkWidth - this.Width;
             Top = screenWorkHeight - this.Height;
+            // 自动关闭：5秒后由Timer_Tick关闭
+            if (_isAutoClose)
+            {
+                timer = new DispatcherTimer { Interval = TimeSpan.FromSeconds(5) };
+                timer.Tick += Timer_Tick;
+                timer.Start();
+            }
         }
 
         // 手动关闭
@@ -36,6 +42,7 @@ namespace ElraDor.WPFWindow
         }
         private void Timer_Tick(object sender, EventArgs e)
         {
+            timer.Stop();
             this.Close();
         }
     }

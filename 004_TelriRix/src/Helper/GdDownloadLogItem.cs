@@ -3,8 +3,8 @@ using ElraDor.Helper;
 namespace TelriRix.Helper
 {
     /// <summary>
-    /// One download log row: time, mode, precondition and address. Only DUrl has a setter and
-    /// raises change notifications.
+    /// One download log row: time, mode, precondition and address. Only DDateTime and DUrl have
+    /// setters and raise change notifications.
     /// </summary>
     public class GdDownloadLogItem : ObservableObject
     {
@@ -13,6 +13,7 @@ namespace TelriRix.Helper
         public string DDateTime
         {
             get { return _dDateTime; }
+            set { _dDateTime = value; RaisePropertyChanged(() => DDateTime); }
         }
 
         private string _dMode;

@@ -1,4 +1,3 @@
-using TelriRix.ViewModel;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
@@ -141,6 +140,14 @@ namespace TelriRix.Model
         }
 
         public event PropertyChangedEventHandler PropertyChanged;
+
+        /// <summary>
+        /// 通知界面属性已改变
+        /// </summary>
+        private void NotifyProperty(string propertyName, object value)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
 
 
     }

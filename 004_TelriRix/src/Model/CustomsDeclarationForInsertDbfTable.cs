@@ -18,6 +18,7 @@ namespace TelriRix.Model
         {
             get { return rowsNum; }
 
+            set { rowsNum = value; NotifyPropertyChanged("RowsNum"); }
         }
 
         /// <summary>
@@ -28,7 +29,7 @@ namespace TelriRix.Model
         {
             get { return bgd_no; }
 
-            set {bgd_no=value; NotifyPropertyChanged("bgd_no"); }
+            set {bgd_no=value; NotifyPropertyChanged("Bgd_no"); }
         }
 
         /// <summary>
@@ -38,6 +39,8 @@ namespace TelriRix.Model
         public string Dbfname
         {
             get { return dbfname; }
+
+            set { dbfname = value; NotifyPropertyChanged("Dbfname"); }
         }
 
 
@@ -50,7 +53,7 @@ namespace TelriRix.Model
         {
             get { return dbfcode; }
 
-            set { dbfcode = value; NotifyPropertyChanged("dbfcode");  }
+            set { dbfcode = value; NotifyPropertyChanged("Dbfcode");  }
         }
 
 
@@ -64,7 +67,7 @@ namespace TelriRix.Model
         {
             get { return sb_ym; }
 
-            set { sb_ym = value; NotifyPropertyChanged("sb_ym"); }
+            set { sb_ym = value; NotifyPropertyChanged("Sb_ym"); }
         }
 
 
@@ -76,6 +79,8 @@ namespace TelriRix.Model
         public string TabName
         {
             get { return tabName; }
+
+            set { tabName = value; NotifyPropertyChanged("TabName"); }
         }
 
 
@@ -86,6 +91,8 @@ namespace TelriRix.Model
         public string SbYearName
         {
             get { return sbYearName; }
+
+            set { sbYearName = value; NotifyPropertyChanged("SbYearName"); }
         }
 
        

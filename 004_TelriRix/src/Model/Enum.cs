@@ -1,5 +1,3 @@
-using System;
-
 namespace TelriRix.Model
 {
     /// <summary>
@@ -7,5 +5,37 @@ namespace TelriRix.Model
     /// </summary>
     class Enum
     {
+    }
+
+    /// <summary>
+    /// 查询模式: 货物(单证核销) / 商品(货物清单)
+    /// </summary>
+    public enum Inquire
+    {
+        Cargo,
+        Product
+    }
+
+    /// <summary>
+    /// 明细规范比对状态
+    /// </summary>
+    public enum CheckBgdStatus
+    {
+        Proceed
+    }
+
+    /// <summary>
+    /// 明细规范结果
+    /// </summary>
+    public enum CheckBgdItem
+    {
+    }
+
+    /// <summary>
+    /// 报关单下载步骤
+    /// </summary>
+    public enum DownBgdItem
+    {
+        设置条件
     }
 }

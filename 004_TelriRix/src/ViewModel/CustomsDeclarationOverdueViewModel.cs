@@ -1047,7 +1047,7 @@ namespace TelriRix.ViewModel
                                     if (_cargoOrProduct == Inquire.Product)
                                     {
                                         IList<CustomsDeclarationForExport> bgddataByBgdno = new CustomerDeclarationQuery().GetBgdDataByBgdnoPrint(currentData.bgd_no, "t_ckbgd_info");
-                                        SolroLixForExportReportWPF customsDeclarationReportWpf = new ElraDor.WPFControl.SolroLixForExportReportWPF();
+                                        ETRIMP_HorizontalCustomsDeclarationForExportReportWPF customsDeclarationReportWpf = new ElraDor.WPFControl.ETRIMP_HorizontalCustomsDeclarationForExportReportWPF();
                                         ((CustomsDeclarationViewModel)customsDeclarationReportWpf.DataContext).CustomscCollection = new ObservableCollection<CustomsDeclarationForExport>(bgddataByBgdno);
                                         ((CustomsDeclarationViewModel)customsDeclarationReportWpf.DataContext).CollectionConvertAndSetDetail();
                                         WPF_CustomsDeclarationShow dec = new WPF_CustomsDeclarationShow();

@@ -37,7 +37,11 @@ namespace TelriRix.ViewModel
 
         private void ReadLog(string path)
         {
-            
+            GdDownInfoItems.Clear();
+            foreach (string line in System.IO.File.ReadAllLines(path))
+            {
+                GdDownInfoItems.Add(new GdDownloadInfo { GdDownInfo = line });
+            }
         }
 
         public System.Windows.Input.ICommand LogClickCommand

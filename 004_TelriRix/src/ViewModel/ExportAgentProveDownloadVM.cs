@@ -279,7 +279,7 @@ namespace TelriRix.ViewModel
             //检核数据内容是否满足业务检核需求
             if (string.IsNullOrEmpty(SDateText) || string.IsNullOrEmpty(EDateText))
             {
-                ETRIMP_MessageBoxWPF.Show(null, "请选择起始截止年月!", ETRIMP_MessageBoxCaption.提示, ETRIMP_MessageBoxIcon.信息, ETRIMP_MessageBoxButtons.确定);
+                BELMETRA_MessageBoxWPF.Show(null, "请选择起始截止年月!", BELMETRA_MessageBoxCaption.提示, BELMETRA_MessageBoxIcon.信息, BELMETRA_MessageBoxButtons.确定);
                 return;
             }
 

@@ -174,7 +174,7 @@ namespace TelriRix.ViewModel
                 wpfMessage.MessageBoxCaption = InfoCommon.MessageBoxCaptione.提示;
                 wpfMessage.MessageBoxIcon = InfoCommon.MessageBoxIcone.Warning;
                 wpfMessage.MessageText = "请输入关单编号！";
-                ETRIMP_MessageBoxWPF.Show(this.ThisWin, wpfMessage);
+                BELMETRA_MessageBoxWPF.Show(this.ThisWin, wpfMessage);
                 return false;
             }
 
@@ -284,7 +284,7 @@ namespace TelriRix.ViewModel
                         // user as it is.
                         if (!string.IsNullOrEmpty(PrintMsg) && !PrintMsg.Equals("打印成功"))
                         {
-                            ETRIMP_MessageBoxWPF.Show(thiswin, PrintMsg, ETRIMP_MessageBoxCaption.提示, ETRIMP_MessageBoxIcon.None, ETRIMP_MessageBoxButtons.Ok);
+                            BELMETRA_MessageBoxWPF.Show(thiswin, PrintMsg, BELMETRA_MessageBoxCaption.提示, BELMETRA_MessageBoxIcon.None, BELMETRA_MessageBoxButtons.Ok);
                         }
                     }));
                 });
@@ -297,7 +297,7 @@ namespace TelriRix.ViewModel
                 ProgressBarVisibility = Visibility.Collapsed;
                 CommonFunctions.WriteExceptionLog(ex, "关单助手");
                 //向用户提示
-                ETRIMP_MessageBoxWPF.Show(thiswin, "打印失败！", ETRIMP_MessageBoxCaption.提示, ETRIMP_MessageBoxIcon.None, ETRIMP_MessageBoxButtons.Ok);
+                BELMETRA_MessageBoxWPF.Show(thiswin, "打印失败！", BELMETRA_MessageBoxCaption.提示, BELMETRA_MessageBoxIcon.None, BELMETRA_MessageBoxButtons.Ok);
             }
         }
 

@@ -452,7 +452,7 @@ namespace TelriRix.ViewModel
                         // other text is shown to the user as the failure reason.
                         if (!string.IsNullOrEmpty(mess) && !mess.Equals("打印成功"))
                         {
-                            ETRIMP_MessageBoxWPF.Show(thiswin, mess);
+                            BELMETRA_MessageBoxWPF.Show(thiswin, mess);
                         }
 
                     }));
@@ -464,7 +464,7 @@ namespace TelriRix.ViewModel
                 IsPrinting = false;
                 ProgressBarVisibility = Visibility.Collapsed;
                CommonFunctions.WriteExceptionLog(ex,"关单助手");
-               ETRIMP_MessageBoxWPF.Show(thiswin, "打印失败！");
+               BELMETRA_MessageBoxWPF.Show(thiswin, "打印失败！");
             }
         }
 

@@ -1,8 +1,4 @@
-using ElraDor;
 using ElraDor.Helper;
-using TelriRix.Common;
-using TelriRix.Model;
-using BELMETRA_DeclarationSystemHelper;
 using System.Windows;
 using System.Windows.Input;
 

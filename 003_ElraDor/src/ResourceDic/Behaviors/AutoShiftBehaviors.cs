@@ -54,9 +54,47 @@ namespace ElraDor.ResourceDic.Behaviors
             OffsetHeight = GetOffsetHeight();
         }
 
+        /// <summary>
+        /// 条目在父控件中的顶部位置
+        /// </summary>
         private double GetItemTop()
         {
-            return 0;
+            var parent = GetValue(ParentProperty) as Control;
+            if (_currentChild == null || parent == null)
+                return 0;
+            return _currentChild.TranslatePoint(new Point(), parent).Y;
+        }
+
+        /// <summary>
+        /// 条目底部超出父控件时向上移的距离（负数），不超出为0
+        /// </summary>
+        private double GetOffsetHeight()
+        {
+            double over = _itemTop + _itemSize.Height - _parentSize.Height;
+            return over > 0 ? -over : 0;
+        }
+
+        /// <summary>
+        /// 跟随父控件的尺寸变化
+        /// </summary>
+        private static void OnParentChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            var behavior = (AutoShiftBehaviors)d;
+            var oldParent = e.OldValue as Control;
+            var newParent = e.NewValue as Control;
+            if (oldParent != null)
+                oldParent.SizeChanged -= behavior.AssociatedObject_SizeChanged;
+            if (newParent != null)
+                newParent.SizeChanged += behavior.AssociatedObject_SizeChanged;
+        }
+
+        /// <summary>
+        /// 所在的TreeViewItem（本行为在其模板中）
+        /// </summary>
+        protected override void OnAttached()
+        {
+            base.OnAttached();
+            _currentChild = AssociatedObject.TemplatedParent as TreeViewItem;
         }
 
         protected override void OnDetaching()

@@ -10,8 +10,25 @@ namespace ElraDor.ResourceDic.Behaviors
     /// </summary>
     public class ClearTextBoxBehavior : Behavior<ButtonBase>
     {
+        /// <summary>
+        /// 点击按钮清空其所在模板的TextBox
+        /// </summary>
+        protected override void OnAttached()
+        {
+            base.OnAttached();
+            AssociatedObject.Click += AssociatedObject_Click;
+        }
+
+        private void AssociatedObject_Click(object sender, RoutedEventArgs e)
+        {
+            var textBox = AssociatedObject.TemplatedParent as TextBox;
+            if (textBox != null)
+                textBox.Clear();
+        }
+
         protected override void OnDetaching()
         {
+            AssociatedObject.Click -= AssociatedObject_Click;
             base.OnDetaching();
         }
     }

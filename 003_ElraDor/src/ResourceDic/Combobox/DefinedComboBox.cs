@@ -200,8 +200,12 @@ namespace ElraDor.ResourceDic.Combobox
             }
         }
 
+        /// <summary>
+        /// 在下拉表格中点选即进入选择模式，选中项随之写入Text
+        /// </summary>
         private void _dataGrid_PreviewMouseLeftButtonDown(object sender,  MouseButtonEventArgs e)
         {
+            _isSelectionMode = true;
         }
 
         private void _textBox_PreviewKeyUp(object sender, KeyEventArgs e)
@@ -299,6 +303,7 @@ namespace ElraDor.ResourceDic.Combobox
             // dropped.
             if (_isSelectionMode)
             {
+                UpdateText();
                 base.OnSelectionChanged(e);
             }
         }
@@ -376,6 +381,56 @@ namespace ElraDor.ResourceDic.Combobox
 
         protected override void OnItemsSourceChanged(IEnumerable oldValue, IEnumerable newValue)
         {
+            base.OnItemsSourceChanged(oldValue, newValue);
+            UpdateText();
+        }
+
+        public override void OnApplyTemplate()
+        {
+            base.OnApplyTemplate();
+            _textBox = (TextBox)GetTemplateChild(TextBox);
+            _toggleButton = (ToggleButton)GetTemplateChild(ToggleButton);
+            _popup = (Popup)GetTemplateChild(Popup);
+            _dataGrid = (DataGrid)GetTemplateChild(DataGrid);
+            _textBox.TextChanged += _textBox_TextChanged;
+            _textBox.PreviewKeyDown += _textBox_PreviewKeyDown;
+            _textBox.PreviewKeyUp += _textBox_PreviewKeyUp;
+            // 重新输入即退出选择模式
+            _textBox.GotFocus += ResetSelectionMode;
+            _dataGrid.MaxWidth = _datagridMaxWidth;
+            foreach (var column in Columns)
+                _dataGrid.Columns.Add(column);
+            _dataGrid.PreviewKeyDown += _dataGrid_PreviewKeyDown;
+            _dataGrid.PreviewMouseLeftButtonDown += _dataGrid_PreviewMouseLeftButtonDown;
+            _dataGrid.LostKeyboardFocus += LostKeyboardFocus;
+        }
+
+        /// <summary>
+        /// 输入（非选择模式）时按FilterCollection筛选
+        /// </summary>
+        private static void OnTextChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            var cb = (DefinedComboBox)d;
+            if (!cb._isSelectionMode && cb.CurrentFocusPosition == FocusPosition.TextBox)
+                SetCollectionFilter(cb, false);
+        }
+
+        /// <summary>
+        /// 焦点给文本框
+        /// </summary>
+        private bool SetFocus()
+        {
+            return _textBox.Focus();
+        }
+
+        private FocusPosition CurrentFocusPosition
+        {
+            get
+            {
+                if (_textBox != null && _textBox.IsKeyboardFocusWithin) return FocusPosition.TextBox;
+                if (_dataGrid != null && _dataGrid.IsKeyboardFocusWithin) return FocusPosition.Datagrid;
+                return IsKeyboardFocusWithin ? FocusPosition.Host : FocusPosition.None;
+            }
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
@@ -8,12 +9,12 @@ using System.Globalization;
 namespace ElraDor.ResourceDic.DatePicker
 {
     [TemplatePart(Name = DateYearUp, Type = typeof(RepeatButton))]
-    [TemplatePart(Name = DateYearDown, Type = typeof(Button))]
+    [TemplatePart(Name = DateYearDown, Type = typeof(RepeatButton))]
     [TemplatePart(Name = DatePopup, Type = typeof(Popup))]
     [TemplatePart(Name = DateContentPresenter, Type = typeof(ItemsControl))]
     [TemplatePart(Name = DateTextBox, Type = typeof(TextBox))]
     [TemplatePart(Name = DateYearTextBlock, Type = typeof(TextBlock))]
-    [TemplatePart(Name = DateButton, Type = typeof(RepeatButton))]
+    [TemplatePart(Name = DateButton, Type = typeof(Button))]
     public partial class DatePicker_NY : Control
     {
         static DatePicker_NY()
@@ -206,9 +207,38 @@ namespace ElraDor.ResourceDic.DatePicker
         {
         }
 
+        public override void OnApplyTemplate()
+        {
+            base.OnApplyTemplate();
+            _dateYearUp = (RepeatButton)GetTemplateChild(DateYearUp);
+            _dateYearDown = (RepeatButton)GetTemplateChild(DateYearDown);
+            _dateButton = (Button)GetTemplateChild(DateButton);
+            _datePopup = (Popup)GetTemplateChild(DatePopup);
+            _dateTextBox = (TextBox)GetTemplateChild(DateTextBox);
+            _dateYearTextBlock = (TextBlock)GetTemplateChild(DateYearTextBlock);
+            _monthPanel = (ItemsControl)GetTemplateChild(DateContentPresenter);
+            _dateYearUp.Click += _dateYearUp_Click;
+            _dateYearDown.Click += _dateYearDown_Click;
+            _dateButton.Click += _dateButton_Click;
+            _dateYearTextBlock.Text = Year.ToString();
+            // 1-12月的按钮
+            _monthPanel.ItemsSource = Enumerable.Range(1, 12);
+            _monthPanel.AddHandler(ButtonBase.ClickEvent, new RoutedEventHandler(_month_Click));
+        }
+
         private void ChangeYear(bool IsUp)
         {
+            SetValue(YearProperty, Year + (IsUp ? 1 : -1));
+        }
 
+        /// <summary>
+        /// 选月：以弹出框的年和所点的月写Text
+        /// </summary>
+        private void _month_Click(object sender, RoutedEventArgs e)
+        {
+            var month = (int)((Button)e.OriginalSource).Content;
+            Text = YNFormat(Year.ToString(), month.ToString().PadLeft(2, '0'));
+            _datePopup.IsOpen = false;
         }
 
         private void _dateYearUp_Click(object sender, RoutedEventArgs e)
@@ -224,14 +254,38 @@ namespace ElraDor.ResourceDic.DatePicker
          
         private void _dateButton_Click(object sender, RoutedEventArgs e)
         {
+            _datePopup.IsOpen = !_datePopup.IsOpen;
         } 
 
         protected virtual void OnPageCurrentChanged(object oldValue, object newValue)
         {
         }
 
+        /// <summary>
+        /// Text为yyyyMM时同步Year、Month，并引发TextChanged
+        /// </summary>
         private static void OnTextChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
+            var picker = (DatePicker_NY)d;
+            DateTime time;
+            if (DateTime.TryParseExact((string)e.NewValue, "yyyyMM", picker.SpecificCultureInfo, DateTimeStyles.None, out time))
+            {
+                picker.SetValue(YearProperty, time.Year);
+                picker.SetValue(MonthProperty, time.Month);
+            }
+            picker.OnValueChanged(e.OldValue, e.NewValue);
+            picker.RaiseEvent(new RoutedPropertyChangedEventArgs<object>(e.OldValue, e.NewValue, TextChangedEvent));
+        }
+
+        /// <summary>
+        /// 只接受空或yyyyMM，否则保留原值
+        /// </summary>
+        private static object CoerceTextCallback(DependencyObject d, object value)
+        {
+            DateTime time;
+            var text = value as string;
+            return string.IsNullOrEmpty(text) || DateTime.TryParseExact(text, "yyyyMM", ((DatePicker_NY)d).SpecificCultureInfo, DateTimeStyles.None, out time)
+                ? value : d.GetValue(TextProperty);
         }
         private static object CoerceYearCallback(DependencyObject d, object value)
         {
@@ -239,18 +293,20 @@ namespace ElraDor.ResourceDic.DatePicker
         }
         private static void OnYearChange(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-             
+            var picker = (DatePicker_NY)d;
+            if (picker._dateYearTextBlock != null)
+                picker._dateYearTextBlock.Text = e.NewValue.ToString();
         }
 
 
         /// <summary>
-        /// Joins year and month, parses them as "yyyyMM" and returns them as "MMyyyy", e.g. "2000"
-        /// and "07" give "072000". ParseExact throws FormatException if the joined string does not
+        /// Joins year and month, parses them as "yyyyMM" and returns them as "yyyyMM", e.g. "2000"
+        /// and "07" give "200007". ParseExact throws FormatException if the joined string does not
         /// fit "yyyyMM".
         /// </summary>
         private string YNFormat(string year, string month)
         {
-            return DateTime.ParseExact(year + month, "yyyyMM", SpecificCultureInfo).ToString("MMyyyy");
+            return DateTime.ParseExact(year + month, "yyyyMM", SpecificCultureInfo).ToString("yyyyMM");
         }
     }
 }

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
-using ElraDor.UserControlLib.NavigationListView;
 
 namespace ElraDor.ResourceDic.Helper
 {
@@ -101,6 +100,48 @@ namespace ElraDor.ResourceDic.Helper
         /// </summary>
         private static void UpdateChangeAllItem(ICollection<UIElement> elements, UIElement selected)
         {
+            foreach (var element in elements.Where(i => i != selected))
+                SetItemState(element, ItemState.None);
+        }
+
+        /// <summary>
+        /// 选中条目取得新状态；ChangeAll时其余条目复位
+        /// </summary>
+        private static void OnSelectedItemStateChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            var itemsControl = d as ItemsControl;
+            if (itemsControl == null)
+                return;
+            var elements = GetItemElement(itemsControl.ItemContainerGenerator);
+            var selected = elements.FirstOrDefault(IsSelected);
+            if (selected == null)
+                return;
+            SetItemState(selected, (ItemState)e.NewValue);
+            if ((FlowModel)d.GetValue(FlowModelProperty) == FlowModel.ChangeAll)
+                UpdateChangeAllItem(elements, selected);
+        }
+
+        /// <summary>
+        /// 监听条目容器生成与选中变化，随时更新标识
+        /// </summary>
+        private static void OnMonitorItemChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            var itemsControl = d as ItemsControl;
+            if (itemsControl == null)
+                return;
+            var selector = d as Selector;
+            if ((bool)e.NewValue)
+            {
+                itemsControl.ItemContainerGenerator.StatusChanged += ItemContainerGenerator_StatusChanged;
+                if (selector != null)
+                    selector.SelectionChanged += Selector_SelectionChanged;
+            }
+            else
+            {
+                itemsControl.ItemContainerGenerator.StatusChanged -= ItemContainerGenerator_StatusChanged;
+                if (selector != null)
+                    selector.SelectionChanged -= Selector_SelectionChanged;
+            }
         }
 
         /// <summary>
@@ -112,6 +153,9 @@ namespace ElraDor.ResourceDic.Helper
 
         private static void ItemContainerGenerator_StatusChanged(object sender, System.EventArgs e)
         {
+            var generator = (ItemContainerGenerator)sender;
+            if (generator.Status == GeneratorStatus.ContainersGenerated)
+                UpdateItemValues(GetItemElement(generator));
         }
 
         private static List<UIElement> GetItemElement(ItemContainerGenerator itemContainerGenerator)
@@ -128,6 +172,14 @@ namespace ElraDor.ResourceDic.Helper
         /// <param name="elements">特定项目元素</param>
         private static void UpdateItemValues(IEnumerable<UIElement> elements)
         {
+            // 只计显示的条目
+            var visible = elements.Where(IsVisible).ToList();
+            for (int i = 0; i < visible.Count; i++)
+            {
+                visible[i].SetValue(IsFirstItemProperty, i == 0);
+                SetIsLastItem(visible[i], i == visible.Count - 1);
+                SetItemIndex(visible[i], (i + 1).ToString());
+            }
         }
 
         /// <summary>
@@ -147,5 +199,25 @@ namespace ElraDor.ResourceDic.Helper
         {
             return i != null && i.Visibility == Visibility.Visible;
         }
+    }
+
+    /// <summary>
+    /// 条目状态
+    /// </summary>
+    public enum ItemState
+    {
+        None,
+        Doing,
+        Done,
+        Error
+    }
+
+    /// <summary>
+    /// 操作流程模式
+    /// </summary>
+    public enum FlowModel
+    {
+        ChangeAll,
+        ChangeOne
     }
 }

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using ElraDor.ResourceDic.Converters;
 
 namespace ElraDor.ResourceDic.Other
 {

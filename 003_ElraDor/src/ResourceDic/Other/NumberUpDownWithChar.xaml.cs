@@ -178,11 +178,67 @@ namespace ElraDor.ResourceDic.Other
         /// Letters A to Z in order, so index 0 is 'A' and index 25 is 'Z'.
         /// </summary>
         private List<char> chars = new List<char>() { 'A', 'B', 'C', 'D', 'E', 'F', 'G', 'H', 'I', 'J', 'K', 'L', 'M', 'N', 'O', 'P', 'Q', 'R', 'S', 'T', 'U', 'V', 'W', 'X', 'Y', 'Z' };
+        /// <summary>
+        /// 十位为0-9或A(10)-Z(35)，个位为数字：359 → "Z9"
+        /// </summary>
         private string IntegerToText(int value)
         {
-            string str = this._num + "";
+            int tens = value / 10;
+            string str = (tens < 10 ? tens.ToString() : chars[tens - 10].ToString()) + value % 10;
 
             return str;
+        }
+
+        /// <summary>
+        /// "Z9" → 359；不是两位（字母或数字加数字）返回false
+        /// </summary>
+        private bool TextToInteger(string text, out int value)
+        {
+            value = 0;
+            if (text == null || text.Length != 2 || text[1] < '0' || text[1] > '9')
+                return false;
+            int tens = text[0] >= '0' && text[0] <= '9' ? text[0] - '0' : chars.IndexOf(text[0]) < 0 ? -1 : chars.IndexOf(text[0]) + 10;
+            if (tens < 0)
+                return false;
+            value = tens * 10 + (text[1] - '0');
+            return true;
+        }
+
+        /// <summary>
+        /// 合法文本限在MinValue..MaxValue之间，不合法时恢复原值（原值也不合法时取最小值）
+        /// </summary>
+        private void OnTextChanged(string oldValue, string newValue)
+        {
+            int num;
+            if (!TextToInteger(newValue, out num) && !TextToInteger(oldValue, out num))
+                num = _minNum;
+            num = Math.Max(_minNum, Math.Min(_maxNum, num));
+            _num = num;
+            string text = IntegerToText(num);
+            if (Text != text)
+                Text = text;
+        }
+
+        /// <summary>
+        /// 按Interval增减，不超出上下限
+        /// </summary>
+        private void ChangeValue(bool up)
+        {
+            int interval = (int?)GetValue(IntervalProperty) ?? 1;
+            Text = IntegerToText(Math.Max(_minNum, Math.Min(_maxNum, _num + (up ? interval : -interval))));
+        }
+
+        public override void OnApplyTemplate()
+        {
+            base.OnApplyTemplate();
+            _btnNumberUp = (RepeatButton)GetTemplateChild(NumberUp);
+            _btnNumberDown = (RepeatButton)GetTemplateChild(NumberDown);
+            _btnNumberUp.Click += BtnNumberUp_Click;
+            _btnNumberDown.Click += BtnNumberDown_Click;
+            _btnNumberUp.PreviewMouseLeftButtonUp += BtnNumberUp_MouseButton;
+            _btnNumberDown.PreviewMouseLeftButtonUp += BtnNumberDown_MouseButton;
+            // 按上下限校正初始文本
+            OnTextChanged(Text, Text);
         }
         /// <summary>
         /// These bounds apply until MinValue or MaxValue is set to a string that parses.

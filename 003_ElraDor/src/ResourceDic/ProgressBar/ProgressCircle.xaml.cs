@@ -133,9 +133,28 @@ namespace ElraDor.ResourceDic.ProgressBar
             set { SetValue(PercentageModelProperty, value); }
         }
 
+        /// <summary>
+        /// 弧从StartAngle起，按Value在Minimum..Maximum中的比例画到StartAngle+360
+        /// </summary>
         private void UpdateValue(double newValue)
         {
+            if (circle == null)
+                return;
+            double range = Maximum - Minimum;
+            circle.EndAngle = StartAngle + (range > 0 ? (newValue - Minimum) / range * 360 : 0);
+        }
 
+        protected override void OnValueChanged(double oldValue, double newValue)
+        {
+            base.OnValueChanged(oldValue, newValue);
+            UpdateValue(newValue);
+        }
+
+        public override void OnApplyTemplate()
+        {
+            base.OnApplyTemplate();
+            circle = (Arc)GetTemplateChild(Circle);
+            UpdateValue(Value);
         }
 
         static ProgressCircle()

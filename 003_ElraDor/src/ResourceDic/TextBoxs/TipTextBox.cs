@@ -27,7 +27,7 @@ namespace ElraDor.ResourceDic.TextBoxs
         /// </summary>
         public bool IsPopupOpen
         {
-
+            get { return (bool)GetValue(IsPopupOpenProperty); }
             set { SetValue(IsPopupOpenProperty, value); }
         }
 
@@ -38,6 +38,14 @@ namespace ElraDor.ResourceDic.TextBoxs
         public string PopupText
         {
             set { SetValue(PopupTextProperty, value); }
+        }
+
+        /// <summary>
+        /// 有提示文字才弹出提示
+        /// </summary>
+        private static void OnPopupTextChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            ((TipTextBox)d).IsPopupOpen = !string.IsNullOrEmpty((string)e.NewValue);
         }
     }
 }

@@ -1,6 +1,4 @@
 using ElraDor.Helper;
-using ElraDor.ResourceDic.LoginWindow;
-using ElraDor.ResourceDic.ValuesResource;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -35,6 +33,12 @@ namespace ElraDor.ResourceDic.Windows
         private ContentPresenter _contentPresenter;
 
         #endregion
+
+        static WinModification()
+        {
+            // 模板见 Themes/Generic.xaml（子类窗体同用）
+            DefaultStyleKeyProperty.OverrideMetadata(typeof(WinModification), new FrameworkPropertyMetadata(typeof(WinModification)));
+        }
 
         #region dependencyProperty
 
@@ -89,6 +93,13 @@ namespace ElraDor.ResourceDic.Windows
                                             typeof(WinModification),
                                            new UIPropertyMetadata(
                                             Visibility.Visible));
+        public Visibility IsMotifyIcoVisibility
+        {
+            set
+            {
+                SetValue(IsMotifyIcoVisibilityProperty, value);
+            }
+        }
         #endregion
 
         #region IsViewIcoVisibilityProperty   查看图标visibility属性
@@ -314,6 +325,14 @@ namespace ElraDor.ResourceDic.Windows
                                                                                                   Visibility.Visible,
                                       FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
 
+        public Visibility SaveVisibility
+        {
+            set
+            {
+                SetValue(SaveVisibilityProperty, value);
+            }
+        }
+
         #endregion
 
         #region CancelVisibilityProperty
@@ -390,6 +409,22 @@ namespace ElraDor.ResourceDic.Windows
                                             typeof(WinModification),
                                            new UIPropertyMetadata(
                                             Visibility.Collapsed));
+        public Visibility ButtonTwoVisibility
+        {
+            get
+            {
+                return (Visibility) GetValue(ButtonTwoVisibilityProperty);
+            }
+        }
+
+        /// <summary>
+        /// 显示按钮一时，取消按钮也显示
+        /// </summary>
+        private static void OnButtonOneVisibilityChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            if ((Visibility) e.NewValue == Visibility.Visible)
+                ((WinModification) d).CancelVisibility = Visibility.Visible;
+        }
 
         #endregion
 
@@ -423,6 +458,13 @@ namespace ElraDor.ResourceDic.Windows
                                             typeof(WinModification),
                                            new UIPropertyMetadata(
                                             Visibility.Collapsed));
+        public Visibility DataGridTwoVisibility
+        {
+            get
+            {
+                return (Visibility) GetValue(DataGridTwoVisibilityProperty);
+            }
+        }
 
         #endregion
 
@@ -445,6 +487,14 @@ namespace ElraDor.ResourceDic.Windows
             {
                 SetValue(IsDataGridVisibilityProperty, value);
             }
+        }
+
+        /// <summary>
+        /// 有表格显示时才显示侧滑按钮
+        /// </summary>
+        private static void OnIsDataGridVisibilityChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            ((WinModification) d).DrawerButtonVisibility = (bool) e.NewValue ? Visibility.Visible : Visibility.Collapsed;
         }
         #endregion
 
@@ -633,6 +683,7 @@ namespace ElraDor.ResourceDic.Windows
             this._thumb.MouseLeftButtonDown += this._thumb_MouseLeftButtonDown;
             this._closeButton = this.GetChildObject<Button>(this, CloseButton);
             this._drawer = this.GetChildObject<DataGrid>(this, Drawer);
+            this._contentPresenter = this.GetChildObject<ContentPresenter>(this, ContentPresenter);
         }
 
         /// <summary>
@@ -691,7 +742,7 @@ namespace ElraDor.ResourceDic.Windows
                 // Only the presenter's first visual child is touched, and only when it is a Grid.
                 var grid = VisualTreeHelper.GetChild(win._contentPresenter, 0) as Grid;
                 if (grid != null)
-                    grid.IsEnabled = false;
+                    grid.IsEnabled = !(bool) e.NewValue;
             }
         }
 

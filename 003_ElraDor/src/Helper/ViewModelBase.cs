@@ -1,0 +1,9 @@
+namespace ElraDor.Helper
+{
+    /// <summary>
+    /// 视图模型基类
+    /// </summary>
+    public class ViewModelBase : ObservableObject
+    {
+    }
+}

@@ -1,0 +1,68 @@
+using System.Windows;
+using BELMETRA_DeclarationSystemHelper.ScreenInfoAdapter;
+using ElraDor.Helper;
+using MahApps.Metro.Controls;
+using TelriRix.ViewModel;
+
+namespace TelriRix
+{
+    /// <summary>
+    /// 主窗口: 菜单打开各功能窗口, 主内容区放当前页面
+    /// </summary>
+    public partial class HomeWindow : MetroWindow
+    {
+        /// <summary>
+        /// 页面向主窗口登记的动作
+        /// </summary>
+        public HomeWindowSwitcher Switcher { get; } = new HomeWindowSwitcher();
+
+        public HomeWindow()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// 主内容区的页面
+        /// </summary>
+        public ScreenViewModel Screen
+        {
+            get { return MainContent.Content as ScreenViewModel; }
+            set { MainContent.Content = value; }
+        }
+
+        /// <summary>
+        /// 以对话框打开菜单项的窗口; viewModel 为空时用窗口自带的数据上下文
+        /// </summary>
+        private void Open(Window window, object viewModel = null)
+        {
+            if (viewModel != null) window.DataContext = viewModel;
+            window.Owner = this;
+            window.ShowDialog();
+        }
+
+        private void XTAiDeclarationDownload_Click(object sender, RoutedEventArgs e)
+        {
+            Open(new XTAiDeclarationDownload());
+        }
+
+        private void XTAiUpload_Click(object sender, RoutedEventArgs e)
+        {
+            Open(new WPF_XTAiUpload());
+        }
+
+        private void DownloadLog_Click(object sender, RoutedEventArgs e)
+        {
+            Open(new DownloadLog());
+        }
+
+        private void ExportAgentProveConfirm_Click(object sender, RoutedEventArgs e)
+        {
+            Open(new ExportAgentProveConfirm());
+        }
+
+        private void ContractLinkInvoice_Click(object sender, RoutedEventArgs e)
+        {
+            Open(new WinContractLinkInvoice(), new WinContractLinkInvoiceVM());
+        }
+    }
+}
