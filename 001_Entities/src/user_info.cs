@@ -23,14 +23,18 @@ namespace Entities
 		}
 		string _User_Code;
 		/// <summary>
-		/// User_Code through Role_Name, plus birthday, dpcode_ID, title, tel_work and tel_mobile,
-		/// have only a getter, so code outside this class cannot assign them.
+		/// gender, User_Pwd, birthday, dpcode_ID, title, tel_work and tel_mobile have only a getter,
+		/// so code outside this class cannot assign them.
 		/// </summary>
 		public string User_Code
 		{
 			get
 			{
 				return _User_Code;
+			}
+			set
+			{
+				_User_Code=value;
 			}
 		}
 		string _User_LogName;
@@ -40,6 +44,10 @@ namespace Entities
 			{
 				return _User_LogName;
 			}
+			set
+			{
+				_User_LogName=value;
+			}
 		}
 		string _User_Name;
 		public string User_Name
@@ -47,6 +55,10 @@ namespace Entities
 			get
 			{
 				return _User_Name;
+			}
+			set
+			{
+				_User_Name=value;
 			}
 		}
 		string _gender;
@@ -72,6 +84,10 @@ namespace Entities
 			{
 				return _Role_ID;
 			}
+			set
+			{
+				_Role_ID=value;
+			}
 		}
 		string _Role_Name;
 		public string Role_Name
@@ -79,6 +95,10 @@ namespace Entities
 			get
 			{
 				return _Role_Name;
+			}
+			set
+			{
+				_Role_Name=value;
 			}
 		}
 		DateTime _birthday;

@@ -31,6 +31,19 @@ namespace TelriRix
         }
 
         /// <summary>
+        /// 窗口载入后显示首页
+        /// </summary>
+        private void HomeWindow_Loaded(object sender, RoutedEventArgs e)
+        {
+            ShowFirstPage();
+        }
+
+        /// <summary>
+        /// 首页: 报关单逾期页面 (HomeWindow.Overdue.cs)
+        /// </summary>
+        partial void ShowFirstPage();
+
+        /// <summary>
         /// 以对话框打开菜单项的窗口; viewModel 为空时用窗口自带的数据上下文
         /// </summary>
         private void Open(Window window, object viewModel = null)
@@ -63,6 +76,11 @@ namespace TelriRix
         private void ContractLinkInvoice_Click(object sender, RoutedEventArgs e)
         {
             Open(new WinContractLinkInvoice(), new WinContractLinkInvoiceVM());
+        }
+
+        private void Option_Click(object sender, RoutedEventArgs e)
+        {
+            Open(new ElraDor.WPFWindow.WPF_Option(), new ElraDor.ViewModel.OptionViewModel());
         }
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for LiveCharts.Wpf (not served here): compile-level only, the members ElraDor's
-// Model/LiveChartsModel/TooltipDataModel.cs uses; no WPF chart control (none is used).
+// Model/LiveChartsModel/TooltipDataModel(.2).cs use; no WPF chart control (none is used).
 using System;
 using System.Collections.Generic;
 using LiveCharts.Definitions.Series;
@@ -13,6 +13,8 @@ namespace LiveCharts.Wpf
         public ISeriesView SenderSeries { get; set; }
 
         public TooltipSelectionMode? SelectionMode { get; set; }
+
+        public double? SharedValue { get; set; }
 
         public Func<double, string> XFormatter { get; set; }
 

@@ -8,12 +8,17 @@ namespace CustomsDeclaration
     /// <summary>
     /// 出口报关单(t_ckbgd_info): 列即 ckbgd 的列, 另带电子口岸报关单表头
     /// </summary>
-    public class CustomsDeclarationForExport : ckbgd
+    public class CustomsDeclarationForExport : CustomsDeclarationModel
     {
         /// <summary>
         /// 电子口岸报关单表头
         /// </summary>
         public DyHeadInfo DyHeadInfo { get; set; }
+
+        /// <summary>
+        /// 超期状态（报关单逾期页面）
+        /// </summary>
+        public string overdueState { get; set; }
 
         /// <summary>
         /// 成交数量合计行: 序号, 数量(可带千分位), 成交单位
@@ -27,6 +32,13 @@ namespace CustomsDeclaration
                 cj_unitname = unitName
             };
         }
+    }
+
+    /// <summary>
+    /// 报关单(一项商品): 报关单报表显示所选项
+    /// </summary>
+    public class CustomsDeclarationModel : ckbgd
+    {
     }
 
     /// <summary>

@@ -44,11 +44,50 @@ namespace ETRIMP_DataAccessHelper
         }
 
         /// <summary>
+        /// 带参数查询：values 依次对应 SQL 中的 @p0、@p1…
+        /// </summary>
+        public DataTable GetDataTable(string sql, params object[] values)
+        {
+            using (SqliteConnection conn = OpenDefault())
+            using (SqliteDataReader reader = Command(conn, sql, values).ExecuteReader())
+            {
+                DataTable dt = new DataTable();
+                dt.Load(reader);
+                return dt;
+            }
+        }
+
+        /// <summary>
+        /// 带参数执行，返回首行首列：values 依次对应 @p0、@p1…
+        /// </summary>
+        public object GetDataScalar(string sql, params object[] values)
+        {
+            using (SqliteConnection conn = OpenDefault())
+            {
+                return Command(conn, sql, values).ExecuteScalar();
+            }
+        }
+
+        /// <summary>
         /// 读取库中保存的选项xml
         /// </summary>
         public string ReadXML()
         {
             return GetDataScalar("SELECT OPTION_XML FROM t_option_xml LIMIT 1") as string;
+        }
+
+        /// <summary>
+        /// 保存选项xml到库中（替换原有的）
+        /// </summary>
+        public void SaveXML(string xml)
+        {
+            using (SqliteConnection conn = OpenDefault())
+            {
+                Command(conn, "DELETE FROM t_option_xml").ExecuteNonQuery();
+                SqliteCommand cmd = Command(conn, "INSERT INTO t_option_xml (OPTION_XML) VALUES (@xml)");
+                cmd.Parameters.AddWithValue("@xml", xml);
+                cmd.ExecuteNonQuery();
+            }
         }
 
         /// <summary>
@@ -121,6 +160,16 @@ namespace ETRIMP_DataAccessHelper
         {
             SqliteCommand cmd = conn.CreateCommand();
             cmd.CommandText = sql;
+            return cmd;
+        }
+
+        private static SqliteCommand Command(SqliteConnection conn, string sql, object[] values)
+        {
+            SqliteCommand cmd = Command(conn, sql);
+            for (int i = 0; i < values.Length; i++)
+            {
+                cmd.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
+            }
             return cmd;
         }
     }

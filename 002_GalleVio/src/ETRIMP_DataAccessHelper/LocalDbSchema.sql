@@ -26,3 +26,42 @@ CREATE TABLE IF NOT EXISTS t_xfsfp_info (
     jkshm    TEXT,
     inv_no   TEXT
 );
+
+-- 用户（ElraDor 用户管理：列表、新增、修改、查看、删除）
+CREATE TABLE IF NOT EXISTS user_info (
+    User_ID      TEXT PRIMARY KEY,
+    User_Code    TEXT,
+    User_LogName TEXT,
+    User_Name    TEXT,
+    Role_ID      TEXT,
+    Role_Name    TEXT
+);
+
+-- 角色（新增/修改用户时的角色下拉）
+CREATE TABLE IF NOT EXISTS role_info (
+    Role_ID   TEXT PRIMARY KEY,
+    Role_Name TEXT
+);
+
+-- 出口报关单（TelriRix 报关单逾期页面：按条件分页查询；按报关单号取全部商品行）
+CREATE TABLE IF NOT EXISTS t_ckbgd_info (
+    ckbgd_ID     TEXT PRIMARY KEY,
+    bgd_no       TEXT,
+    spxh         TEXT,
+    lj_date      TEXT,
+    overdueState TEXT,
+    wuxx         TEXT,
+    sbzt         TEXT,
+    inv_no       TEXT,
+    dbfname      TEXT,
+    cmcode       TEXT,
+    cmname       TEXT,
+    ggxh         TEXT,
+    cj_qnt       REAL,
+    cj_unitname  TEXT,
+    mddname      TEXT,
+    yb_price     REAL,
+    yb_amt       REAL,
+    yb_bzname    TEXT,
+    note         TEXT
+);

@@ -1,8 +1,4 @@
 using System.ComponentModel;
-using System.Xml.Serialization;
-using System.Xml.XPath;
-using ElraDor;
-using ElraDor.Helpers;
 namespace ElraDor.Model
 {
     #region 认证选项复选框的Model
@@ -39,17 +35,17 @@ namespace ElraDor.Model
             
         }
 
-        /// <summary>
-        /// Get-only, so a checkbox bound here needs Mode=OneWay, because IsChecked binds TwoWay by
-        /// default and fails on a property with no setter.
-        /// </summary>
         public bool Lljghx
         {
             get
             {
                 return _lljghx;
             }
-           
+            set
+            {
+                _lljghx = value;
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("Lljghx"));
+            }
         }
         public bool Tgbs
         {
@@ -57,7 +53,11 @@ namespace ElraDor.Model
             {
                 return _tgbs;
             }
-            
+            set
+            {
+                _tgbs = value;
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("Tgbs"));
+            }
         }
         public bool Wtck
         {
@@ -78,7 +78,11 @@ namespace ElraDor.Model
             {
                 return _dlck;
             }
-            
+            set
+            {
+                _dlck = value;
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("Dlck"));
+            }
         }
         public bool Ckznx
         {
@@ -86,7 +90,11 @@ namespace ElraDor.Model
             {
                 return _ckznx;
             }
-           
+            set
+            {
+                _ckznx = value;
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("Ckznx"));
+            }
         }
         public bool Jyhx
         {
@@ -94,7 +102,11 @@ namespace ElraDor.Model
             {
                 return _jyhx;
             }
-            
+            set
+            {
+                _jyhx = value;
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("Jyhx"));
+            }
         }
         
      

@@ -27,6 +27,7 @@ namespace ElraDor.Model
 
                 return _xh;
             }
+            set { _xh = value; }
 
 
         }
@@ -40,6 +41,7 @@ namespace ElraDor.Model
             {
                 return _spbh;
             }
+            set { _spbh = value; }
              
         }
 
@@ -70,6 +72,7 @@ namespace ElraDor.Model
             {
                 return _sljdw;
             }
+            set { _sljdw = value; }
             
         }
 
@@ -82,6 +85,7 @@ namespace ElraDor.Model
             { 
                 return _zzmdg;
             }
+            set { _zzmdg = value; }
                   
         }
 
@@ -144,6 +148,7 @@ namespace ElraDor.Model
             {
                 return _bz;
             }
+            set { _bz = value; }
         }
     }
 }

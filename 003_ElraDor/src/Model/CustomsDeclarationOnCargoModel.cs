@@ -1,8 +1,3 @@
-using System.Windows;
-using MahApps.Metro.Controls;
-using MahApps.Metro.Controls.Dialogs;
-using System.Windows.Controls;
-
 namespace ElraDor.Model
 {
     /// <summary>
@@ -68,6 +63,16 @@ namespace ElraDor.Model
         private string _dbfcode;
         private string _note;
         private string _flag;
+        private string _goWhere;
+        private string _lookWhich;
+        private string _dept;
+        private string _enterpriseNo;
+        private string _fillCov;
+        private string _headName;
+        private string _currencyCode;
+        private string _freight;
+        private string _totalfob;
+        private string _whichOfTheCabinetsDateTime;
 
         /// <summary>
         /// Settable properties store the value and then raise OnPropertyChanged with the property's
@@ -202,6 +207,26 @@ namespace ElraDor.Model
         public string Note{get { return _note; }}
 
         public string Flag{get { return _flag; }}
+
+        public string GoWhere{get { return _goWhere; }set { _goWhere = value; OnPropertyChanged("GoWhere"); }}
+
+        public string LookWhich{get { return _lookWhich; }set { _lookWhich = value; OnPropertyChanged("LookWhich"); }}
+
+        public string Dept{get { return _dept; }set { _dept = value; OnPropertyChanged("Dept"); }}
+
+        public string EnterpriseNo{get { return _enterpriseNo; }set { _enterpriseNo = value; OnPropertyChanged("EnterpriseNo"); }}
+
+        public string FillCov{get { return _fillCov; }set { _fillCov = value; OnPropertyChanged("FillCov"); }}
+
+        public string HeadName{get { return _headName; }set { _headName = value; OnPropertyChanged("HeadName"); }}
+
+        public string CurrencyCode{get { return _currencyCode; }set { _currencyCode = value; OnPropertyChanged("CurrencyCode"); }}
+
+        public string Freight{get { return _freight; }set { _freight = value; OnPropertyChanged("Freight"); }}
+
+        public string Totalfob{get { return _totalfob; }set { _totalfob = value; OnPropertyChanged("Totalfob"); }}
+
+        public string WhichOfTheCabinetsDateTime{get { return _whichOfTheCabinetsDateTime; }set { _whichOfTheCabinetsDateTime = value; OnPropertyChanged("WhichOfTheCabinetsDateTime"); }}
 
     }
 }

@@ -4,31 +4,33 @@ using System.Windows;
 namespace ElraDor.Model
 {
     /// <summary>
-    /// Settings model for the general settings screen. Each setter only stores the value in its
-    /// field.
+    /// Settings model for the general settings screen. Setters store the value in its field; those
+    /// the settings centre changes after loading also notify the view.
     /// </summary>
     public class GeneralSettingsOptionModel : INotifyPropertyChanged
     {
         #region 增加字段注意
         private string _areaName;
         /// <summary>
-        /// This has no setter, so a binding to it must be OneWay, since WPF throws on a TwoWay
-        /// binding to a read-only property. The same holds for the other getter-only properties
-        /// here.
+        /// A binding to a getter-only property here must be OneWay, since WPF throws on a TwoWay
+        /// binding to a read-only property.
         /// </summary>
         public string AreaName
         {
             get { return _areaName; }
+            set { _areaName = value; OnPropertyChanged("AreaName"); }
         }
         private string _loginUsername;
         public string LoginUsername
         {
             get { return _loginUsername; }
+            set { _loginUsername = value; }
         }
         private string _loginUserPassWord;
         public string LoginUserPassWord
         {
             get { return _loginUserPassWord; }
+            set { _loginUserPassWord = value; }
         }
         private string _loginUserPassWordNew;
         public string LoginUserPassWordNew
@@ -43,7 +45,7 @@ namespace ElraDor.Model
         public string ExportPath
         {
             get { return _exportPath; }
-            set { _exportPath = value; }
+            set { _exportPath = value; OnPropertyChanged("ExportPath"); }
         }
 
         /// <summary> 证件过期提醒天数 </summary>
@@ -82,6 +84,7 @@ namespace ElraDor.Model
         public string TheDevicePassword
         {
             get { return _theDevicePassword; }
+            set { _theDevicePassword = value; }
         }
 
         private bool _sbCmcode;
@@ -94,6 +97,7 @@ namespace ElraDor.Model
         public bool DetailCollectingImport
         {
             get { return detailCollectingImport; }
+            set { detailCollectingImport = value; }
         }
 
         /// <summary>
@@ -116,7 +120,7 @@ namespace ElraDor.Model
         public string DeclareSystemExportPath
         {
             get { return declareSystemExportPath; }
-            set { declareSystemExportPath = value; }
+            set { declareSystemExportPath = value; OnPropertyChanged("DeclareSystemExportPath"); }
         }
 
         private string declareSystemExportPathCopy;
@@ -157,6 +161,7 @@ namespace ElraDor.Model
         public Visibility IsOnline
         {
             get { return isOnline; }
+            set { isOnline = value; OnPropertyChanged("IsOnline"); }
         }
 
         private string _officeVersion;
@@ -179,6 +184,7 @@ namespace ElraDor.Model
         public Visibility ShangDongSettingVisibility
         {
             get { return _shangDongSettingVisibility; }
+            set { _shangDongSettingVisibility = value; OnPropertyChanged("ShangDongSettingVisibility"); }
         }
         public bool IsHaveShangDong
         {
@@ -206,7 +212,7 @@ namespace ElraDor.Model
         public Visibility ErpVisibility
         {
             get { return _erpVisibility; }
-            set { _erpVisibility = value; }
+            set { _erpVisibility = value; OnPropertyChanged("ErpVisibility"); }
         }
 
         /// <summary> ERP输出地址 </summary>
@@ -220,7 +226,33 @@ namespace ElraDor.Model
         #endregion
         #endregion
 
+        private bool _enterPriseViewSign;
+        /// <summary> 是否查看企业认证状态 </summary>
+        public bool EnterPriseViewSign
+        {
+            get { return _enterPriseViewSign; }
+            set { _enterPriseViewSign = value; OnPropertyChanged("EnterPriseViewSign"); }
+        }
+
+        private bool _remoteDeclarationSign;
+        /// <summary> 是否支持远程申报 </summary>
+        public bool RemoteDeclarationSign
+        {
+            get { return _remoteDeclarationSign; }
+            set { _remoteDeclarationSign = value; OnPropertyChanged("RemoteDeclarationSign"); }
+        }
+
+        /// <summary> 企业信息：用户编码、企业名称、序列号 </summary>
+        public string UserTCode { get; set; }
+        public string NetName { get; set; }
+        public string SerialNumber { get; set; }
+
         /// <summary> 属性，改变通知 </summary>
         public event PropertyChangedEventHandler PropertyChanged;
+
+        private void OnPropertyChanged(string propertyName)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
     }
 }

@@ -114,14 +114,16 @@ namespace ElraDor.Model
         /// </summary>
         public bool AssociationOfZero
         {
-            // This has no setter, and no shown code writes the field, so it keeps its initial
-            // false.
             get
             {
                 return _associationOfZero;
 
             }
-  
+            set
+            {
+                _associationOfZero = value;
+                OnPropertyChanged("AssociationOfZero");
+            }
         }
 
         /// <summary>
@@ -174,6 +176,11 @@ namespace ElraDor.Model
             get
             {
                 return _associationOfOne;
+            }
+            set
+            {
+                _associationOfOne = value;
+                OnPropertyChanged("AssociationOfOne");
             }
         }
 
@@ -253,13 +260,15 @@ namespace ElraDor.Model
         /// </summary>
         public bool IsMatchingDocumentsNewEdition
         {
-            // This has no setter, and the field is written only by its initializer, so it reads
-            // true.
             get
             {
                 return _isMatchingDocumentsNewEdition;
             }
-
+            set
+            {
+                _isMatchingDocumentsNewEdition = value;
+                OnPropertyChanged("IsMatchingDocumentsNewEdition");
+            }
         }
 
         /// <summary>
@@ -267,13 +276,15 @@ namespace ElraDor.Model
         /// </summary>
         public bool IsAssociationNoByGhs
         {
-            // This has no setter, and the field is written only by its initializer, so it reads
-            // true.
             get
             {
                 return _isAssociationNoByGhs;
             }
-
+            set
+            {
+                _isAssociationNoByGhs = value;
+                OnPropertyChanged("IsAssociationNoByGhs");
+            }
         }
 
         /// <summary>

@@ -1,8 +1,11 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
+using System.Reflection;
 using System.Xml;
+using ElraDor.ViewModel;
 using GalleVio;
 using GalleVio.Properties;
 using ETRIMP_DataAccessHelper;
@@ -76,10 +79,10 @@ namespace ElraDor.Model
                 {
                     xn.Attributes["IsDetailCollSearch"].Value = obj[0].ToString();
                     xn.Attributes["DtCollSurplusOrder"].Value = obj[1].ToString();
-                    XmlElement noLimitModifyElement = (XmlElement)xnl.SelectSingleNode("NoLimitModifyInputVal");
+                    XmlElement noLimitModifyElement = (XmlElement)xnl.SelectSingleNode("Options/NoLimitModifyInputVal");
                     if (noLimitModifyElement == null)
                     {
-                        // Missing option entries are always appended under Options, which must
+                        // Option entries are looked up and appended under Options, which must
                         // exist when any entry is created.
                         XmlElement options = (XmlElement)xnl.SelectSingleNode("Options");
                         noLimitModifyElement = xmlDoc.CreateElement("NoLimitModifyInputVal");
@@ -87,7 +90,7 @@ namespace ElraDor.Model
                     }
                     noLimitModifyElement.SetAttribute("value", obj[2].ToString());
                     
-                    XmlElement forwardGoodsEleemnt = (XmlElement)xnl.SelectSingleNode("ForwardGoods");
+                    XmlElement forwardGoodsEleemnt = (XmlElement)xnl.SelectSingleNode("Options/ForwardGoods");
                     if (forwardGoodsEleemnt == null)
                     {
                         XmlElement forwardEleemnt = (XmlElement)xnl.SelectSingleNode("Options");
@@ -97,7 +100,7 @@ namespace ElraDor.Model
 
                     forwardGoodsEleemnt.SetAttribute("value", obj[3].ToString());
 
-                    XmlElement xeBook = (XmlElement)xnl.SelectSingleNode("EBook");
+                    XmlElement xeBook = (XmlElement)xnl.SelectSingleNode("Options/EBook");
                     if (xeBook == null)
                     {
                         XmlElement Ebook = (XmlElement)xnl.SelectSingleNode("Options");
@@ -106,7 +109,7 @@ namespace ElraDor.Model
                     }
                     xeBook.SetAttribute("value", obj[4].ToString());
 
-                    XmlElement xeMailRemind = (XmlElement)xnl.SelectSingleNode("MailRemind");
+                    XmlElement xeMailRemind = (XmlElement)xnl.SelectSingleNode("Options/MailRemind");
                     if (xeMailRemind== null)
                     {
                         XmlElement Mailremind = (XmlElement)xnl.SelectSingleNode("Options");
@@ -115,7 +118,7 @@ namespace ElraDor.Model
                     }
                     xeMailRemind.SetAttribute("value", obj[5].ToString());
 
-                    XmlElement xePrintAfterCheck = (XmlElement)xnl.SelectSingleNode("PrintAfterCheck");
+                    XmlElement xePrintAfterCheck = (XmlElement)xnl.SelectSingleNode("Options/PrintAfterCheck");
                     if (xePrintAfterCheck == null)
                     {
                         XmlElement PrintAfterCheck = (XmlElement)xnl.SelectSingleNode("Options");
@@ -124,7 +127,7 @@ namespace ElraDor.Model
                     }
                     xePrintAfterCheck.SetAttribute("value", obj[6].ToString());
 
-                    XmlElement xeRemPerformanceBond = (XmlElement)xnl.SelectSingleNode("RemPerformanceBond");
+                    XmlElement xeRemPerformanceBond = (XmlElement)xnl.SelectSingleNode("Options/RemPerformanceBond");
                     if (xeRemPerformanceBond == null)
                     {
                         XmlElement RemPerformanceBond = (XmlElement)xnl.SelectSingleNode("Options");
@@ -133,7 +136,7 @@ namespace ElraDor.Model
                     }
                     xeRemPerformanceBond.SetAttribute("value", obj[7].ToString());
 
-                    XmlElement xeTipsDisLockEdition = (XmlElement)xnl.SelectSingleNode("TipsDisLockEdition");
+                    XmlElement xeTipsDisLockEdition = (XmlElement)xnl.SelectSingleNode("Options/TipsDisLockEdition");
                     if (xeTipsDisLockEdition == null)
                     {
                         XmlElement TipsDisLockEdition = (XmlElement)xnl.SelectSingleNode("Options");
@@ -142,7 +145,7 @@ namespace ElraDor.Model
                     }
                     xeTipsDisLockEdition.SetAttribute("value", obj[8].ToString());
 
-                    XmlElement xePaperDocPrintFont = (XmlElement)xnl.SelectSingleNode("PaperDocPrintFont");
+                    XmlElement xePaperDocPrintFont = (XmlElement)xnl.SelectSingleNode("Options/PaperDocPrintFont");
                     if (xePaperDocPrintFont== null)
                     {
                         XmlElement PaperDocPrintFont = (XmlElement)xnl.SelectSingleNode("Options");
@@ -151,7 +154,7 @@ namespace ElraDor.Model
                     }
                     xePaperDocPrintFont.InnerText = (string)obj[9];
 
-                    XmlElement xeAutomaticBackupTime = (XmlElement)xnl.SelectSingleNode("AutomaticBackupTime");
+                    XmlElement xeAutomaticBackupTime = (XmlElement)xnl.SelectSingleNode("Options/AutomaticBackupTime");
                     if (xeAutomaticBackupTime == null)
                     {
                         XmlElement options = (XmlElement)xnl.SelectSingleNode("Options");
@@ -160,7 +163,7 @@ namespace ElraDor.Model
                     }
                     xeAutomaticBackupTime.SetAttribute("value", obj[10].ToString());
 
-                    XmlElement xeIsMatchingDocumentsNewEdition = (XmlElement)xnl.SelectSingleNode("IsMatchingDocumentsNewEdition");
+                    XmlElement xeIsMatchingDocumentsNewEdition = (XmlElement)xnl.SelectSingleNode("Options/IsMatchingDocumentsNewEdition");
                     if (xeIsMatchingDocumentsNewEdition == null)
                     {
                         XmlElement options = (XmlElement)xnl.SelectSingleNode("Options");
@@ -169,7 +172,7 @@ namespace ElraDor.Model
                     }
                     xeIsMatchingDocumentsNewEdition.SetAttribute("value", obj[11].ToString());
 
-                    XmlElement xeAdvanceBackupOpen = (XmlElement)xnl.SelectSingleNode("AdvanceBackupOpen");
+                    XmlElement xeAdvanceBackupOpen = (XmlElement)xnl.SelectSingleNode("Options/AdvanceBackupOpen");
                     if (xeAdvanceBackupOpen == null)
                     {
                         XmlElement options = (XmlElement)xnl.SelectSingleNode("Options");
@@ -178,7 +181,7 @@ namespace ElraDor.Model
                     }
                     xeAdvanceBackupOpen.InnerText = (string)obj[12];
 
-                    XmlElement xeDebugLog = (XmlElement)xnl.SelectSingleNode("DebugLog");
+                    XmlElement xeDebugLog = (XmlElement)xnl.SelectSingleNode("Options/DebugLog");
                     if (xeDebugLog == null)
                     {
                         XmlElement options = (XmlElement)xnl.SelectSingleNode("Options");
@@ -187,7 +190,7 @@ namespace ElraDor.Model
                     }
                     xeDebugLog.SetAttribute("value", obj[13].ToString());
 
-                    XmlElement xeAutomaticUploadErrorsToServer = (XmlElement)xnl.SelectSingleNode("AutomaticUploadErrorsToServer");
+                    XmlElement xeAutomaticUploadErrorsToServer = (XmlElement)xnl.SelectSingleNode("Options/AutomaticUploadErrorsToServer");
                     if (xeAutomaticUploadErrorsToServer == null)
                     {
                         XmlElement options = (XmlElement)xnl.SelectSingleNode("Options");
@@ -195,12 +198,7 @@ namespace ElraDor.Model
                         options.AppendChild(xeAutomaticUploadErrorsToServer);
                     }
                     xeAutomaticUploadErrorsToServer.SetAttribute("value", obj[14].ToString());
-                    // Only file mode writes here. In database login mode the method edits the
-                    // in-memory copy and returns true without persisting it.
-                    if (GlobalSystemParam.CurrentLoginStatus != CommonEnum.LoginStatus.DataBaseSource)
-                    {
-                        xmlDoc.Save(xmlPath);
-                    }
+                    SaveOptionDocument(xmlDoc);
                     return true;
                 }
             }
@@ -347,11 +345,11 @@ namespace ElraDor.Model
             XmlElement curElement;
             if (isMDT)
             {
-                curElement = (XmlElement)xnl.SelectSingleNode("YCSBGRFKPath");
+                curElement = (XmlElement)xnl.SelectSingleNode("LoginDataNode/YCSBGRFKPath");
             }
             else
             {
-                curElement = (XmlElement)xnl.SelectSingleNode("YCSBKJFKPath");
+                curElement = (XmlElement)xnl.SelectSingleNode("LoginDataNode/YCSBKJFKPath");
             }
             if (curElement == null)
             {
@@ -834,6 +832,142 @@ namespace ElraDor.Model
             XmlNode node = xmlDoc.CreateNode(XmlNodeType.Element, name, null);
             node.InnerText = value;
             parentNode.AppendChild(node);
+        }
+
+        /// <summary>
+        /// 读取设置中心各页的选项，按 OptionCollect 的顺序返回。
+        /// 每页一个 Options 下的元素（元素名为 OptionCollect 成员名），其特性名即模型的属性名；
+        /// 显示业务类型为逗号分隔的业务代码（ZDKP、FXFK），没有该元素时为 null。
+        /// </summary>
+        public object[] ReadOptionXml()
+        {
+            XmlNode options = LoadOptionDocument().SelectSingleNode("//Settings/CustomsDeclarationApp/Options");
+            object[] objRef =
+            {
+                new GeneralSettingsOptionModel(), new CustomsOptionXmlModel(), new CertificationOptionXmlModel(),
+                new MatchingDocumentsOptionModel(), new DetailCollectionOptionModel(), new RiskControlSettingsViewModel(),
+                new GuideBillingSettingsViewModel(), new FTCSSettingsViewModel(), null
+            };
+            for (int i = 0; i < (int)OptionCollect.显示业务类型; i++)
+            {
+                XmlNode xn = options.SelectSingleNode(((OptionCollect)i).ToString());
+                if (xn == null)
+                {
+                    continue;
+                }
+                foreach (PropertyInfo property in OptionProperties(objRef[i]))
+                {
+                    XmlAttribute attribute = xn.Attributes[property.Name];
+                    if (attribute != null)
+                    {
+                        property.SetValue(objRef[i], Convert.ChangeType(attribute.Value, property.PropertyType, CultureInfo.InvariantCulture), null);
+                    }
+                }
+            }
+            XmlNode dataType = options.SelectSingleNode(OptionCollect.显示业务类型.ToString());
+            if (dataType != null)
+            {
+                objRef[(int)OptionCollect.显示业务类型] = new List<string>(dataType.InnerText.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries));
+            }
+            return objRef;
+        }
+
+        /// <summary>
+        /// 保存设置中心各页的选项（顺序同 ReadOptionXml），元素不存在时在 Options 下新增
+        /// </summary>
+        public bool WriteOptionXml(object[] objRef)
+        {
+            XmlDocument xmlDoc = LoadOptionDocument();
+            XmlNode options = xmlDoc.SelectSingleNode("//Settings/CustomsDeclarationApp/Options");
+            if (options == null)
+            {
+                return false;
+            }
+            for (int i = 0; i < objRef.Length; i++)
+            {
+                string name = ((OptionCollect)i).ToString();
+                XmlElement xe = (XmlElement)options.SelectSingleNode(name) ?? (XmlElement)options.AppendChild(xmlDoc.CreateElement(name));
+                foreach (PropertyInfo property in OptionProperties(objRef[i]))
+                {
+                    xe.SetAttribute(property.Name, Convert.ToString(property.GetValue(objRef[i], null), CultureInfo.InvariantCulture));
+                }
+            }
+            SaveOptionDocument(xmlDoc);
+            return true;
+        }
+
+        /// <summary>
+        /// 选项模型中可读写的文本、布尔、数值属性
+        /// </summary>
+        private static IEnumerable<PropertyInfo> OptionProperties(object model)
+        {
+            foreach (PropertyInfo property in model.GetType().GetProperties())
+            {
+                Type type = property.PropertyType;
+                if (property.CanRead && property.GetSetMethod() != null && property.GetIndexParameters().Length == 0 &&
+                    (type == typeof(string) || type == typeof(bool) || type == typeof(decimal) || type == typeof(int)))
+                {
+                    yield return property;
+                }
+            }
+        }
+
+        /// <summary>
+        /// 选项xml：库中的（DataBaseSource）或文件
+        /// </summary>
+        private XmlDocument LoadOptionDocument()
+        {
+            XmlDocument xmlDoc = new XmlDocument();
+            if (GlobalSystemParam.CurrentLoginStatus == CommonEnum.LoginStatus.DataBaseSource)
+            {
+                xmlDoc.LoadXml(_dataOperate.ReadXML());
+            }
+            else
+            {
+                xmlDoc.Load(xmlPath);
+            }
+            return xmlDoc;
+        }
+
+        /// <summary>
+        /// 写回选项xml：库中的写回库（DataOperate.SaveXML），否则写回文件
+        /// </summary>
+        private void SaveOptionDocument(XmlDocument xmlDoc)
+        {
+            if (GlobalSystemParam.CurrentLoginStatus == CommonEnum.LoginStatus.DataBaseSource)
+            {
+                _dataOperate.SaveXML(xmlDoc.OuterXml);
+            }
+            else
+            {
+                xmlDoc.Save(xmlPath);
+            }
+        }
+
+        /// <summary>
+        /// 汇率只显示更新时间（FocusDay），没有该节点时为"0"
+        /// </summary>
+        public string GetFocusDay()
+        {
+            XmlDocument xmlDoc = new XmlDocument();
+            xmlDoc.Load(this.xmlPath);
+            XmlNode xn = xmlDoc.SelectSingleNode("//Settings/CustomsDeclarationApp/FocusDay");
+            return xn == null ? "0" : xn.InnerText;
+        }
+
+        /// <summary>
+        /// 获取数据下载是否覆盖已有数据（OpToolbarView 的 DataDownCover，没有时为false）
+        /// </summary>
+        public bool GetDataDownCover()
+        {
+            XmlDocument xmlDoc = new XmlDocument();
+            xmlDoc.Load(this.xmlPath);
+            XmlNode xn = xmlDoc.SelectSingleNode("//Settings/CustomsDeclarationApp/Options/Option/OpToolbarView");
+            if ((xn != null) && (xn.Attributes["DataDownCover"] != null))
+            {
+                return Convert.ToBoolean(xn.Attributes["DataDownCover"].Value);
+            }
+            return false;
         }
     }
 }

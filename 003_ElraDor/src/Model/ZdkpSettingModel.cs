@@ -1,5 +1,4 @@
 using ElraDor.Helper;
-using ETRIMP_DataAccessHelper;
 
 namespace ElraDor.Model
 {

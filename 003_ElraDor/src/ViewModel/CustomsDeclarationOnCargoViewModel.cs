@@ -1,4 +1,3 @@
-using ETRIMP_BusinessLogic;
 using ElraDor.Helper;
 using ElraDor.Model;
 

@@ -30,13 +30,14 @@ namespace ElraDor.ViewModel
             }
         }
 
-        /// <summary>
-        /// There is no setter, so bound views keep the same collection instance; contents must be
-        /// changed in place.
-        /// </summary>
         public ObservableCollection<CustomsDeclarationForExport> CustomscCollection
         {
             get { return _customscCollection; }
+            set
+            {
+                _customscCollection = value;
+                RaisePropertyChanged(MethodInfo.GetCurrentMethod());
+            }
         }
 
         public ObservableCollection<CustomsDeclarationGridModel> GridModels
@@ -51,6 +52,34 @@ namespace ElraDor.ViewModel
             CdModel = _customscCollection.FirstOrDefault(item => item.spxh == gridModel.Xh)?.Clone() as CustomsDeclarationModel;
 
             RaisePropertyChanged(MethodInfo.GetCurrentMethod());
+        }
+
+        /// <summary>
+        /// 报关单商品项转为表格行，并显示第一项的报关单
+        /// </summary>
+        public void CollectionConvertAndSetDetail()
+        {
+            _gridModels.Clear();
+            foreach (CustomsDeclarationForExport item in _customscCollection)
+            {
+                _gridModels.Add(new CustomsDeclarationGridModel
+                {
+                    Xh = item.spxh,
+                    Spbh = item.cmcode,
+                    Spmcggxh = refStr(item.cmname + " ", item.ggxh),
+                    Sljdw = refStr(item.cj_qnt.ToString(), item.cj_unitname),
+                    Zzmdg = item.mddname,
+                    Dj = item.yb_price.ToString(),
+                    Zj = item.yb_amt.ToString(),
+                    Zm = item.yb_bzname,
+                    Bz = item.note
+                });
+            }
+
+            if (_gridModels.Count > 0)
+            {
+                ConvertModel(_gridModels[0]);
+            }
         }
 
         private string refStr(string str1, string str2)

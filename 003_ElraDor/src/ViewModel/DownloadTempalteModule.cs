@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using ETRIMP_ExcelHelper;
 
 namespace ElraDor.ViewModel
@@ -26,14 +27,14 @@ namespace ElraDor.ViewModel
 
         public string ExportFile(string path, string sheetName, DataTable dt, Dictionary<string, Dictionary<string, string>> entityXml,ExportSettings settings)
         {
-            return new ExcelHelper().NPOIXSLXExportAllExcel(path, sheetName, dt, entityXml);
+            return new ExcelHelper().NPOIXSLXExportAllExcel(path, sheetName, dt, entityXml, settings);
         }
 
         public string ExportFile(string path,DataTable dt, Dictionary<string, Dictionary<string, string>> entityXml, ExportSettings settings)
         {
             // The sheet is named after the file name without folder or extension, so
             // "C:\data\Goods.xlsx" gives the sheet "Goods".
-            return new ExcelHelper().NPOIXSLXExportAllExcel(path, System.IO.Path.GetFileNameWithoutExtension(path), dt, entityXml);
+            return new ExcelHelper().NPOIXSLXExportAllExcel(path, System.IO.Path.GetFileNameWithoutExtension(path), dt, entityXml, settings);
         }
 
         public string ExportFile(string path, DataTable dt, Dictionary<string, Dictionary<string, string>> entityXml)
@@ -50,6 +51,26 @@ namespace ElraDor.ViewModel
         public void OpenExcelFile(string path)
         {
             new ExcelHelper().OpenExcelFiles(path);
+        }
+
+        /// <summary>
+        /// 将视图模型中各工作表导出为模板，文件名与工作表名相同
+        /// </summary>
+        /// <param name="obj">ExportViewModelBase</param>
+        public bool StartExportData(object obj)
+        {
+            ExportViewModelBase viewModel = (ExportViewModelBase)obj;
+            foreach (SheetAndDataTable item in viewModel.SheetAndDataTable)
+            {
+                ExportFile(Path.Combine(viewModel.ExportDriectoryText, item.sheelName + ".xlsx"), item.sheelName, item.dataTable,
+                    viewModel.GetEntityXml(item.dataTable.TableName), viewModel.GetExportSettings(item.sheelName));
+            }
+            return true;
+        }
+
+        public Dictionary<string, string> GetImpDataColunms(string tabName)
+        {
+            return new ExportModule().GetImpDataColunms(tabName);
         }
     }
 }

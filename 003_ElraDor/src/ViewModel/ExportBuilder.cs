@@ -1,12 +1,5 @@
-using ElraDor.Notices.view;
-using ETRIMP_DataAccessHelper.Helper;
 using ETRIMP_ExcelHelper;
-using ETRIMP_WPFControlClassLibraryLogic;
-using Microsoft.Win32;
 using System.Collections.Generic;
-using System.Data;
-using System.Windows;
-using System.Windows.Controls;
 
 namespace ElraDor.ViewModel
 {
@@ -25,17 +18,29 @@ namespace ElraDor.ViewModel
             this.sheetName = sheetName;
         }
         /// <summary>
-        /// New optional columns start unselected. Adding a name twice gives two entries.
+        /// 本工作表在视图模型某项设置中的字段列表，没有则新建
+        /// </summary>
+        private List<string> SheetList(Dictionary<string, List<string>> properties)
+        {
+            if (!properties.ContainsKey(sheetName))
+            {
+                properties.Add(sheetName, new List<string>());
+            }
+            return properties[sheetName];
+        }
+
+        /// <summary>
+        /// Adding a name twice gives two entries.
         /// </summary>
         public IExportBuilder SetOptional(string propertyName)
         {
-            exportViewModelBase.OptionalProperties.Add(new TextColumn { ColumnName = propertyName, IsSelected = false });
+            SheetList(exportViewModelBase.OptionalProperties).Add(propertyName);
             return this;
         }
 
         public IExportBuilder SetIgnore(string propertyName)
         {
-            exportViewModelBase.IgnoreProperties.Add(new TextColumn { ColumnName = propertyName, IsSelected = false });
+            SheetList(exportViewModelBase.IgnoreProperties).Add(propertyName);
             return this;
         }
 
@@ -56,7 +61,7 @@ namespace ElraDor.ViewModel
         {
             foreach (var item in propertyNames)
             {
-                exportViewModelBase.ExportDefaultNames.Add(item);
+                SheetList(exportViewModelBase.MustProperties).Add(item);
             }
             return this;
         }
@@ -65,7 +70,7 @@ namespace ElraDor.ViewModel
         {
             foreach (var item in propertyNames)
             {
-                exportViewModelBase.OptionalProperties.Add(new TextColumn { ColumnName = item, IsSelected = false });
+                SheetList(exportViewModelBase.OptionalProperties).Add(item);
             }
             return this;
         }

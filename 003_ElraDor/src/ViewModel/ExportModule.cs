@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using ETRIMP_ExcelHelper;
 using System.Data;
+using System.IO;
+using System.Linq;
 
 namespace ElraDor.ViewModel
 {
@@ -38,6 +40,30 @@ namespace ElraDor.ViewModel
         public void OpenExcelFile(string path)
         {
             new ExcelHelper().OpenExcelFiles(path);
+        }
+
+        /// <summary>
+        /// 将视图模型中各工作表的数据导出到导出目录，文件名为工作表名
+        /// </summary>
+        /// <param name="obj">ExportViewModelBase</param>
+        public bool StartExportData(object obj)
+        {
+            ExportViewModelBase viewModel = (ExportViewModelBase)obj;
+            foreach (SheetAndDataTable item in viewModel.SheetAndDataTable)
+            {
+                ExportFile(Path.Combine(viewModel.ExportDriectoryText, item.sheelName + ".xlsx"), item.dataTable,
+                    viewModel.GetEntityXml(item.dataTable.TableName), viewModel.GetExportSettings(item.sheelName));
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 当前申报系统实体定义中该表的字段及中文名
+        /// </summary>
+        public Dictionary<string, string> GetImpDataColunms(string tabName)
+        {
+            return ExportViewModelBase.XmlManager.GetEntityProperty(ExportViewModelBase.EntityXmlDirectory)[tabName]
+                .ToDictionary(i => i.Key, i => i.Value["ChineseName"]);
         }
 
     }

@@ -1,5 +1,5 @@
 using GalleVio;
-using ETRIMP_InterfaceClassLibraryLogic;
+using ETRIMP_ExcelHelper;
 using ElraDor.WPFWindow;
 using System;
 using System.Collections.Generic;
@@ -9,12 +9,8 @@ using System.Linq;
 using System.Xml;
 using System.Windows;
 using System.Windows.Input;
-using System.Collections.ObjectModel;
-using System.Windows.Controls;
-using System.IO;
 using System.Threading;
 using System.Threading.Tasks;
-using ElraDor.MahAppsWindow;
 using ElraDor.Helper;
 
 namespace ElraDor.ViewModel
@@ -97,6 +93,32 @@ namespace ElraDor.ViewModel
         public Dictionary<string, List<string>> MustProperties { get; set; }
 
         public Dictionary<string, List<string>> OptionalProperties { get; set; }
+
+        /// <summary>
+        /// 要导出的各工作表及其数据
+        /// </summary>
+        public List<SheetAndDataTable> SheetAndDataTable { get; set; }
+
+        /// <summary>
+        /// 实体定义xml（EntieyPropertyExtension.xml）所在目录
+        /// </summary>
+        public static readonly string EntityXmlDirectory = AppDomain.CurrentDomain.BaseDirectory + "Config\\";
+
+        /// <summary>
+        /// 导出命令，参数为导出窗口
+        /// </summary>
+        public ICommand ExportCommand
+        {
+            get { return new RelayCommand(new Action<object>(ExportFile)); }
+        }
+
+        /// <summary>
+        /// 退出命令，参数为导出窗口
+        /// </summary>
+        public ICommand ExitCommand
+        {
+            get { return new RelayCommand(new Action<object>(Exit)); }
+        }
         #region 视图显示控制负责属性（主要是针对进度条和listbox的校验数据显示控制）
 
         public KeyValuePair<string, string>? SheetName
@@ -166,6 +188,7 @@ namespace ElraDor.ViewModel
             Comments = new Dictionary<string, Dictionary<string, string>>();
             OptionalProperties = new Dictionary<string, List<string>>();
             MustProperties = new Dictionary<string, List<string>>();
+            SheetAndDataTable = new List<SheetAndDataTable>();
             this.tableCollections = new ObservableCollection<KeyValuePair<string, string>>();
 
             // The XML is read last, after all collections exist.
@@ -178,6 +201,18 @@ namespace ElraDor.ViewModel
         #endregion
 
         #region Methods
+
+        /// <summary>
+        /// 导出目录：导出报表默认路径，未设置则为桌面
+        /// </summary>
+        private void InitDataExportPath()
+        {
+            ExportDriectoryText = new CommonXmlManager().GetExportPath();
+            if (string.IsNullOrEmpty(ExportDriectoryText))
+            {
+                ExportDriectoryText = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
+            }
+        }
 
         /// <summary>
         /// 检查文件路径是否已经生成
@@ -198,7 +233,7 @@ namespace ElraDor.ViewModel
         /// <param name="obj"></param>
         private bool StartExportData(object obj)
         {
-            return this.ExportModule.StartExportData(obj);
+            return this.ExportModule.StartExportData(this);
         }
 
         /// <summary>
@@ -364,6 +399,54 @@ namespace ElraDor.ViewModel
         {
             //读取默认定义
             this._entityXml = this.InitEntityXml();
+        }
+
+        /// <summary>
+        /// 读取各申报系统（DeclareSystemType 各项）的实体定义
+        /// </summary>
+        private Dictionary<string, Dictionary<string, Dictionary<string, Dictionary<string, string>>>> InitEntityXml()
+        {
+            Dictionary<string, Dictionary<string, Dictionary<string, Dictionary<string, string>>>> retVal = new Dictionary<string, Dictionary<string, Dictionary<string, Dictionary<string, string>>>>();
+            foreach (string appName in Enum.GetNames(typeof(CommonEnum.DeclareSystemType)))
+            {
+                retVal.Add(appName, XmlManager.GetEntityProperty(EntityXmlDirectory, appName));
+            }
+            return retVal;
+        }
+
+        /// <summary>
+        /// 当前应用程序实体定义中该表的字段属性，没有则为 null
+        /// </summary>
+        public Dictionary<string, Dictionary<string, string>> GetEntityXml(string tableName)
+        {
+            Dictionary<string, Dictionary<string, Dictionary<string, string>>> tables;
+            Dictionary<string, Dictionary<string, string>> entity = null;
+            if (_entityXml.TryGetValue(AppName, out tables) && tables != null)
+            {
+                tables.TryGetValue(tableName, out entity);
+            }
+            return entity;
+        }
+
+        /// <summary>
+        /// 某工作表的导出设置
+        /// </summary>
+        public ExportSettings GetExportSettings(string sheetName)
+        {
+            return new ExportSettings
+            {
+                IgnoreProperties = SheetSetting(IgnoreProperties, sheetName),
+                AttachProperties = SheetSetting(AttachProperties, sheetName),
+                Comments = SheetSetting(Comments, sheetName),
+                MustProperties = SheetSetting(MustProperties, sheetName),
+                OptionalProperties = SheetSetting(OptionalProperties, sheetName)
+            };
+        }
+
+        private static T SheetSetting<T>(Dictionary<string, T> settings, string sheetName) where T : new()
+        {
+            T value;
+            return settings.TryGetValue(sheetName, out value) ? value : new T();
         }
 
         /// <summary>

@@ -1,14 +1,13 @@
-using ETRIMP_DataAccessHelper.DataManager;
-using ETRIMP_DataAccessHelper.Model;
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
 using System.Reflection;
-using Entities;
-using ETRIMP_BusinessLogic.DataAccessHelper;
+using System.Text.RegularExpressions;
 using ElraDor.Helper;
 
 namespace ElraDor.ViewModel
 {
-    public class FTCSSettingsViewModel : ObservableObject
+    public class FTCSSettingsViewModel : ObservableObject, IDataErrorInfo
     {
         private string _eMailServerName;
         private String _eMailFromAddress;
@@ -18,6 +17,7 @@ namespace ElraDor.ViewModel
         public String EMailServerName
         {
             get { return _eMailServerName; }
+            set { SetValue<string>(ref _eMailServerName, value); }
         }
 
         public String EMailFromAddress
@@ -35,11 +35,50 @@ namespace ElraDor.ViewModel
         public String EMailFromUserName
         {
             get { return _eMailFromUserName; }
+            set { SetValue<string>(ref _eMailFromUserName, value); }
         }
 
         public String EMailFromPassword
         {
             get { return _eMailFromPassword; }
+            set { SetValue<string>(ref _eMailFromPassword, value); }
+        }
+
+        /// <summary>
+        /// 各属性的校验错误（IDataErrorInfo，供界面显示）
+        /// </summary>
+        private readonly Dictionary<string, string> _errors = new Dictionary<string, string>();
+
+        /// <summary>
+        /// 校验字符串属性：必填的不能为空，邮箱须为邮箱格式；结果按属性名（setter 名去掉 set_）记下
+        /// </summary>
+        private void ValidateString(MethodBase setter, string value, bool isRequired, bool isEmail)
+        {
+            string error = null;
+            if (string.IsNullOrEmpty(value))
+            {
+                error = isRequired ? "不能为空" : null;
+            }
+            else if (isEmail && !Regex.IsMatch(value, @"^[^@\s]+@[^@\s]+\.[^@\s]+$"))
+            {
+                error = "邮箱格式不正确";
+            }
+            _errors[setter.Name.Substring(4)] = error;
+        }
+
+        public string Error
+        {
+            get { return null; }
+        }
+
+        public string this[string columnName]
+        {
+            get
+            {
+                string error;
+                _errors.TryGetValue(columnName, out error);
+                return error;
+            }
         }
     }
 }

@@ -1,18 +1,7 @@
-using ElraDor.Common.Setting;
-using ElraDor.CustomTypeConverter;
 using ElraDor.Helper;
-using ElraDor.HTML.view;
 using ElraDor.Model;
-using ElraDor.Service;
-using ElraDor.SystemParameter.view;
-using ETRIMP_ExcelHelper;
-using ETRIMP_WPFControlClassLibraryLogic;
-using Microsoft.Win32;
-using System;
 using System.Diagnostics;
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Input;
 
 namespace ElraDor.ViewModel
 {
@@ -78,12 +67,13 @@ namespace ElraDor.ViewModel
         /// 是否小规模纳税人
         /// </summary>
         private bool _isFDunit = true;
-        /// <summary>
-        /// Read-only. Bindings see the default true unless code in this class assigns the field.
-        /// </summary>
         public bool IsFDunit
         {
             get => _isFDunit;
+            set
+            {
+                SetProperty(ref _isFDunit, value);
+            }
         }
 
         /// <summary>
@@ -108,6 +98,10 @@ namespace ElraDor.ViewModel
         public bool IsTypeShow
         {
             get => _isTypeShow;
+            set
+            {
+                SetProperty(ref _isTypeShow, value);
+            }
         }
 
         /// <summary>
@@ -131,13 +125,13 @@ namespace ElraDor.ViewModel
         /// </summary>
         private bool _isInterface_Zzsfp;
 
-        /// <summary>
-        /// Like IsTypeShow, IsHaveFob and the mailbox address fields, this has no setter, so a
-        /// two-way binding cannot write back to it.
-        /// </summary>
         public bool IsInterface_Zzsfp
         {
             get => _isInterface_Zzsfp;
+            set
+            {
+                SetProperty(ref _isInterface_Zzsfp, value);
+            }
         }
 
         /// <summary>
@@ -193,6 +187,10 @@ namespace ElraDor.ViewModel
         public bool IsHaveFob
         {
             get => _isHaveFob;
+            set
+            {
+                SetProperty(ref _isHaveFob, value);
+            }
         }
         /// <summary>
         /// FOB显示
@@ -200,8 +198,7 @@ namespace ElraDor.ViewModel
         private Visibility _haveFobTextWarpVisibility = Visibility.Collapsed;
 
         /// <summary>
-        /// Starts Collapsed, as does ProEmailsVisibility, which has no setter through which it
-        /// could be shown.
+        /// Starts Collapsed, as does ProEmailsVisibility.
         /// </summary>
         public Visibility HaveFobTextWarpVisibility
         {
@@ -227,19 +224,33 @@ namespace ElraDor.ViewModel
         public Visibility ProEmailsVisibility
         {
             get => _proEmailsVisibility;
+            set
+            {
+                SetProperty(ref _proEmailsVisibility, value);
+            }
         }
         /// <summary>
         /// 邮箱服务器地址
         /// </summary>
         private string _eMailServerName;
 
-        public string EMailServerName { get => _eMailServerName; }
+        public string EMailServerName { get => _eMailServerName;
+            set
+            {
+                SetProperty(ref _eMailServerName, value);
+            }
+        }
 
         /// <summary>
         /// 发件人邮箱地址
         /// </summary>
         private string _eMailFromAddress;
-        public string EMailFromAddress { get => _eMailFromAddress; }
+        public string EMailFromAddress { get => _eMailFromAddress;
+            set
+            {
+                SetProperty(ref _eMailFromAddress, value);
+            }
+        }
 
         /// <summary>
         /// 发件人姓名

@@ -2,7 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
-using System.Linq;
+using System.Net;
+using System.Net.Mail;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows;
@@ -15,8 +16,6 @@ using ElraDor.Model;
 using ElraDor.WPFWindow;
 using ETRIMP_InterfaceClassLibraryLogic;
 using ETRIMP_BusinessLogic;
-using ElraDor.UserControls;
-using ElraDor.ViewModel;
 
 namespace ElraDor.ViewModel
 {
@@ -27,7 +26,6 @@ namespace ElraDor.ViewModel
         /// This field is static, so every OptionViewModel instance shares one OptionXmlCommon.
         /// </summary>
         private readonly static OptionXmlCommon _optionXmlCommon = new OptionXmlCommon();
-        readonly PlatformProcessing _platformProcessing = new PlatformProcessing();
         #endregion
         #region public
         GeneralSettingsOptionModel _generalSettingsModel = new GeneralSettingsOptionModel();
@@ -48,11 +46,6 @@ namespace ElraDor.ViewModel
         {
             get { return _declareSysPathWatermark; }
         }
-
-        /// <summary>
-        /// 数据库操作
-        /// </summary>
-        readonly DataOperationFunctions _dataOperationFunctions = new DataOperationFunctions();
 
         CustomsOptionXmlModel _customsModel = new CustomsOptionXmlModel();
         /// <summary>
@@ -587,10 +580,11 @@ namespace ElraDor.ViewModel
                             CommonFunctions.WriteExceptionLog(ex, "设置地区名称");
                         }
                         CustomsModel.SetDataCheckTdcodeModels();
-                        // The user list is queried only after a successful company login, whatever
-                        // IsAnyCompanyLogin holds.
+                        // The user tab is shown and its list queried only after a successful
+                        // company login, whatever IsAnyCompanyLogin holds.
                         if (GlobalSystemParam.CurrentLoginStatus == CommonEnum.LoginStatus.公司登录成功)
                         {
+                            UserManagerVisibility = Visibility.Visible;
                             UserManagerViewModels.QueryData();
                         }
                         // This code already runs on the dispatcher thread, so this Invoke executes
@@ -662,6 +656,8 @@ namespace ElraDor.ViewModel
 
         private void SaveOptionSettings()
         {
+            // 顺序同 OptionCollect
+            _optionXmlCommon.WriteOptionXml(new object[] { GeneralSettingsModel, CustomsModel, CertificationModel, MatchingDocumentsModel, DetailCollectionModel, RiskControlSettingsViewModels, GuideBillingSettingsViewModels, FTCSSettingsViewModel });
         }
 
         private void SaveRateSettings()
@@ -678,6 +674,7 @@ namespace ElraDor.ViewModel
         #region Method
         private void FolderBrowserDialogExcute()
         {
+            GeneralSettingsModel.ExportPath = SelectFolder(GeneralSettingsModel.ExportPath);
         }
 
         private bool CanSaveAllXmlExcute()
@@ -824,6 +821,7 @@ namespace ElraDor.ViewModel
 
         public void UpdDeclareSystemExportPath()
         {
+            GeneralSettingsModel.DeclareSystemExportPath = SelectFolder(GeneralSettingsModel.DeclareSystemExportPath);
         }
 
         #region 远程申报
@@ -871,7 +869,24 @@ namespace ElraDor.ViewModel
         #region 发送邮箱测试方法
         public bool SendEmil(string address, string password, string username, string serverName, string pzly)
         {
-            return false;
+            // 经该SMTP服务器给本邮箱发一封测试邮件，发出即为配置正确。pzly：FK风控邮箱，FP发票邮箱
+            try
+            {
+                using (SmtpClient client = new SmtpClient(serverName))
+                using (MailMessage message = new MailMessage(new MailAddress(address, username), new MailAddress(address)))
+                {
+                    client.Credentials = new NetworkCredential(address, password);
+                    message.Subject = (pzly == "FK" ? "风控" : "发票") + "邮箱测试";
+                    message.Body = message.Subject;
+                    client.Send(message);
+                }
+                return true;
+            }
+            catch (Exception ex)
+            {
+                CommonFunctions.WriteExceptionLog(ex, "邮箱测试");
+                return false;
+            }
         }
         #endregion
         #region 页面渲染，点击保存

@@ -1,15 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Windows.Controls;
-using System.Windows.Forms;
-using System.Windows.Forms.Integration;
 using System.Windows;
 using ElraDor.Helper;
-using BELMETRA_InterfaceClassLibraryLogic;
-using ElraDor.View;
+using ETRIMP_InterfaceClassLibraryLogic;
 using System.Collections.ObjectModel;
-using BELMETRA_BusinessLogic.Helpers;
-using BELMETRA_DataAccessHelper;
 
 
 namespace ElraDor.ViewModel

@@ -1,11 +1,7 @@
 using ETRIMP_BusinessLogic;
-using ETRIMP_BusinessLogic.HSCode;
-using ElraDor.Declaration.Views;
 using ElraDor.Helper;
 using ElraDor.Interactivity;
 using ElraDor.Server.Views;
-using ElraDor.View;
-using ElraDor.ViewModel.Declaration;
 using ElraDor.WPFWindow;
 using ETRIMP_DataAccessHelper;
 using Entities;
@@ -20,13 +16,8 @@ using System.Windows.Input;
 using System.Windows.Data;
 using System.Windows.Media;
 using ElraDor.Server.ViewModels;
-using ETRIMP_Helper.Entity;
 using GalleVio;
-using System.Linq.Expressions;
-using ETRIMP_BusinessLogic.Expressions;
-using System.Threading;
 using System.Threading.Tasks;
-using System.Windows.Threading;
 
 namespace ElraDor.ViewModel
 {
@@ -59,6 +50,11 @@ namespace ElraDor.ViewModel
         public bool IsAllSelected
         {
             get { return _isAllSelected; }
+            set
+            {
+                _isAllSelected = value;
+                OnPropertyChanged("IsAllSelected");
+            }
         }
 
         /// <summary>
@@ -71,6 +67,7 @@ namespace ElraDor.ViewModel
             set
             {
                 selectItem = value;
+                OnPropertyChanged("SelectItem");
             }
         }
         /// <summary>
@@ -95,9 +92,6 @@ namespace ElraDor.ViewModel
             set { _currentPage = value; }
         }
         private int _pageCurrent;
-        /// <summary>
-        /// QueryExecuteDataToView pages by PageCurrent, not CurrentPage.
-        /// </summary>
         public int PageCurrent
         {
             get { return _pageCurrent; }
@@ -105,14 +99,14 @@ namespace ElraDor.ViewModel
         /// <summary>
         /// 每页显示条数
         /// </summary>
-        private int _pageSize;
+        private int _pageSize = 20;
         public int PageSize
         {
             get { return _pageSize; }
             set
             {
                 _pageSize = value;
-
+                OnPropertyChanged("PageSize");
             }
         }
         /// <summary>
@@ -128,14 +122,14 @@ namespace ElraDor.ViewModel
             set
             {
                 _nMax = value;
-
+                OnPropertyChanged("NMax");
             }
         }
 
         /// <summary>
         /// 每页显示条数的下拉列表
         /// </summary>
-        private IList<int> _pageSizeList = new List<int>();
+        private IList<int> _pageSizeList = new List<int> { 10, 20, 50, 100 };
         public IList<int> PageSizeList
         {
             get { return _pageSizeList; }
@@ -148,7 +142,11 @@ namespace ElraDor.ViewModel
         public bool WaitImg
         {
             get { return _waitImg; }
-            set { _waitImg = value; }
+            set
+            {
+                _waitImg = value;
+                OnPropertyChanged("WaitImg");
+            }
         }
         public UserManagerViewModel()
         {
@@ -353,7 +351,7 @@ namespace ElraDor.ViewModel
             try
             {
                 ModifyOrAddUser win = new ModifyOrAddUser();
-                win.IsAddIcoVisibility = Visibility.Visible;
+                win.WinState = WinModificationState.Add;
                 win.Owner = thisWindow as Window;
                 ModifyOrAddUserViewModel mUserViewModel = (ModifyOrAddUserViewModel)win.DataContext;
                 mUserViewModel.Initial();
@@ -522,7 +520,7 @@ namespace ElraDor.ViewModel
 
                          ObservableCollection<user_info> tempCollection = new ObservableCollection<user_info>();
                          //执行查询
-                         tempCollection = QueryExecuteData(InputCollection(), PageSize, PageCurrent, out nMax);
+                         tempCollection = QueryExecuteData(InputCollection(), PageSize, CurrentPage, out nMax);
 
 
                          System.Windows.Application.Current.Dispatcher.Invoke(new Action(() =>

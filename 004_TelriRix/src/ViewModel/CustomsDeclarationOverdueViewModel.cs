@@ -4,17 +4,14 @@ using System.Collections.ObjectModel;
 using System.Data;
 using System.Diagnostics;
 using System.Linq;
-using System.Linq.Expressions;
-using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
-using BELMETRA_BusinessLogic;
+using ETRIMP_BusinessLogic;
 using GalleVio;
 using BELMETRA_ControlLibrary.Model;
-using ElraDor;
 using ElraDor.Helper;
 using ElraDor.Interactivity;
 using ElraDor.Model;
@@ -23,17 +20,10 @@ using ElraDor.WPFControl;
 using ElraDor.WPFWindow;
 using SolroLixAppBizLogic;
 using TelriRix.Model;
-using TelriRix.ViewModel.CommonVM;
-using TelriRix.WPFControl;
 using TelriRix.WPFWindow;
-using BELMETRA_DataAccess;
 using System.Windows.Media;
-using GalleVio.CommonFunctionsWPF.Log;
 using BELMETRA_DeclarationSystemHelper.ScreenInfoAdapter;
-using GalleVio.CommonFunctionsWPF.GetEntity;
 using CustomsDeclaration;
-using System.Linq.Dynamic;
-using BELMETRA_ControlLibrary.Extensions;
 
 namespace TelriRix.ViewModel
 {
@@ -126,7 +116,7 @@ namespace TelriRix.ViewModel
         public Visibility EmptyFilterVisibility
         {
             get => _emptyFilterVisibility;
-            set => _emptyFilterVisibility = value;
+            set { _emptyFilterVisibility = value; RaisePropertyChanged(() => EmptyFilterVisibility); }
         }
 
         public Visibility btnDataConfirmVisibility => _btnDataConfirmVisibility;
@@ -143,6 +133,7 @@ namespace TelriRix.ViewModel
             set
             {
                 _customsDeclarationsCollection = value;
+                RaisePropertyChanged(() => CustomsDeclarationsCollection);
             }
         }
 
@@ -178,7 +169,7 @@ namespace TelriRix.ViewModel
         public bool IsAllSelected
         {
             get => _isAllSelected;
-            set => _isAllSelected = value;
+            set { _isAllSelected = value; RaisePropertyChanged(() => IsAllSelected); }
         }
 
         #region
@@ -251,13 +242,13 @@ namespace TelriRix.ViewModel
         public bool WaitImg
         {
             get => _waitImg;
-            set => _waitImg = value;
+            set { _waitImg = value; RaisePropertyChanged(() => WaitImg); }
         }
 
         public string QueryBgdNo
         {
             get => queryBgdNo;
-            set => queryBgdNo = value;
+            set { queryBgdNo = value; RaisePropertyChanged(() => QueryBgdNo); }
         }
 
         public bool IsRemind
@@ -282,6 +273,7 @@ namespace TelriRix.ViewModel
             set
             {
                 _showDataCurrentNum = value;
+                RaisePropertyChanged(() => ShowDataCurrentNum);
             }
         }
 
@@ -300,6 +292,7 @@ namespace TelriRix.ViewModel
             set
             {
                 _listBoxTypeItemIndex = value;
+                RaisePropertyChanged(() => ListBoxTypeItemIndex);
             }
         }
 
@@ -316,7 +309,7 @@ namespace TelriRix.ViewModel
         public int ListBoxStateItemIndex
         {
             get => _listBoxStateItemIndex;
-            set => _listBoxStateItemIndex = value;
+            set { _listBoxStateItemIndex = value; RaisePropertyChanged(() => ListBoxStateItemIndex); }
         }
 
         public string QuickBAZT
@@ -335,6 +328,7 @@ namespace TelriRix.ViewModel
             set
             {
                 _listBoxSbStateItemIndex = value;
+                RaisePropertyChanged(() => ListBoxSbStateItemIndex);
             }
         }
 
@@ -532,7 +526,7 @@ namespace TelriRix.ViewModel
                             }
                             catch (Exception e)
                             {
-                                CommonFunctions.WriteExceptionLog(e, typeof(CustomsDeclarationVM).Name);
+                                CommonFunctions.WriteExceptionLog(e, typeof(CustomsDeclarationViewModel).Name);
                             }
                         }
                     }
