@@ -37,6 +37,11 @@ namespace TelriRix
             Page.TextBlock_OnMouseLeftButtonDown.Execute(new ExCommandParameter { Sender = (DependencyObject)sender, EventArgs = e, Parameter = sender });
         }
 
+        private void SelectAll_Click(object sender, RoutedEventArgs e)
+        {
+            Page.IfAllSelectMethod(Page.IsAllSelected);
+        }
+
         private void DataGridDeclaration_SourceUpdated(object sender, DataTransferEventArgs e)
         {
             Page.DataGridDeclaration_SourceUpdated.Execute(new ExCommandParameter { Sender = DataGridDeclaration, EventArgs = e });

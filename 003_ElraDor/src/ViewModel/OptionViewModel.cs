@@ -83,7 +83,7 @@ namespace ElraDor.ViewModel
         public MatchingDocumentsOptionModel MatchingDocumentsModel
         {
             get { return _matchingDocumentsModel; }
-            set { _matchingDocumentsModel = value; }
+            set { _matchingDocumentsModel = value; OnPropertyChanged("MatchingDocumentsModel"); }
         }
 
         DetailCollectionOptionModel detailCollectionModel = new DetailCollectionOptionModel();
@@ -103,7 +103,7 @@ namespace ElraDor.ViewModel
         public GuideBillingSettingsViewModel GuideBillingSettingsViewModels
         {
             get { return guideBillingSettingsViewModels; }
-            set { guideBillingSettingsViewModels = value; }
+            set { guideBillingSettingsViewModels = value; OnPropertyChanged("GuideBillingSettingsViewModels"); }
         }
 
         ///风控设置对象
@@ -111,7 +111,7 @@ namespace ElraDor.ViewModel
         public RiskControlSettingsViewModel RiskControlSettingsViewModels
         {
             get { return riskControlSettingsViewModels; }
-            set { riskControlSettingsViewModels = value; }
+            set { riskControlSettingsViewModels = value; OnPropertyChanged("RiskControlSettingsViewModels"); }
         }
         ///用户管理对象
         UserManagerViewModel userManagerViewModels = new UserManagerViewModel();
@@ -125,7 +125,7 @@ namespace ElraDor.ViewModel
         public FTCSSettingsViewModel FTCSSettingsViewModel
         {
             get { return _fTCSSettingsViewModel; }
-            set { _fTCSSettingsViewModel = value; }
+            set { _fTCSSettingsViewModel = value; OnPropertyChanged("FTCSSettingsViewModel"); }
         }
 
         //文件读写操作

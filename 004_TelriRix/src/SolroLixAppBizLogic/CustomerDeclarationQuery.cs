@@ -48,9 +48,17 @@ namespace SolroLixAppBizLogic
             return ToList<CustomsDeclarationForExport>(db.GetDataTable(sql, paged));
         }
 
+        /// <summary>
+        /// WHERE 子句；条件串末尾的 AND（InputCollection 每段条件都以 AND 结尾）去掉
+        /// </summary>
         private static string Where(string where)
         {
-            return string.IsNullOrWhiteSpace(where) ? "" : " WHERE " + where;
+            where = (where ?? "").Trim();
+            if (where.EndsWith("AND"))
+            {
+                where = where.Substring(0, where.Length - 3).Trim();
+            }
+            return where.Length == 0 ? "" : " WHERE " + where;
         }
 
         /// <summary>

@@ -110,20 +110,11 @@ namespace TelriRix.ViewModel
         }
 
         /// <summary>
-        /// 查询条件：sWhere（去掉末尾的 AND），再加快捷筛选（逾期类型、备案状态、申报状态按所示文字）和报关单号（≈）
+        /// 查询条件：快捷筛选（逾期类型、备案状态、申报状态按所示文字）、报关单号（≈），再加 sWhere
         /// </summary>
         private string QueryWhere(List<object> values)
         {
             List<string> where = new List<string>();
-            string input = (sWhere ?? "").Trim();
-            if (input.EndsWith("AND"))
-            {
-                input = input.Substring(0, input.Length - 3).Trim();
-            }
-            if (input.Length > 0)
-            {
-                where.Add("(" + input + ")");
-            }
             AddQuickFilter(where, values, itemType, "超期状态");
             AddQuickFilter(where, values, itemState, "备案状态");
             AddQuickFilter(where, values, itemSbState, "申报状态");
@@ -136,6 +127,10 @@ namespace TelriRix.ViewModel
                     bgdNos.Add("bgd_no LIKE @p" + (values.Count - 1));
                 }
                 where.Add("(" + string.Join(" OR ", bgdNos) + ")");
+            }
+            if (!string.IsNullOrWhiteSpace(sWhere))
+            {
+                where.Add(sWhere);
             }
             return string.Join(" AND ", where);
         }
@@ -157,7 +152,7 @@ namespace TelriRix.ViewModel
         /// <summary>
         /// 当前页全部勾选或全部取消
         /// </summary>
-        private void IfAllSelectMethod(bool isAllSelected)
+        public void IfAllSelectMethod(bool isAllSelected)
         {
             foreach (var row in CustomsDeclarationsCollection)
             {

@@ -27,8 +27,9 @@ namespace Enterprise.Tests.TelriRix
             Insert("C", "1", "2024-02-01", "已超期", 1);
             Insert("D", "1", "2024-03-03", null, 1);
 
+            // The page's conditions end in " AND " (as InputCollection builds them): the query drops it.
             int total;
-            var rows = new CustomerDeclarationQuery().QueryCustomsDeclaration("bgd_no LIKE @p0 AND overdueState=@p1", new object[] { id + "%", "即将超期" }, 1, 2, out total);
+            var rows = new CustomerDeclarationQuery().QueryCustomsDeclaration("bgd_no LIKE @p0 AND overdueState=@p1 AND ", new object[] { id + "%", "即将超期" }, 1, 2, out total);
 
             Assert.Equal(2, total);
             var row = Assert.Single(rows);
