@@ -21,6 +21,11 @@ namespace CustomsDeclaration
         public string overdueState { get; set; }
 
         /// <summary>
+        /// 报关单内的托单号（导出时同一报关单按它排序）
+        /// </summary>
+        public string bgd_td_no { get; set; }
+
+        /// <summary>
         /// 成交数量合计行: 序号, 数量(可带千分位), 成交单位
         /// </summary>
         public static CustomsDeclarationForExport GetSalesTotalQuantity(string spxh, string qnt, string unitName)

@@ -33,5 +33,15 @@ namespace GalleVio.Properties
         {
             get { return (string)this["LocalDbPath"]; }
         }
+
+        /// <summary>
+        /// 云报关服务地址（DBHelper 在其后接方法名）
+        /// </summary>
+        [ApplicationScopedSetting]
+        [DefaultSettingValue("http://127.0.0.1:8090/CustomsDeclarationService/")]
+        public string CustomsDeclarationServiceUrl
+        {
+            get { return (string)this["CustomsDeclarationServiceUrl"]; }
+        }
     }
 }

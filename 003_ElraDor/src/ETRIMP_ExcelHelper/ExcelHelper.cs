@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using CustomsDeclaration;
 using ElraDor.ViewModel;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
@@ -101,6 +103,68 @@ namespace ETRIMP_ExcelHelper
                 workbook.Write(stream);
             }
             return path;
+        }
+
+        /// <summary>
+        /// 导出的列：ColumnName 为字段名，Caption 为表头（由创建者给出）
+        /// </summary>
+        public DataTable Columns { get; set; }
+
+        /// <summary>
+        /// 导出的报关单（由创建者给出）
+        /// </summary>
+        public IEnumerable<CustomsDeclarationForExport> Declarations { get; set; }
+
+        /// <summary>
+        /// 导出目录
+        /// </summary>
+        public string ExportDirectory { get; set; }
+
+        /// <summary>
+        /// 导出报关单 Excel
+        /// </summary>
+        /// <param name="count">报关单份数（相同报关单号算一份）</param>
+        /// <returns>导出文件路径</returns>
+        public string CreateExcel(int count)
+        {
+            return CreateDeclarationExcel(Declarations, count);
+        }
+
+        /// <summary>
+        /// 导出进口报关单 Excel，数据按报关单号分组
+        /// </summary>
+        /// <returns>导出文件路径</returns>
+        public string CreateJKBGD_Excel(List<IGrouping<string, CustomsDeclarationForExport>> exports)
+        {
+            return CreateDeclarationExcel(exports.SelectMany(i => i), exports.Count);
+        }
+
+        /// <summary>
+        /// 按 Columns 的列取各报关单的同名属性，写成 ExportDirectory 下的 xlsx，文件名带份数
+        /// </summary>
+        private string CreateDeclarationExcel(IEnumerable<CustomsDeclarationForExport> declarations, int count)
+        {
+            DataTable dt = Columns.Clone();
+            Dictionary<string, Dictionary<string, string>> entityXml = new Dictionary<string, Dictionary<string, string>>();
+            foreach (DataColumn column in dt.Columns)
+            {
+                entityXml[column.ColumnName] = new Dictionary<string, string> { { "ChineseName", column.Caption } };
+            }
+            foreach (CustomsDeclarationForExport declaration in declarations)
+            {
+                DataRow row = dt.NewRow();
+                foreach (DataColumn column in dt.Columns)
+                {
+                    System.Reflection.PropertyInfo property = typeof(CustomsDeclarationForExport).GetProperty(column.ColumnName);
+                    if (property != null)
+                    {
+                        row[column] = property.GetValue(declaration, null) ?? DBNull.Value;
+                    }
+                }
+                dt.Rows.Add(row);
+            }
+            string path = Path.Combine(ExportDirectory, string.Format("报关单({0}份)_{1:yyyyMMddHHmmss}.xlsx", count, DateTime.Now));
+            return NPOIXSLXExportAllExcel(path, "报关单", dt, entityXml);
         }
 
         /// <summary>

@@ -1,14 +1,11 @@
 using CustomsDeclaration;
 using CustomsDeclarationService.DataAccess;
 using CustomsDeclarationWPF.CustomsDeclarationPublicServer;
-using BELMETRA_BusinessLogic.CustomsDeclarationAppBizLogic;
-using GalleVio;
-using SolroLixService.DataAccess;
 using TelriRix.Model;
 using TelriRix.UserControlUI.CustomsDeclaration;
 using ElraDor.Service;
 using ElraDor.WPFWindow;
-using BELMETRA_ExcelHelper;
+using ETRIMP_ExcelHelper;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -25,7 +22,7 @@ namespace TelriRix.ViewModel
     /// <summary>
     /// 数据导出界面
     /// </summary>
-    public class DataExportVM : ElraDor.Helper.ObservableObject
+    public partial class DataExportVM : ElraDor.Helper.ObservableObject
     {
         // 导出上限 5万条
         private const int MaxExportCount = 50000;
@@ -68,12 +65,14 @@ namespace TelriRix.ViewModel
         public bool IsAllFileds
         {
             get { return isAllFileds; }
+            set { isAllFileds = value; }
         }
 
         // excel帮助类
         ExcelHelper excelHelper;
         public ExcelHelper ExcelHelper
         {
+            get { return excelHelper; }
             set { excelHelper = value; }
         }
 
@@ -335,9 +334,10 @@ namespace TelriRix.ViewModel
         {
             try
             {
-                // The path lookup runs synchronously first. A null or empty result, including the
-                // error-dialog case in YbgExportXml, stops before any background work.
-                if (string.IsNullOrEmpty(GetDataExportPath()))
+                // The export runs here, synchronously. A null or empty result, including the
+                // error-dialog case in YbgExportXml, stops before the result is shown.
+                dataExportPath = GetDataExportPath();
+                if (string.IsNullOrEmpty(dataExportPath))
                 {
                     return;
                 }
@@ -354,10 +354,8 @@ namespace TelriRix.ViewModel
                         isExport = true;
                     }
                 }
-                // The worker calls DataExport through ExcelMethod, so the service export and
-                // archive callback run again here, whatever IsYBG or IsJKBGD hold. dataExportPath
-                // is written on the worker and read by the continuation only after the task ends.
-                Task exportTask = Task.Factory.StartNew(new Action(() => ExcelMethod()));
+                // The file is already written above; the continuation shows its path.
+                Task exportTask = Task.Factory.StartNew(new Action(() => { }));
                 // No scheduler is given, so this continuation runs on a pool thread, and window
                 // creation below has to go through the Dispatcher.
                 exportTask.ContinueWith(new Action<Task>(task =>
