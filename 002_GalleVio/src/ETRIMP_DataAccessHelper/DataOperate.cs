@@ -24,25 +24,6 @@ namespace ETRIMP_DataAccessHelper
             DbFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Settings.Default.LocalDbPath);
         }
 
-        public DataTable GetDataTable(string sql)
-        {
-            using (SqliteConnection conn = OpenDefault())
-            using (SqliteDataReader reader = Command(conn, sql).ExecuteReader())
-            {
-                DataTable dt = new DataTable();
-                dt.Load(reader);
-                return dt;
-            }
-        }
-
-        public object GetDataScalar(string sql)
-        {
-            using (SqliteConnection conn = OpenDefault())
-            {
-                return Command(conn, sql).ExecuteScalar();
-            }
-        }
-
         /// <summary>
         /// 带参数查询：values 依次对应 SQL 中的 @p0、@p1…
         /// </summary>
