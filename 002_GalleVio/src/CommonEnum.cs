@@ -20,7 +20,8 @@ namespace GalleVio
             上元,
             XCC,
             Cas,
-            HdServer
+            HdServer,
+            SB2007
         }
 
         public enum EnterpriseExportType

@@ -1,5 +1,7 @@
+using System.Collections.ObjectModel;
 using System.Windows;
 using BELMETRA_DeclarationSystemHelper.ScreenInfoAdapter;
+using CustomsDeclaration;
 using ElraDor.Helper;
 using MahApps.Metro.Controls;
 using TelriRix.ViewModel;
@@ -68,6 +70,11 @@ namespace TelriRix
             Open(new DownloadLog());
         }
 
+        private void ExportAgentProveDownload_Click(object sender, RoutedEventArgs e)
+        {
+            Open(new ExportAgentProveDownload(), new ExportAgentProveDownloadVM());
+        }
+
         private void ExportAgentProveConfirm_Click(object sender, RoutedEventArgs e)
         {
             Open(new ExportAgentProveConfirm());
@@ -76,6 +83,44 @@ namespace TelriRix
         private void ContractLinkInvoice_Click(object sender, RoutedEventArgs e)
         {
             Open(new WinContractLinkInvoice(), new WinContractLinkInvoiceVM());
+        }
+
+        private void ReadIn_Click(object sender, RoutedEventArgs e)
+        {
+            Open(new WPF_ReadIn(), new JkReadInViewModel());
+        }
+
+        private void DataImport_Click(object sender, RoutedEventArgs e)
+        {
+            Open(new WPF_DataImport(), new JkReadInViewModel());
+        }
+
+        private void ImportPrintingOptions_Click(object sender, RoutedEventArgs e)
+        {
+            Open(new WPF_ImportPrintingOptions(), new ImportPrintingOptionsVM());
+        }
+
+        /// <summary>
+        /// 信息检测: 首页所选的报关单
+        /// </summary>
+        private void InformationDetection_Click(object sender, RoutedEventArgs e)
+        {
+            CustomsDeclarationOverdueViewModel page = (CustomsDeclarationOverdueViewModel)Screen;
+            InformationDetectionVM vm = new InformationDetectionVM();
+            vm.LoadData(new ObservableCollection<CustomsDeclarationForExport>(page.SelectedDC.Values), page.CargoOrProduct, page.SelectedDC.Count);
+            Open(new WPF_InformationDetection(), vm);
+        }
+
+        /// <summary>
+        /// 转无信息备案: 首页所选的报关单
+        /// </summary>
+        private void NoneFilingInformation_Click(object sender, RoutedEventArgs e)
+        {
+            CustomsDeclarationOverdueViewModel page = (CustomsDeclarationOverdueViewModel)Screen;
+            NoneFilingInformationViewModel vm = new NoneFilingInformationViewModel();
+            vm.ZhuanWuxxBAInfo(page.SelectedDC);
+            vm.NumDoubtfulPoint = "共选择了" + page.SelectedDC.Count + "条数据!";
+            Open(new NoneFilingInformation(), vm);
         }
 
         private void Option_Click(object sender, RoutedEventArgs e)

@@ -1,6 +1,7 @@
 using MahApps.Metro.Controls;
 using System.Windows;
 using System.Windows.Input;
+using TelriRix.ViewModel;
 
 namespace TelriRix
 {
@@ -12,6 +13,19 @@ namespace TelriRix
         public NoneFilingInformation()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// 提示：1 报关单重复，3 该所属期、批次存在未完成审核的无信息；确定继续转无信息备案，取消返回
+        /// </summary>
+        public NoneFilingInformation(NoneFilingInformationViewModel vm, int warningNo)
+            : this()
+        {
+            gri.Visibility = Visibility.Collapsed;
+            LbView.Visibility = Visibility.Visible;
+            LbView.Content = (warningNo == 1 ? "报关单重复" : "该所属期、批次存在未完成审核的无信息") + "，是否继续转无信息备案？";
+            btnOk.Command = vm.QrCancelCommand;
+            btnCancel.Command = vm.QrCommand;
         }
 
         

@@ -1,5 +1,9 @@
 // Stand-in for Microsoft.Reporting.WinForms (ReportViewer, not served here): compile-level only,
-// called members only; no report rendering. Only ImportPrintingOptionsVM builds ReportParameters.
+// called members only; no report rendering, and no printer: PrintDialog prints nothing.
+// ImportPrintingOptionsVM builds ReportParameters; ETRIMP_ControlLibrary.Frm_PrintDialog hosts the ReportViewer.
+using System.Collections.Generic;
+using System.Windows.Forms;
+
 namespace Microsoft.Reporting.WinForms
 {
     public class ReportParameter
@@ -16,5 +20,49 @@ namespace Microsoft.Reporting.WinForms
         public string[] Values { get; private set; }
 
         public bool Visible { get; private set; }
+    }
+
+    public class ReportDataSource
+    {
+        public ReportDataSource(string name, object value)
+        {
+            Name = name;
+            Value = value;
+        }
+
+        public string Name { get; private set; }
+
+        public object Value { get; private set; }
+    }
+
+    public class LocalReport
+    {
+        private readonly List<ReportParameter> _parameters = new List<ReportParameter>();
+
+        public string ReportPath { get; set; }
+
+        public IList<ReportDataSource> DataSources { get; } = new List<ReportDataSource>();
+
+        public void SetParameters(IEnumerable<ReportParameter> parameters)
+        {
+            _parameters.AddRange(parameters);
+        }
+    }
+
+    public class ReportViewer : Control
+    {
+        public LocalReport LocalReport { get; } = new LocalReport();
+
+        public void RefreshReport()
+        {
+        }
+
+        /// <summary>
+        /// No printer here: nothing is printed.
+        /// </summary>
+        public DialogResult PrintDialog()
+        {
+            return DialogResult.Cancel;
+        }
     }
 }

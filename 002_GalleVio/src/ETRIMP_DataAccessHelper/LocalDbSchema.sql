@@ -43,7 +43,8 @@ CREATE TABLE IF NOT EXISTS role_info (
     Role_Name TEXT
 );
 
--- 出口报关单（TelriRix 报关单逾期页面：按条件分页查询；按报关单号取全部商品行）
+-- 出口报关单（TelriRix 报关单逾期页面：按条件分页查询；按报关单号取全部商品行；
+-- 读入：Excel 各行写入；导入报关单清单打印：按报关单号或结关日期取，打印后 dycs 打印次数加一）
 CREATE TABLE IF NOT EXISTS t_ckbgd_info (
     ckbgd_ID     TEXT PRIMARY KEY,
     bgd_no       TEXT,
@@ -52,6 +53,7 @@ CREATE TABLE IF NOT EXISTS t_ckbgd_info (
     overdueState TEXT,
     wuxx         TEXT,
     sbzt         TEXT,
+    xxjc         TEXT DEFAULT '',
     inv_no       TEXT,
     dbfname      TEXT,
     cmcode       TEXT,
@@ -63,5 +65,16 @@ CREATE TABLE IF NOT EXISTS t_ckbgd_info (
     yb_price     REAL,
     yb_amt       REAL,
     yb_bzname    TEXT,
-    note         TEXT
+    note         TEXT,
+    dycs         TEXT
+);
+
+-- 无信息备案（TelriRix 转无信息备案：所属期、批次下的报关单；sh_flag 审核标志，'1' 为审核通过）
+CREATE TABLE IF NOT EXISTS t_wuxx_info (
+    wuxx_ID TEXT PRIMARY KEY,
+    bgd_no  TEXT,
+    sb_ym   TEXT,
+    sb_pc   TEXT,
+    sh_flag TEXT,
+    AddTime TEXT
 );

@@ -43,5 +43,25 @@ namespace GalleVio.Properties
         {
             get { return (string)this["CustomsDeclarationServiceUrl"]; }
         }
+
+        /// <summary>
+        /// 申报系统 VFP 数据目录（itempro、edi_mc1 等表），相对程序目录
+        /// </summary>
+        [ApplicationScopedSetting]
+        [DefaultSettingValue("DeclarationSystem/Data")]
+        public string DeclarationSystemDataPath
+        {
+            get { return (string)this["DeclarationSystemDataPath"]; }
+        }
+
+        /// <summary>
+        /// 第三方报关单下载服务地址（CustomsDeclarationDownloadDiSanFang 在其后接方法名）
+        /// </summary>
+        [ApplicationScopedSetting]
+        [DefaultSettingValue("http://127.0.0.1:8091/CustomsDeclarationDownload/")]
+        public string CustomsDeclarationDownloadUrl
+        {
+            get { return (string)this["CustomsDeclarationDownloadUrl"]; }
+        }
     }
 }

@@ -168,6 +168,50 @@ namespace ETRIMP_ExcelHelper
         }
 
         /// <summary>
+        /// 读取 Excel（xlsx/xls）首个工作表：首行为表头（实体定义的 ChineseName 或字段名，即导出/模板的表头），其下每行一条。
+        /// 表头不在实体定义中的列不读，整行为空的行跳过。
+        /// </summary>
+        /// <returns>Excel 行号 -> 字段名 -> 单元格文本</returns>
+        public Dictionary<string, Dictionary<string, string>> NPOIReadExcel(string path, Dictionary<string, Dictionary<string, string>> entityXml)
+        {
+            IWorkbook workbook;
+            using (FileStream stream = File.OpenRead(path))
+            {
+                workbook = WorkbookFactory.Create(stream);
+            }
+            ISheet sheet = workbook.GetSheetAt(0);
+            DataFormatter formatter = new DataFormatter(System.Globalization.CultureInfo.InvariantCulture);
+            Dictionary<int, string> fields = new Dictionary<int, string>();
+            foreach (ICell cell in sheet.GetRow(sheet.FirstRowNum).Cells)
+            {
+                string title = formatter.FormatCellValue(cell).Trim();
+                string chineseName;
+                string field = entityXml.Where(m => m.Key == title || (m.Value.TryGetValue("ChineseName", out chineseName) && chineseName == title))
+                    .Select(m => m.Key).FirstOrDefault();
+                if (field != null)
+                {
+                    fields[cell.ColumnIndex] = field;
+                }
+            }
+
+            Dictionary<string, Dictionary<string, string>> rows = new Dictionary<string, Dictionary<string, string>>();
+            for (int i = sheet.FirstRowNum + 1; i <= sheet.LastRowNum; i++)
+            {
+                IRow row = sheet.GetRow(i);
+                if (row == null)
+                {
+                    continue;
+                }
+                Dictionary<string, string> values = fields.ToDictionary(f => f.Value, f => formatter.FormatCellValue(row.GetCell(f.Key)).Trim());
+                if (values.Values.Any(v => v.Length > 0))
+                {
+                    rows[(i + 1).ToString()] = values;
+                }
+            }
+            return rows;
+        }
+
+        /// <summary>
         /// 用系统关联的程序打开文件（或目录）
         /// </summary>
         public void OpenExcelFiles(string path)

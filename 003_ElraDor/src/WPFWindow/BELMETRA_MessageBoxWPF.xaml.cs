@@ -88,6 +88,17 @@ namespace ElraDor.WPFWindow
         }
 
         /// <summary>
+        /// 按提示信息显示（标题、图标、按钮按名称对应）
+        /// </summary>
+        public static bool? Show(Window owner, ETRIMP_Entities.Derived.WPFMessageInfo info)
+        {
+            return Show(owner, info.MessageText,
+                (BELMETRA_MessageBoxCaption)Enum.Parse(typeof(BELMETRA_MessageBoxCaption), info.MessageBoxCaption.ToString()),
+                (BELMETRA_MessageBoxIcon)Enum.Parse(typeof(BELMETRA_MessageBoxIcon), info.MessageBoxIcon.ToString()),
+                (BELMETRA_MessageBoxButtons)Enum.Parse(typeof(BELMETRA_MessageBoxButtons), info.MessageBoxButtons.ToString()));
+        }
+
+        /// <summary>
         /// 创建YesNo的提示弹窗
         /// </summary>
         private void CreateYesNoButton()

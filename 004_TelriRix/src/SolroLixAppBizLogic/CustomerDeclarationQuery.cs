@@ -4,6 +4,7 @@ using System.Data;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using CustomsDeclaration;
 using ETRIMP_DataAccessHelper;
 using TelriRix.Model;
@@ -37,6 +38,26 @@ namespace SolroLixAppBizLogic
         }
 
         /// <summary>
+        /// 取表中符合条件的行：每个条件为 列名 -> 可取的值（值为 "" 时含空值），各条件同时满足
+        /// </summary>
+        public IList<T> GetTable<T>(string tableName, Dictionary<string, List<string>> data) where T : new()
+        {
+            List<object> values = new List<object>();
+            List<string> where = new List<string>();
+            foreach (KeyValuePair<string, List<string>> item in data)
+            {
+                List<string> names = new List<string>();
+                foreach (string value in item.Value)
+                {
+                    names.Add("@p" + values.Count);
+                    values.Add(value);
+                }
+                where.Add("ifnull(" + item.Key + ",'') IN (" + string.Join(",", names) + ")");
+            }
+            return ToList<T>(new DataOperate().GetDataTable("SELECT * FROM " + tableName + Where(string.Join(" AND ", where)), values.ToArray()));
+        }
+
+        /// <summary>
         /// 分页查询报关单：where 为条件（值用 @p0…，依次取 values），pageIndex 从1起；total 为符合条件的总条数
         /// </summary>
         public IList<CustomsDeclarationForExport> QueryCustomsDeclaration(string where, object[] values, int pageSize, int pageIndex, out int total)
@@ -46,6 +67,81 @@ namespace SolroLixAppBizLogic
             object[] paged = values.Concat(new object[] { pageSize, (Math.Max(pageIndex, 1) - 1) * pageSize }).ToArray();
             string sql = string.Format("SELECT * FROM {0}{1} ORDER BY lj_date, bgd_no, spxh LIMIT @p{2} OFFSET @p{3}", CkbgdTable, Where(where), values.Length, values.Length + 1);
             return ToList<CustomsDeclarationForExport>(db.GetDataTable(sql, paged));
+        }
+
+        /// <summary>
+        /// 读入的各行（Excel 行号 -> 字段名 -> 值）检查：非空值须能转成报关单实体中该字段的类型，不能的记入 errors
+        /// </summary>
+        /// <param name="entityAttribute">实体定义：字段名 -> 属性（ChineseName）</param>
+        public bool CheckImportData(StringBuilder errors, Dictionary<string, Dictionary<string, string>> rows, Dictionary<string, Dictionary<string, string>> entityAttribute)
+        {
+            int count = errors.Length;
+            foreach (KeyValuePair<string, Dictionary<string, string>> row in rows)
+            {
+                foreach (KeyValuePair<string, string> field in row.Value)
+                {
+                    PropertyInfo property = typeof(CustomsDeclarationForImport).GetProperty(field.Key, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+                    if (field.Value.Length == 0 || property == null || property.PropertyType == typeof(string))
+                    {
+                        continue;
+                    }
+                    try
+                    {
+                        Convert.ChangeType(field.Value, Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType, CultureInfo.InvariantCulture);
+                    }
+                    catch (Exception)
+                    {
+                        string name;
+                        entityAttribute[field.Key].TryGetValue("ChineseName", out name);
+                        errors.AppendLine(string.Format("第{0}行 {1}：“{2}”格式不正确", row.Key, name ?? field.Key, field.Value));
+                    }
+                }
+            }
+            return errors.Length == count;
+        }
+
+        /// <summary>
+        /// 读入的一行写入报关单表（新主键）；同一报关单号、商品序号已在表中的行不写，返回 false
+        /// </summary>
+        public bool InsertImportData(string primaryKey, Dictionary<string, string> row)
+        {
+            DataOperate db = new DataOperate();
+            string bgdNo, spxh;
+            row.TryGetValue("bgd_no", out bgdNo);
+            row.TryGetValue("spxh", out spxh);
+            if (Convert.ToInt32(db.GetDataScalar("SELECT count(*) FROM " + CkbgdTable + " WHERE bgd_no=@p0 AND spxh=@p1", bgdNo, spxh)) > 0)
+            {
+                return false;
+            }
+            List<string> columns = new List<string> { primaryKey };
+            columns.AddRange(row.Keys);
+            object[] values = new object[] { Guid.NewGuid().ToString("N") }.Concat(row.Values.Select(v => v.Length == 0 ? null : v)).ToArray();
+            db.GetDataScalar(string.Format("INSERT INTO {0} ({1}) VALUES ({2})", CkbgdTable, string.Join(",", columns), string.Join(",", columns.Select((c, i) => "@p" + i))), values);
+            return true;
+        }
+
+        /// <summary>
+        /// 导入报关单清单打印的数据：按报关单号，或按结关日期区间
+        /// </summary>
+        public IList<CustomsDeclarationForImport> GetImportDataPrint(bool byBgdNo, string bgdNo, DateTime start, DateTime end)
+        {
+            DataOperate db = new DataOperate();
+            DataTable dt = byBgdNo
+                ? db.GetDataTable("SELECT * FROM " + CkbgdTable + " WHERE bgd_no=@p0 ORDER BY spxh", bgdNo.Trim())
+                : db.GetDataTable("SELECT * FROM " + CkbgdTable + " WHERE date(lj_date) BETWEEN @p0 AND @p1 ORDER BY lj_date, bgd_no, spxh", start.ToString("yyyy-MM-dd"), end.ToString("yyyy-MM-dd"));
+            return ToList<CustomsDeclarationForImport>(dt);
+        }
+
+        /// <summary>
+        /// 打印次数（dycs）加一
+        /// </summary>
+        public void UpdatePrintCount(IEnumerable<string> ckbgdIds)
+        {
+            DataOperate db = new DataOperate();
+            foreach (string id in ckbgdIds)
+            {
+                db.GetDataScalar("UPDATE " + CkbgdTable + " SET dycs=CAST(ifnull(dycs,0) AS INTEGER)+1 WHERE ckbgd_ID=@p0", id);
+            }
         }
 
         /// <summary>

@@ -1,32 +1,18 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Text;
 using System.Data;
 using System.Timers;
-using System.Threading;
 using System.Security.Cryptography;
 using System.Windows;
 using System.Windows.Input;
 using System.Collections.Generic;
 
-using GalleVio;
-using GalleVio.AppEntities;
-using ETRIMP_BusinessLogic;
-
 using ElraDor.Helper;
 using ElraDor.WPFWindow;
 
-using ETRIMP_DeclarationSystemHelper;
-
-using ETRIMP_CustomsDeclarationAppBizLogic;
+using SolroLixAppBizLogic;
 using System.Threading.Tasks;
-using ETRIMP_ExcelHelper;
-
-using System.Windows.Controls;
-using Entities;
-using HtmlAgilityPack;
-using DataAccess_CustomsDeclaration;
 
 namespace TelriRix.ViewModel
 {
@@ -93,6 +79,7 @@ namespace TelriRix.ViewModel
         public string SDateText
         {
             get { return _sDateText; }
+            set { _sDateText = value; Refresh(); }
         }
 
         public string EDateText

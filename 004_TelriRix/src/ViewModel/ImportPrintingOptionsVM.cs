@@ -6,21 +6,14 @@ using System.Threading.Tasks;
 using System.Windows;
 using ElraDor.Helper;
 using CustomsDeclaration;
-using ETRIMP_CustomsDeclarationAppBizLogic;
-using ETRIMP_CustomsDeclaration;
+using SolroLixAppBizLogic;
 using GalleVio;
 using ETRIMP_Entities.Derived;
-using ETRIMP_ControlLibrary;
 using Microsoft.Reporting.WinForms;
 using ElraDor.WPFControl;
 using MahApps.Metro.Controls;
 using ElraDor.WPFWindow;
-using System.Windows.Documents;
-using MatchingDocuments;
-using Entities;
-using DetailEntities;
 using CommonValidation;
-using ETRIMP_Entities;
 using System.Windows.Input;
 
 namespace TelriRix.ViewModel
@@ -188,7 +181,7 @@ namespace TelriRix.ViewModel
         {
             // The "新版" suffix is added only for SB2007, so the report name depends on the current
             // version type.
-            String reportName = "电子帐册导入报关单清单" + (GalleVio.GlobalSystemParam.CurrentSBVersionType == CommonVariableType.SBType.SB2007 ? "新版" : "");
+            String reportName = "电子帐册导入报关单清单" + (GalleVio.GlobalSystemParam.CurrentSBVersionType == CommonEnum.DeclareSystemType.SB2007 ? "新版" : "");
 
             ETRIMP_CustomsDeclarationForExportReportWPF repotView = new ETRIMP_CustomsDeclarationForExportReportWPF();
 
@@ -221,7 +214,7 @@ namespace TelriRix.ViewModel
             ETRIMP_ControlLibrary.Frm_PrintDialog frmPrint = new ETRIMP_ControlLibrary.Frm_PrintDialog();
             frmPrint.PrintReport(reportName, list, "CustomsDeclarationForImport", _parameterList.ToArray(), GalleVio.GlobalSystemParam.CurrentSBVersionType.ToString(), null);
             frmPrint.Show();
-            // UpdatePrintCount runs when the print dialog raises OnPrintFinish; its body is empty.
+            // UpdatePrintCount runs when the print dialog raises OnPrintFinish.
             frmPrint.OnPrintFinish += new ETRIMP_ControlLibrary.Frm_PrintDialog.PrintFinish(UpdatePrintCount);
 
             // Always returns an empty string.
@@ -233,6 +226,7 @@ namespace TelriRix.ViewModel
         /// </summary>
         private void UpdatePrintCount()
         {
+            customerDeclarationQuery.UpdatePrintCount(list.Select(p => p.ckbgd_ID));
         }
 
         /// <summary>
@@ -379,14 +373,14 @@ namespace TelriRix.ViewModel
         {
             // BtnOk takes the MetroWindow as the command parameter and keeps it in ThisWin for
             // later message boxes.
-            get { return new RelayCommand(BtnOk); }
+            get { return new RelayCommand(new Action<MetroWindow>(BtnOk)); }
         }
 
         //取消按钮
         public ICommand GddyBtnCancel
         {
             // Each get builds a new command; BtnCancel does nothing if the parameter is null.
-            get { return new RelayCommand(BtnCancel); }
+            get { return new RelayCommand(new Action<Window>(BtnCancel)); }
         }
 
         /// <summary>

@@ -3,24 +3,19 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
-using System.Windows.Threading;
 using System.Threading.Tasks;
 using System.Threading;
 
 
 
 using ElraDor.WPFWindow;
-using ElraDor.ViewModel;
-using BELMETRA_BusinessLogic;
+using ETRIMP_BusinessLogic;
 using GalleVio;
 using Entities;
 using TelriRix.Model;
 using CustomsDeclaration;
 using SolroLixAppBizLogic;
-using DetailEntities;
-using DataAccess_CustomsDeclaration;
-using BELMETRA_DeclarationSystemHelper;
-using BELMETRA_DataAccessHelper;
+using ETRIMP_DataAccessHelper;
 
 namespace TelriRix.ViewModel
 {

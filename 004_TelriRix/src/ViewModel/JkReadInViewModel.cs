@@ -2,12 +2,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Text;
 using System.Windows;
-using CustomsDeclaration;
-using BELMETRA_BusinessLogic;
 using GalleVio;
 using ElraDor.Helper;
 using SolroLixAppBizLogic;
-using TelriRix.Model;
 using Microsoft.Win32;
 
 namespace TelriRix.ViewModel
@@ -106,13 +103,17 @@ namespace TelriRix.ViewModel
             }
         }
 
-        /// <summary>
-        /// Read-only with no change notification, so a binding reads only the field's starting
-        /// value of false.
-        /// </summary>
         public bool FlyImportResultIsOpen
         {
             get { return _flyImportResultIsOpen; }
+            set
+            {
+                if (value != _flyImportResultIsOpen)
+                {
+                    _flyImportResultIsOpen = value;
+                    OnPropertyChanged("FlyImportResultIsOpen");
+                }
+            }
         }
         public bool FlyImportErrowIsOpen
         {
@@ -130,16 +131,13 @@ namespace TelriRix.ViewModel
         {
             get { return _isConver; }
         }
-        /// <summary>
-        /// Unlike the other setters, this one raises no change notification, so a binding does not
-        /// see a new message.
-        /// </summary>
         public string ImportDataRowsMsg
         {
             get { return _importDataRowsMsg; }
             set
             {
                 _importDataRowsMsg = value;
+                OnPropertyChanged("ImportDataRowsMsg");
             }
         }
         public string RemindMsg
@@ -152,7 +150,24 @@ namespace TelriRix.ViewModel
         /// </summary>
         private void bgMeet_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-
+            ProgressBarVisibility = Visibility.Collapsed;
+            LbViewVisibility = Visibility.Visible;
+            if (e.Cancelled)
+            {
+                return;
+            }
+            if (e.Error != null)
+            {
+                CommonFunctions.WriteExceptionLog(e.Error, "关单助手");
+                _tempErroText.AppendLine(e.Error.Message);
+            }
+            if (_tempErroText.Length > 0)
+            {
+                ErrowText = _tempErroText.ToString();
+                ImportErrowVisibility = Visibility.Visible;
+            }
+            ImportDataRowsMsg = string.Format("共{0}条，导入{1}条，已存在跳过{2}条。", _dataCount, _importRowCount, _skipCount);
+            FlyImportResultIsOpen = true;
         }
         /// <summary>
         /// 字段验证
@@ -162,16 +177,18 @@ namespace TelriRix.ViewModel
         /// <returns></returns>
         private bool BusinessFieldDataProcessing(StringBuilder _tempErroText, Dictionary<string, Dictionary<string, string>> dic)
         {
-           
-
-            return true;
+            return cdq.CheckImportData(_tempErroText, dic, _entityAttribute);
         }
         /// <summary>
         /// 打开文件
         /// </summary>
         private void GetFilePath()
         {
-
+            OpenFileDialog dialog = new OpenFileDialog { Filter = "Excel文件|*.xlsx;*.xls" };
+            if (dialog.ShowDialog() == true)
+            {
+                FilePath = dialog.FileName;
+            }
         }
         /// <summary>
         /// Each read builds a new RelayCommand, so a binding may hold a different instance after

@@ -1,26 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.Data;
-using System.Runtime.CompilerServices;
 using System.Windows;
-using System.Windows.Forms;
 using System.Windows.Input;
-using ETRIMP_BusinessLogic.Configuration;
-using TelriRix.Log;
-using TelriRix.ViewModel;
 using TelriRix.WPFWindow;
 using CheckHelper = TelriRix.CheckData.CheckHelper;
-using CheckHelper1 = ETRIMP_CustomsDeclarationAppBizLogic.CommonFunctions.CheckHelper;
-using CommonFuncs = ETRIMP_DeclarationSystemHelper.Functions.CommonFuncs;
 using CustomsDeclaration;
 using GalleVio;
 using ElraDor.Helper;
-using ElraDor.WPFWindow;
-using ETRIMP_ExcelHelper;
-using Newtonsoft.Json.Serialization;
-using TelriRix.CheckData;
-using System.Windows.Threading;
 
 
 
@@ -89,6 +76,11 @@ namespace TelriRix.ViewModel
             {
                 return sb_ym;
             }
+            set
+            {
+                sb_ym = value;
+                OnPropertyChanged("Sb_ym");
+            }
         }
 
         public string Sb_pc
@@ -97,7 +89,7 @@ namespace TelriRix.ViewModel
             {
                 return sb_pc;
             }
-            private set
+            set
             {
                 sb_pc = value;
                 OnPropertyChanged("Sb_pc");
@@ -210,6 +202,7 @@ namespace TelriRix.ViewModel
             try
             {
 
+                PadSbPc();
                 //检数所属期、批次
                 if (!CheckData(Sb_ym, Sb_pc))
                 {
@@ -333,7 +326,7 @@ namespace TelriRix.ViewModel
         /// <returns></returns>
         public static Dictionary<string, Dictionary<string, Dictionary<string, string>>> GetEntityProperty(string dir)
         {
-            return ElraDor.Common.DataHelper.GetEntityProperty(dir);
+            return ElraDor.ViewModel.ExportViewModelBase.XmlManager.GetEntityProperty(dir);
         }
 
         //检验所属期和批次格式

@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Text;
+using ETRIMP_DataAccessHelper;
+using ETRIMP_ExcelHelper;
+using SolroLixAppBizLogic;
+using Xunit;
+
+namespace Enterprise.Tests.TelriRix
+{
+    // Read-in (JkReadInViewModel): an Excel in the export/template layout read, checked and written into t_ckbgd_info;
+    // import-list printing (ImportPrintingOptionsVM): the rows by declaration number or date range, and the print count.
+    public class ReadInAndImportPrintingTests : IDisposable
+    {
+        private readonly string _id = Guid.NewGuid().ToString("N").Substring(0, 8);
+        private readonly string _file = Path.Combine(Path.GetTempPath(), "readin-" + Guid.NewGuid().ToString("N") + ".xlsx");
+
+        public void Dispose()
+        {
+            File.Delete(_file);
+        }
+
+        // The entity definition of t_ckbgd_info as XmlManager.GetEntityProperty gives it: field -> attributes.
+        private static Dictionary<string, Dictionary<string, string>> Entity()
+        {
+            return new Dictionary<string, Dictionary<string, string>>
+            {
+                { "bgd_no", new Dictionary<string, string> { { "name", "bgd_no" }, { "ChineseName", "本地报关单号" } } },
+                { "spxh", new Dictionary<string, string> { { "name", "spxh" }, { "ChineseName", "商品序号" } } },
+                { "cj_qnt", new Dictionary<string, string> { { "name", "cj_qnt" }, { "ChineseName", "成交数量" } } },
+            };
+        }
+
+        // An Excel written by the program's own export (headers = ChineseName); "备注" is no member of the entity.
+        private void WriteExcel(params object[][] rows)
+        {
+            var dt = new DataTable("t_ckbgd_info");
+            dt.Columns.Add("bgd_no");
+            dt.Columns.Add("spxh");
+            dt.Columns.Add("cj_qnt");
+            dt.Columns.Add("备注");
+            foreach (object[] row in rows) dt.Rows.Add(row);
+            new ExcelHelper().NPOIXSLXExportAllExcel(_file, dt, Entity());
+        }
+
+        private void Insert(string no, string spxh, string ljDate)
+        {
+            new DataOperate().GetDataScalar("INSERT INTO t_ckbgd_info (ckbgd_ID, bgd_no, spxh, lj_date) VALUES (@p0, @p1, @p2, @p3)", _id + no + spxh, _id + no, spxh, ljDate);
+        }
+
+        [Fact]
+        public void ReadIn_reads_the_template_layout_and_writes_new_rows_skipping_those_already_there()
+        {
+            WriteExcel(new object[] { _id + "A", "1", "5", "x" }, new object[] { "", "", "", "" }, new object[] { _id + "A", "2", "7.5", "" });
+            var rows = new ExcelHelper().NPOIReadExcel(_file, Entity());
+            var query = new CustomerDeclarationQuery();
+
+            Assert.Equal(new[] { "2", "4" }, rows.Keys.ToArray());
+            Assert.Equal(new[] { "bgd_no", "spxh", "cj_qnt" }, rows["2"].Keys.ToArray());
+            Assert.True(query.CheckImportData(new StringBuilder(), rows, Entity()));
+            Assert.True(rows.Values.All(r => query.InsertImportData("ckbgd_ID", r)));
+
+            var items = query.GetBgdDataByBgdnoPrint(_id + "A", "t_ckbgd_info");
+            Assert.Equal(new[] { 5m, 7.5m }, items.Select(i => i.cj_qnt).ToArray());
+            Assert.Equal(32, items[0].ckbgd_ID.Length);
+            Assert.False(query.InsertImportData("ckbgd_ID", rows["2"]));
+            Assert.Equal(2, query.GetBgdDataByBgdnoPrint(_id + "A", "t_ckbgd_info").Count);
+        }
+
+        [Fact]
+        public void CheckImportData_names_the_row_and_field_of_a_value_that_is_no_number()
+        {
+            var rows = new Dictionary<string, Dictionary<string, string>>
+            {
+                { "2", new Dictionary<string, string> { { "bgd_no", "1" }, { "cj_qnt", "" } } },
+                { "3", new Dictionary<string, string> { { "bgd_no", "2" }, { "cj_qnt", "五" } } },
+            };
+            var errors = new StringBuilder();
+
+            Assert.False(new CustomerDeclarationQuery().CheckImportData(errors, rows, Entity()));
+            Assert.Equal("第3行 成交数量：“五”格式不正确", errors.ToString().Trim());
+        }
+
+        [Fact]
+        public void ImportPrint_takes_a_declaration_or_a_date_range_and_counts_each_print()
+        {
+            Insert("B", "2", "2024-05-02");
+            Insert("B", "1", "2024-05-02");
+            Insert("C", "1", "2024-05-03 00:00:00");
+            Insert("D", "1", "2024-05-04");
+            var query = new CustomerDeclarationQuery();
+
+            var byNo = query.GetImportDataPrint(true, " " + _id + "B ", DateTime.MinValue, DateTime.MinValue);
+            Assert.Equal(new[] { "1", "2" }, byNo.Select(i => i.spxh).ToArray());
+            var byDate = query.GetImportDataPrint(false, null, new DateTime(2024, 5, 2), new DateTime(2024, 5, 3, 15, 0, 0)).Where(i => i.bgd_no.StartsWith(_id)).ToList();
+            Assert.Equal(new[] { "B", "B", "C" }, byDate.Select(i => i.bgd_no.Substring(8)).ToArray());
+
+            query.UpdatePrintCount(byNo.Select(i => i.ckbgd_ID));
+            query.UpdatePrintCount(byNo.Take(1).Select(i => i.ckbgd_ID));
+            Assert.Equal(new[] { "2", "1" }, query.GetImportDataPrint(true, _id + "B", DateTime.MinValue, DateTime.MinValue).Select(i => i.dycs).ToArray());
+        }
+    }
+}
