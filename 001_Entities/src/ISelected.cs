@@ -31,7 +31,7 @@ namespace Entities
         public event PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>
-        /// 写入与属性同名的字段 ("_" + 属性名, 不区分大小写) 并通知界面.
+        /// Writes the field named "_" + the property name (case-insensitive) and notifies the view.
         /// </summary>
         protected void SetValue<T>(T value, [CallerMemberName] string propertyName = null)
         {
@@ -46,7 +46,7 @@ namespace Entities
         }
 
         /// <summary>
-        /// 按列名找字段 "_" + column, 不区分大小写, 含基类的私有字段.
+        /// Finds the field "_" + column by name, case-insensitive, including private fields of base classes.
         /// </summary>
         internal static FieldInfo FieldOf(Type type, string column)
         {
@@ -71,22 +71,22 @@ namespace Entities
         private readonly Dictionary<string, object> _changedColumns = new Dictionary<string, object>();
 
         /// <summary>
-        /// 旧值 (CurrencyType 修改前的值)
+        /// Old value (the value before CurrencyType changed).
         /// </summary>
         protected object _yuan_old;
 
         /// <summary>
-        /// 记录已修改 (列未必可知)
+        /// The record has changed (the column may be unknown).
         /// </summary>
         public bool IsChanged { get; private set; }
 
         /// <summary>
-        /// 已修改的列及其新值, 供数据层生成 UPDATE
+        /// Changed columns and their new values.
         /// </summary>
         public IDictionary<string, object> ChangedColumns { get { return _changedColumns; } }
 
         /// <summary>
-        /// 主键值: 标记了 [Property("Key")] 的属性或字段
+        /// Primary key value: the property or field tagged [Property("Key")].
         /// </summary>
         public string GetPrimaryKeyValue()
         {
@@ -104,7 +104,7 @@ namespace Entities
         }
 
         /// <summary>
-        /// 按列名读写字段 "_" + column, 写入时记为已修改
+        /// Reads or writes the field "_" + column by name; a write marks the column changed.
         /// </summary>
         public object this[string column]
         {
@@ -113,7 +113,7 @@ namespace Entities
         }
 
         /// <summary>
-        /// 按字段声明顺序的序号读取或记录修改 (属性自己写字段)
+        /// Reads, or records a change of, the field at this position in declaration order (the property writes the field itself).
         /// </summary>
         public object this[int slot]
         {
@@ -137,7 +137,7 @@ namespace Entities
         }
 
         /// <summary>
-        /// 检查值能否存入列 (类型转换), 再写入
+        /// Converts the value to the column's type (throws when it cannot), then writes it.
         /// </summary>
         public void Set_Validate(object entity, string column, object value)
         {

@@ -13,7 +13,7 @@ namespace ElraDor.Converters
         private static BoolToBoolConverter _instance;
 
         /// <summary>
-        /// 取反
+        /// Negates the value.
         /// </summary>
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
@@ -26,7 +26,7 @@ namespace ElraDor.Converters
         }
 
         /// <summary>
-        /// 全部为true才为true
+        /// True only when every value is true.
         /// </summary>
         public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
         {

@@ -41,7 +41,7 @@ namespace ElraDor.Converters
         private static IsEmptyOrNoCountToVisibleConverter _instance;
 
         /// <summary>
-        /// 同 IsEmptyOrNoCountToBoolConverter，true 为显示
+        /// As IsEmptyOrNoCountToBoolConverter, with true shown as Visible.
         /// </summary>
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {

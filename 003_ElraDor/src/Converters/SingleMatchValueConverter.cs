@@ -12,7 +12,7 @@ namespace ElraDor.Converters
         private static SingleMatchValueConverter _instance;
 
         /// <summary>
-        /// 值与参数的文本相同为true
+        /// True when the value's text equals the parameter's.
         /// </summary>
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
@@ -20,7 +20,7 @@ namespace ElraDor.Converters
         }
 
         /// <summary>
-        /// 选中(true)时回写参数，否则不改源
+        /// When checked (true) writes the parameter back; otherwise leaves the source unchanged.
         /// </summary>
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {

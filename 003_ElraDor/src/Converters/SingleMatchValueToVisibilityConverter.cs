@@ -13,7 +13,7 @@ namespace ElraDor.Converters
         private static SingleMatchValueToVisibilityConverter _instance;
 
         /// <summary>
-        /// 值与参数的文本相同则显示
+        /// Visible when the value's text equals the parameter's.
         /// </summary>
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {

@@ -13,7 +13,7 @@ namespace ElraDor.Converters
         private static VisibilityToHiddenConverter _instance;
 
         /// <summary>
-        /// 不显示时以Hidden代替Collapsed，保留所占位置
+        /// Hidden instead of Collapsed when not visible, so the space stays reserved.
         /// </summary>
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {

@@ -14,7 +14,7 @@ namespace ElraDor.Converters
         private static VisibilityToVisibilityConverter _instance;
 
         /// <summary>
-        /// 取反：显示则折叠，否则显示
+        /// Inverts: Visible becomes Collapsed, anything else Visible.
         /// </summary>
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
@@ -27,7 +27,7 @@ namespace ElraDor.Converters
         }
 
         /// <summary>
-        /// 任一显示则显示
+        /// Visible when any value is Visible.
         /// </summary>
         public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
         {

@@ -55,7 +55,7 @@ namespace ElraDor.ViewModel
         }
 
         /// <summary>
-        /// 报关单商品项转为表格行，并显示第一项的报关单
+        /// Turns the declaration's items into grid rows and shows the first item's declaration.
         /// </summary>
         public void CollectionConvertAndSetDetail()
         {

@@ -18,7 +18,7 @@ namespace ElraDor.ViewModel
             this.sheetName = sheetName;
         }
         /// <summary>
-        /// 本工作表在视图模型某项设置中的字段列表，没有则新建
+        /// This sheet's field list in one of the view model's settings, created when missing.
         /// </summary>
         private List<string> SheetList(Dictionary<string, List<string>> properties)
         {

@@ -45,12 +45,12 @@ namespace ElraDor.ViewModel
         }
 
         /// <summary>
-        /// 各属性的校验错误（IDataErrorInfo，供界面显示）
+        /// Validation errors per property (IDataErrorInfo, shown by the view).
         /// </summary>
         private readonly Dictionary<string, string> _errors = new Dictionary<string, string>();
 
         /// <summary>
-        /// 校验字符串属性：必填的不能为空，邮箱须为邮箱格式；结果按属性名（setter 名去掉 set_）记下
+        /// Validates a string property: required ones must not be empty, addresses must be e-mail addresses; the result is kept under the property name (the setter name without set_).
         /// </summary>
         private void ValidateString(MethodBase setter, string value, bool isRequired, bool isEmail)
         {

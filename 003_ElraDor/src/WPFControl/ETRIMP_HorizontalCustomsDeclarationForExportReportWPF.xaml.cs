@@ -16,7 +16,7 @@ namespace ElraDor.WPFControl
         }
 
         /// <summary>
-        /// 选中一行商品，显示该项的报关单
+        /// Selecting an item row shows that item's declaration.
         /// </summary>
         private void Gri_OnSelectionChanged(object sender, SelectionChangedEventArgs e)
         {

@@ -40,7 +40,7 @@ namespace ElraDor.WPFWindow
         }
 
         /// <summary>
-        /// DialogResult为true即关闭窗体，调用方再读取条件
+        /// Setting DialogResult to true closes the window; the caller then reads the conditions.
         /// </summary>
         private void btnOk_Click(object sender, RoutedEventArgs e)
         {

@@ -1,5 +1,5 @@
 using System.ComponentModel;
-using TelriRix.Annotations;
+using Entities.Annotations;
 
 namespace TelriRix.Model
 {

@@ -8,7 +8,7 @@ namespace TelriRix.Model
     }
 
     /// <summary>
-    /// 查询模式: 货物(单证核销) / 商品(货物清单)
+    /// Query mode: cargo (document write-off) / product (cargo list).
     /// </summary>
     public enum Inquire
     {
@@ -17,7 +17,7 @@ namespace TelriRix.Model
     }
 
     /// <summary>
-    /// 明细规范比对状态
+    /// Item specification check status.
     /// </summary>
     public enum CheckBgdStatus
     {
@@ -25,14 +25,14 @@ namespace TelriRix.Model
     }
 
     /// <summary>
-    /// 明细规范结果
+    /// Item specification check result.
     /// </summary>
     public enum CheckBgdItem
     {
     }
 
     /// <summary>
-    /// 报关单下载步骤
+    /// Declaration download step.
     /// </summary>
     public enum DownBgdItem
     {

@@ -71,7 +71,7 @@ namespace Enterprise.Tests.SeldaLix
         [Fact]
         public void DzXmlToList_reads_the_selected_new_invoices_and_skips_stored_ones()
         {
-            new DataOperate().GetDataScalar("INSERT INTO t_fpcode_dz (fpcode_ID, fp_dm, fp_no) VALUES ('" + id + "', 'D" + id + "', 'old')");
+            new DataOperate().GetDataScalar("INSERT INTO t_fpcode_dz (fpcode_ID, fp_dm, fp_no) VALUES (@p0, @p1, 'old')", id, "D" + id);
             string zip = Package("DzdzHwxxZzsfp_1.xml", "cktsDzdzHwxxZzsfpGrid",
                 "<fp_dm>D" + id + "</fp_dm><inv_no>old</inv_no>",
                 "<fp_dm>D" + id + "</fp_dm><inv_no>n1</inv_no><id>3</id><hwmc>A'B\u0001</hwmc><slv>0.13</slv><je>100.5</je><kprq>2024-03-09</kprq><rzrq>2024-04-01 10:00:00</rzrq><rz_flag>Y</rz_flag>",
@@ -100,7 +100,7 @@ namespace Enterprise.Tests.SeldaLix
         [Fact]
         public void xfsDzXmlToList_reads_the_selected_new_invoices_and_skips_stored_ones()
         {
-            new DataOperate().GetDataScalar("INSERT INTO t_xfsfp_info (xfsfp_ID, jkshm, inv_no) VALUES ('" + id + "', 'J" + id + "', 'old')");
+            new DataOperate().GetDataScalar("INSERT INTO t_xfsfp_info (xfsfp_ID, jkshm, inv_no) VALUES (@p0, @p1, 'old')", id, "J" + id);
             string zip = Package("historyZjzysp_1.xml", "cktsHistoryZjzyspGrid",
                 "<jkshm>J" + id + "</jkshm><xhfphm>old</xhfphm>",
                 "<jkshm>J" + id + "</jkshm><xhfphm>n1</xhfphm><tfrq>2024-05-06</tfrq><ghhg>3100</ghhg><kssl>2</kssl><jsje>300</jsje><sjse>30</sjse>",

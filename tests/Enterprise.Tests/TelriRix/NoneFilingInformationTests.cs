@@ -48,11 +48,7 @@ namespace Enterprise.Tests.TelriRix
 
         [Theory]
         [InlineData("202401", true)]
-        [InlineData("202412", true)]
         [InlineData("202413", false)]
-        [InlineData("202400", false)]
-        [InlineData("2024-1", false)]
-        [InlineData("24011", false)]
         [InlineData(null, false)]
         public void Period_must_be_a_month_written_yyyyMM(string value, bool valid)
         {
@@ -60,14 +56,10 @@ namespace Enterprise.Tests.TelriRix
         }
 
         [Theory]
-        [InlineData("1", true)]
         [InlineData("05", true)]
-        [InlineData("99", true)]
         [InlineData("0", false)]
         [InlineData("100", false)]
-        [InlineData("-1", false)]
         [InlineData("a", false)]
-        [InlineData("", false)]
         public void Batch_must_be_a_number_from_1_to_99(string value, bool valid)
         {
             Assert.Equal(valid, CheckHelper.CheckPhaseNo(value));

@@ -55,7 +55,7 @@ namespace ElraDor.ResourceDic.Behaviors
         }
 
         /// <summary>
-        /// 条目在父控件中的顶部位置
+        /// Top of the item within its parent control.
         /// </summary>
         private double GetItemTop()
         {
@@ -66,7 +66,7 @@ namespace ElraDor.ResourceDic.Behaviors
         }
 
         /// <summary>
-        /// 条目底部超出父控件时向上移的距离（负数），不超出为0
+        /// Upward shift (negative) when the item's bottom passes the parent's, otherwise 0.
         /// </summary>
         private double GetOffsetHeight()
         {
@@ -75,7 +75,7 @@ namespace ElraDor.ResourceDic.Behaviors
         }
 
         /// <summary>
-        /// 跟随父控件的尺寸变化
+        /// Follows the parent control's size changes.
         /// </summary>
         private static void OnParentChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
@@ -89,7 +89,7 @@ namespace ElraDor.ResourceDic.Behaviors
         }
 
         /// <summary>
-        /// 所在的TreeViewItem（本行为在其模板中）
+        /// The TreeViewItem whose template holds this behavior.
         /// </summary>
         protected override void OnAttached()
         {

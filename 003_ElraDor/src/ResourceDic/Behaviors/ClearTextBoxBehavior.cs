@@ -11,7 +11,7 @@ namespace ElraDor.ResourceDic.Behaviors
     public class ClearTextBoxBehavior : Behavior<ButtonBase>
     {
         /// <summary>
-        /// 点击按钮清空其所在模板的TextBox
+        /// Clicking the button clears the TextBox of its template.
         /// </summary>
         protected override void OnAttached()
         {

@@ -201,7 +201,7 @@ namespace ElraDor.ResourceDic.Combobox
         }
 
         /// <summary>
-        /// 在下拉表格中点选即进入选择模式，选中项随之写入Text
+        /// A click in the drop-down grid enters selection mode; the selected item is written to Text.
         /// </summary>
         private void _dataGrid_PreviewMouseLeftButtonDown(object sender,  MouseButtonEventArgs e)
         {
@@ -395,7 +395,7 @@ namespace ElraDor.ResourceDic.Combobox
             _textBox.TextChanged += _textBox_TextChanged;
             _textBox.PreviewKeyDown += _textBox_PreviewKeyDown;
             _textBox.PreviewKeyUp += _textBox_PreviewKeyUp;
-            // 重新输入即退出选择模式
+            // Typing again leaves selection mode.
             _textBox.GotFocus += ResetSelectionMode;
             _dataGrid.MaxWidth = _datagridMaxWidth;
             foreach (var column in Columns)
@@ -406,7 +406,7 @@ namespace ElraDor.ResourceDic.Combobox
         }
 
         /// <summary>
-        /// 输入（非选择模式）时按FilterCollection筛选
+        /// While typing (not in selection mode), filters by FilterCollection.
         /// </summary>
         private static void OnTextChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
@@ -416,7 +416,7 @@ namespace ElraDor.ResourceDic.Combobox
         }
 
         /// <summary>
-        /// 焦点给文本框
+        /// Gives focus to the text box.
         /// </summary>
         private bool SetFocus()
         {

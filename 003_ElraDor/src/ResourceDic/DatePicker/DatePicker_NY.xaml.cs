@@ -221,7 +221,7 @@ namespace ElraDor.ResourceDic.DatePicker
             _dateYearDown.Click += _dateYearDown_Click;
             _dateButton.Click += _dateButton_Click;
             _dateYearTextBlock.Text = Year.ToString();
-            // 1-12月的按钮
+            // Buttons for months 1-12.
             _monthPanel.ItemsSource = Enumerable.Range(1, 12);
             _monthPanel.AddHandler(ButtonBase.ClickEvent, new RoutedEventHandler(_month_Click));
         }
@@ -232,7 +232,7 @@ namespace ElraDor.ResourceDic.DatePicker
         }
 
         /// <summary>
-        /// 选月：以弹出框的年和所点的月写Text
+        /// Month picked: writes Text from the pop-up's year and the clicked month.
         /// </summary>
         private void _month_Click(object sender, RoutedEventArgs e)
         {
@@ -262,7 +262,7 @@ namespace ElraDor.ResourceDic.DatePicker
         }
 
         /// <summary>
-        /// Text为yyyyMM时同步Year、Month，并引发TextChanged
+        /// When Text is yyyyMM, syncs Year and Month and raises TextChanged.
         /// </summary>
         private static void OnTextChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
@@ -278,7 +278,7 @@ namespace ElraDor.ResourceDic.DatePicker
         }
 
         /// <summary>
-        /// 只接受空或yyyyMM，否则保留原值
+        /// Accepts only empty or yyyyMM; otherwise keeps the old value.
         /// </summary>
         private static object CoerceTextCallback(DependencyObject d, object value)
         {

@@ -179,7 +179,7 @@ namespace ElraDor.ResourceDic.Other
         /// </summary>
         private List<char> chars = new List<char>() { 'A', 'B', 'C', 'D', 'E', 'F', 'G', 'H', 'I', 'J', 'K', 'L', 'M', 'N', 'O', 'P', 'Q', 'R', 'S', 'T', 'U', 'V', 'W', 'X', 'Y', 'Z' };
         /// <summary>
-        /// 十位为0-9或A(10)-Z(35)，个位为数字：359 → "Z9"
+        /// Tens digit 0-9 or A(10)-Z(35), units digit a number: 359 → "Z9".
         /// </summary>
         private string IntegerToText(int value)
         {
@@ -190,7 +190,7 @@ namespace ElraDor.ResourceDic.Other
         }
 
         /// <summary>
-        /// "Z9" → 359；不是两位（字母或数字加数字）返回false
+        /// "Z9" → 359; false unless two characters (a letter or digit, then a digit).
         /// </summary>
         private bool TextToInteger(string text, out int value)
         {
@@ -205,7 +205,7 @@ namespace ElraDor.ResourceDic.Other
         }
 
         /// <summary>
-        /// 合法文本限在MinValue..MaxValue之间，不合法时恢复原值（原值也不合法时取最小值）
+        /// Valid text is clamped to MinValue..MaxValue; invalid text restores the old value (MinValue when that is invalid too).
         /// </summary>
         private void OnTextChanged(string oldValue, string newValue)
         {
@@ -220,7 +220,7 @@ namespace ElraDor.ResourceDic.Other
         }
 
         /// <summary>
-        /// 按Interval增减，不超出上下限
+        /// Steps by Interval within the limits.
         /// </summary>
         private void ChangeValue(bool up)
         {
@@ -237,7 +237,7 @@ namespace ElraDor.ResourceDic.Other
             _btnNumberDown.Click += BtnNumberDown_Click;
             _btnNumberUp.PreviewMouseLeftButtonUp += BtnNumberUp_MouseButton;
             _btnNumberDown.PreviewMouseLeftButtonUp += BtnNumberDown_MouseButton;
-            // 按上下限校正初始文本
+            // Clamps the initial text to the limits.
             OnTextChanged(Text, Text);
         }
         /// <summary>

@@ -42,7 +42,7 @@ namespace ElraDor.ResourceDic.Panel
         }
 
         /// <summary>
-        /// 自左向右排列，一行放不下时换行；子项取ItemWidth/ItemHeight，未设置时取其所需大小
+        /// Lays children out left to right, wrapping when a row is full; each takes ItemWidth/ItemHeight, or its desired size when unset.
         /// </summary>
         private Size Layout(Size size, bool arrange)
         {

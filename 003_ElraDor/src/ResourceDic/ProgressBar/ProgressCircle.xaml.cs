@@ -134,7 +134,7 @@ namespace ElraDor.ResourceDic.ProgressBar
         }
 
         /// <summary>
-        /// 弧从StartAngle起，按Value在Minimum..Maximum中的比例画到StartAngle+360
+        /// The arc runs from StartAngle toward StartAngle+360 in proportion to Value within Minimum..Maximum.
         /// </summary>
         private void UpdateValue(double newValue)
         {
