@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 namespace Entities.RiskControlEntities
 {
     /// <summary>
@@ -147,6 +148,21 @@ namespace Entities.RiskControlEntities
         private string _areacodeName;
         private string _nsrzh_id;
         /// <summary>
+        /// 修改前的开户行、联系电话、视图ID（对应属性赋值时记下）
+        /// </summary>
+        public string khhOld;
+        public string lxdhOld;
+        public string view_IDOld;
+        /// <summary>
+        /// 变更记录，每条以 "<br>" 开头
+        /// </summary>
+        public string stateInfo;
+        /// <summary>
+        /// 代码表所在数据库的连接，由使用记录的一方传入
+        /// </summary>
+        [NonSerialized]
+        public IDbConnection conn;
+        /// <summary>
         /// The Property("Key") attribute marks ghs_id as the record key. It is the only member in
         /// this class that carries this attribute.
         /// </summary>
@@ -246,6 +262,7 @@ namespace Entities.RiskControlEntities
         }
         public string sp_flag
         {
+            set { _sp_flag = value; }
             get { return _sp_flag; }
         }
         public string spyj
@@ -381,16 +398,15 @@ namespace Entities.RiskControlEntities
         public string flag
         {
              
-            set { _flag = value;
+            set {
                 // The incoming status is checked against the current sp_flag, in that argument
                 // order. If Func.Pri rejects the pair, its message is thrown as a plain Exception.
                 string Sp_Flag = value;
                 string msg = "";
-                // _flag has already been assigned above, so the new value is stored before the
-                // check runs. Code that catches the exception will read the new value from flag.
+                // The check runs before _flag is assigned, so a rejected status is not stored.
                 if (!Func.Pri(this.sp_flag, Sp_Flag,out msg))
                     throw new Exception(msg);
-                
+                _flag = value;
                
             
             }

@@ -78,3 +78,15 @@ CREATE TABLE IF NOT EXISTS t_wuxx_info (
     sh_flag TEXT,
     AddTime TEXT
 );
+
+-- 下拉列表代码表（风控记录 RiskControlRecord：纳税人市地、企业性质等代码的名称）
+CREATE TABLE IF NOT EXISTS dropdown_list (
+    code TEXT PRIMARY KEY,
+    name TEXT
+);
+
+-- 行业目录（风控记录 RiskControlRecord：国标行业代码的名称）
+CREATE TABLE IF NOT EXISTS hy_ml (
+    hy_ml_code TEXT PRIMARY KEY,
+    hy_ml_name TEXT
+);
