@@ -95,9 +95,19 @@ namespace TelriRix
             Open(new WPF_DataImport(), new JkReadInViewModel());
         }
 
+        private void DownloadTemplate_Click(object sender, RoutedEventArgs e)
+        {
+            Open(new WPF_DownloadTemplate());
+        }
+
         private void ImportPrintingOptions_Click(object sender, RoutedEventArgs e)
         {
             Open(new WPF_ImportPrintingOptions(), new ImportPrintingOptionsVM());
+        }
+
+        private void PrintingOptions_Click(object sender, RoutedEventArgs e)
+        {
+            Open(new WPF_PrintingOptions(), new PrintingOptionsVM());
         }
 
         /// <summary>

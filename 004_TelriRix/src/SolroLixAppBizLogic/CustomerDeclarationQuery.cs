@@ -133,6 +133,19 @@ namespace SolroLixAppBizLogic
         }
 
         /// <summary>
+        /// 出口报关单打印的数据：按申报年月（所属期）、批次（为空时不限）取无信息备案中的报关单，
+        /// 或按离境日期区间（bgdNoChecked 为 "1" 时含不带报关单号的行）
+        /// </summary>
+        public IList<CustomsDeclarationForExport> GetExportDataPrint(bool byLjDate, string sbYm, string sbPc, DateTime start, DateTime end, string bgdNoChecked)
+        {
+            DataOperate db = new DataOperate();
+            DataTable dt = byLjDate
+                ? db.GetDataTable("SELECT * FROM " + CkbgdTable + " WHERE date(lj_date) BETWEEN @p0 AND @p1 AND (@p2='1' OR ifnull(bgd_no,'')<>'') ORDER BY bgd_no, spxh", start.ToString("yyyy-MM-dd"), end.ToString("yyyy-MM-dd"), bgdNoChecked)
+                : db.GetDataTable("SELECT * FROM " + CkbgdTable + " WHERE bgd_no IN (SELECT bgd_no FROM t_wuxx_info WHERE sb_ym=@p0 AND (@p1='' OR sb_pc=@p1)) ORDER BY bgd_no, spxh", sbYm, sbPc);
+            return ToList<CustomsDeclarationForExport>(dt);
+        }
+
+        /// <summary>
         /// 打印次数（dycs）加一
         /// </summary>
         public void UpdatePrintCount(IEnumerable<string> ckbgdIds)

@@ -1,23 +1,19 @@
-using System.Threading.Tasks;
 using ElraDor.Helper;
 using ElraDor.ViewModel;
-using Microsoft.Reporting.WinForms;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Windows;
 using System.Windows.Input;
-using System.Windows.Markup;
 using CustomsDeclaration;
-using ETRIMP_CustomsDeclarationAppBizLogic;
+using SolroLixAppBizLogic;
 using ETRIMP_ControlLibrary;
-using ETRIMP_BusinessLogic;
 using GalleVio;
 using ElraDor.WPFWindow;
 using ElraDor.WPFControl;
 using MahApps.Metro.Controls;
 using System.Text;
-using Newtonsoft.Json;
 namespace TelriRix.ViewModel
 {
     /// <summary>
@@ -131,6 +127,11 @@ namespace TelriRix.ViewModel
         public string Sbym
         {
             get { return _sbym; }
+            set
+            {
+                _sbym = value;
+                OnPropertyChanged("Sbym");
+            }
         }
 
         /// <summary>
@@ -189,6 +190,11 @@ namespace TelriRix.ViewModel
         public DateTime Lj_Date_End
         {
             get { return lj_Date_End; }
+            set
+            {
+                lj_Date_End = value;
+                OnPropertyChanged("Lj_Date_End");
+            }
         }
         /// <summary>
         /// 信息文本可见性
@@ -283,6 +289,11 @@ namespace TelriRix.ViewModel
         public bool IsCheckedInvNo
         {
             get { return _isCheckedInvNo; }
+            set
+            {
+                _isCheckedInvNo = value;
+                OnPropertyChanged("IsCheckedInvNo");
+            }
         }
 
 
@@ -314,7 +325,13 @@ namespace TelriRix.ViewModel
         private string printFromShow()
         {
             string mess = "";
-          
+            // 按申报年月（所属期）、批次或离境日期取报关单，按发票编号或离境日期排序，每项生成报关单号条码
+            list = customerDeclarationQuery.GetExportDataPrint(IsCheckedLjdate, Sbym, Sbpc, Lj_Date_Start, Lj_Date_End, BgdNoChecked);
+            list = (IsCheckedInvNo ? list.OrderBy(invNoSortKeyGenerator) : list.OrderBy(ljSortKeyGenerator)).ToList();
+            foreach (CustomsDeclarationForExport item in list)
+            {
+                GeneratedBarCode(item);
+            }
             return mess;
         }
 
@@ -328,6 +345,7 @@ namespace TelriRix.ViewModel
 
                 return new RelayCommand(new Action<Window>(delegate(Window thiswin)
                 {
+                    canal(thiswin);
                 }));
             }
         }
