@@ -133,6 +133,29 @@ namespace TelriRix
             Open(new NoneFilingInformation(), vm);
         }
 
+        /// <summary>
+        /// 批量修改: 首页所选的报关单, 确定后刷新首页
+        /// </summary>
+        private void BatchModifying_Click(object sender, RoutedEventArgs e)
+        {
+            CustomsDeclarationOverdueViewModel page = (CustomsDeclarationOverdueViewModel)Screen;
+            WPF_BatchModifying window = new WPF_BatchModifying(page.SelectedDC.Keys);
+            Open(window);
+            if (window.DialogResult == true) page.f_Refresh();
+        }
+
+        /// <summary>
+        /// 分配关系录入: 首页所选的报关单
+        /// </summary>
+        private void AllocationRelations_Click(object sender, RoutedEventArgs e)
+        {
+            CustomsDeclarationOverdueViewModel page = (CustomsDeclarationOverdueViewModel)Screen;
+            WPF_AllocationRelations window = new WPF_AllocationRelations();
+            window.AllocationVM.Wpf_AllocationRelations(new ObservableCollection<CustomsDeclarationForExport>(page.SelectedDC.Values), page.CargoOrProduct);
+            window.AllocationVM.NumDoubtfulPoint = "共选择了" + page.SelectedDC.Count + "条数据!";
+            Open(window);
+        }
+
         private void Option_Click(object sender, RoutedEventArgs e)
         {
             Open(new ElraDor.WPFWindow.WPF_Option(), new ElraDor.ViewModel.OptionViewModel());

@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.Windows;
+using ETRIMP_BusinessLogic;
 
 namespace TelriRix
 {
@@ -10,6 +12,29 @@ namespace TelriRix
         public WPF_BatchModifying()
         {
             InitializeComponent();
+        }
+
+        private readonly IEnumerable<string> _ckbgdIds;
+
+        /// <summary>
+        /// Modifies the declarations whose ckbgd_ID are given; ComboBox lists the t_ckbgd_info columns
+        /// by Chinese name, the first one picked.
+        /// </summary>
+        public WPF_BatchModifying(IEnumerable<string> ckbgdIds) : this()
+        {
+            _ckbgdIds = ckbgdIds;
+            ComboBox.ItemsSource = new BatchModifying().LoadDataBgdColumns();
+            ComboBox.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// Writes tb_ChangeTo into the picked column of every given declaration; DialogResult true
+        /// closes the window and tells the caller to refresh.
+        /// </summary>
+        private void BtnOk_Click(object sender, RoutedEventArgs e)
+        {
+            new BatchModifying().UpdateColumn((string)ComboBox.SelectedValue, tb_ChangeTo.Text, _ckbgdIds);
+            DialogResult = true;
         }
 
         /// <summary>

@@ -44,7 +44,8 @@ CREATE TABLE IF NOT EXISTS role_info (
 );
 
 -- 出口报关单（TelriRix 报关单逾期页面：按条件分页查询；按报关单号取全部商品行；
--- 读入：Excel 各行写入；导入报关单清单打印：按报关单号或结关日期取，打印后 dycs 打印次数加一）
+-- 读入：Excel 各行写入；导入报关单清单打印：按报关单号或结关日期取，打印后 dycs 打印次数加一；
+-- 报关分配关系录入：所选行写入业务类型 dbfcode、dbfname）
 CREATE TABLE IF NOT EXISTS t_ckbgd_info (
     ckbgd_ID     TEXT PRIMARY KEY,
     bgd_no       TEXT,
@@ -56,6 +57,7 @@ CREATE TABLE IF NOT EXISTS t_ckbgd_info (
     xxjc         TEXT DEFAULT '',
     inv_no       TEXT,
     dbfname      TEXT,
+    dbfcode      TEXT,
     cmcode       TEXT,
     cmname       TEXT,
     ggxh         TEXT,
@@ -89,4 +91,10 @@ CREATE TABLE IF NOT EXISTS dropdown_list (
 CREATE TABLE IF NOT EXISTS hy_ml (
     hy_ml_code TEXT PRIMARY KEY,
     hy_ml_name TEXT
+);
+
+-- 业务类型(DBF 表)代码表（报关分配关系录入的下拉）
+CREATE TABLE IF NOT EXISTS t_dbfcode_info (
+    dbfcode TEXT PRIMARY KEY,
+    dbfname TEXT
 );

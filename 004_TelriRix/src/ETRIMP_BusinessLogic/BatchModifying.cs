@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.Linq;
 using ElraDor.ViewModel;
+using ETRIMP_DataAccessHelper;
 
 namespace ETRIMP_BusinessLogic
 {
@@ -14,6 +16,17 @@ namespace ETRIMP_BusinessLogic
         public Dictionary<string, Dictionary<string, string>> LoadDataBgdColumns()
         {
             return ExportViewModelBase.XmlManager.GetEntityProperty(ExportViewModelBase.EntityXmlDirectory)["t_ckbgd_info"];
+        }
+
+        /// <summary>
+        /// 所选报关单（ckbgd_ID）的 column 列改为 value；空值存为 NULL（同读入）
+        /// </summary>
+        public void UpdateColumn(string column, string value, IEnumerable<string> ckbgdIds)
+        {
+            List<object> values = new List<object> { value.Length == 0 ? null : value };
+            values.AddRange(ckbgdIds);
+            string ids = string.Join(",", Enumerable.Range(1, values.Count - 1).Select(i => "@p" + i));
+            new DataOperate().GetDataScalar("UPDATE t_ckbgd_info SET " + column + "=@p0 WHERE ckbgd_ID IN (" + ids + ")", values.ToArray());
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Data;
 using System.Globalization;
 using System.Linq;
@@ -154,6 +155,26 @@ namespace SolroLixAppBizLogic
             foreach (string id in ckbgdIds)
             {
                 db.GetDataScalar("UPDATE " + CkbgdTable + " SET dycs=CAST(ifnull(dycs,0) AS INTEGER)+1 WHERE ckbgd_ID=@p0", id);
+            }
+        }
+
+        /// <summary>
+        /// 报关分配关系录入的下拉：业务类型（DBF 表）代码表的全部行
+        /// </summary>
+        public ObservableCollection<t_dbfcode_info> FindAllCargo(string[] bgdNos, string[] ckbgdIds, Inquire cargoOrProduct)
+        {
+            return new ObservableCollection<t_dbfcode_info>(ToList<t_dbfcode_info>(new DataOperate().GetDataTable("SELECT dbfcode, dbfname FROM t_dbfcode_info ORDER BY dbfcode")));
+        }
+
+        /// <summary>
+        /// 所选行写入业务类型（dbfcode、dbfname）
+        /// </summary>
+        public void UpdateDbfcode(IEnumerable<string> ckbgdIds, t_dbfcode_info dbf)
+        {
+            DataOperate db = new DataOperate();
+            foreach (string id in ckbgdIds)
+            {
+                db.GetDataScalar("UPDATE " + CkbgdTable + " SET dbfcode=@p0, dbfname=@p1 WHERE ckbgd_ID=@p2", dbf.dbfcode, dbf.dbfname, id);
             }
         }
 

@@ -1,11 +1,9 @@
 using ElraDor.Helper;
 using SolroLixAppBizLogic;
 using TelriRix.Model;
-using MahApps.Metro.Controls.Dialogs;
 using System;
 using System.Collections.ObjectModel;
 using System.Linq;
-using System.Windows;
 using System.Windows.Input;
 
 namespace TelriRix.ViewModel
@@ -83,6 +81,7 @@ namespace TelriRix.ViewModel
         /// <param name="selectedValue"></param>
         public void UpdateAllocationRelations(string selectedValue)
         {
+            _customerDeclarationQuery.UpdateDbfcode(CustomsDeclarationCopy.Select(item => item.ckbgd_ID), ComboBoxCollections.First(item => item.dbfname == selectedValue));
         }
         /// <summary>
         /// 报关分配关系录入视图
@@ -91,6 +90,7 @@ namespace TelriRix.ViewModel
         /// <param name="cargoOrProduct"></param>
         public void Wpf_AllocationRelations(ObservableCollection<CustomsDeclaration.CustomsDeclarationForExport> customsDeclarationCopy, Inquire cargoOrProduct)
         {
+            CustomsDeclarationCopy = customsDeclarationCopy;
             // Both arrays are projected from the same collection in the same order, so entry i of
             // the bgd_no array pairs with entry i of the ckbgd_ID array. An empty collection sends
             // two empty arrays, and a null one throws from Select.
