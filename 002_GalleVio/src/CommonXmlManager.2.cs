@@ -57,5 +57,17 @@ namespace GalleVio
                 return "";
             }
         }
+
+        /// <summary>
+        /// 保存导出报表路径（设置中心的电子导出文件路径）：写入 GetExportPath 读取的 ExcelReports\LocalConfig.xml 的 set/@Default_ExportPath
+        /// </summary>
+        public void SetExportPath(string exportPath)
+        {
+            string path = AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "\\ExcelReports\\LocalConfig.xml";
+            XmlDocument doc = new XmlDocument();
+            doc.Load(path);
+            ((XmlElement)doc.DocumentElement.SelectSingleNode("set")).SetAttribute("Default_ExportPath", exportPath);
+            doc.Save(path);
+        }
     }
 }

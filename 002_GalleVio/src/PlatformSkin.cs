@@ -279,16 +279,11 @@ namespace GalleVio
         }
 
         /// <summary>
-        /// The theme last loaded by ChangeSkin (null when it could not be read).
-        /// </summary>
-        public PlatformSkinEntity Skin { get; private set; }
-
-        /// <summary>
         /// Every call rereads Skin.xml and creates new Bitmap objects for the named theme.
         /// </summary>
         public void ChangeSkin(string skinType)
         {
-            this.Skin = this.GetSkin(skinType);
+            this.GetSkin(skinType);
         }
     }
 }

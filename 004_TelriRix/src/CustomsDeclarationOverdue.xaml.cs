@@ -32,6 +32,14 @@ namespace TelriRix
             }
         }
 
+        /// <summary>
+        /// 货物/商品切换后表格换用页面该模式的列
+        /// </summary>
+        private void CargoOrProduct_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            OnDataContextChanged(sender, new DependencyPropertyChangedEventArgs());
+        }
+
         private void QuickFilter_Click(object sender, MouseButtonEventArgs e)
         {
             Page.TextBlock_OnMouseLeftButtonDown.Execute(new ExCommandParameter { Sender = (DependencyObject)sender, EventArgs = e, Parameter = sender });

@@ -111,14 +111,16 @@ namespace TelriRix
         }
 
         /// <summary>
-        /// 信息检测: 首页所选的报关单
+        /// 信息检测: 首页所选的报关单, 检测写回后刷新首页
         /// </summary>
         private void InformationDetection_Click(object sender, RoutedEventArgs e)
         {
             CustomsDeclarationOverdueViewModel page = (CustomsDeclarationOverdueViewModel)Screen;
             InformationDetectionVM vm = new InformationDetectionVM();
             vm.LoadData(new ObservableCollection<CustomsDeclarationForExport>(page.SelectedDC.Values), page.CargoOrProduct, page.SelectedDC.Count);
-            Open(new WPF_InformationDetection(), vm);
+            WPF_InformationDetection window = new WPF_InformationDetection();
+            Open(window, vm);
+            if (window.DialogResult == true) page.f_Refresh();
         }
 
         /// <summary>
@@ -145,7 +147,7 @@ namespace TelriRix
         }
 
         /// <summary>
-        /// 分配关系录入: 首页所选的报关单
+        /// 分配关系录入: 首页所选的报关单, 写入后刷新首页
         /// </summary>
         private void AllocationRelations_Click(object sender, RoutedEventArgs e)
         {
@@ -154,6 +156,7 @@ namespace TelriRix
             window.AllocationVM.Wpf_AllocationRelations(new ObservableCollection<CustomsDeclarationForExport>(page.SelectedDC.Values), page.CargoOrProduct);
             window.AllocationVM.NumDoubtfulPoint = "共选择了" + page.SelectedDC.Count + "条数据!";
             Open(window);
+            if (window.DialogResult == true) page.f_Refresh();
         }
 
         private void Option_Click(object sender, RoutedEventArgs e)

@@ -19,8 +19,9 @@ namespace TelriRix
         //마침 버튼
         private void BtnCancel_Click(object sender, RoutedEventArgs e)
         {
-            // The flyout's Close button calls this handler in the XAML.
-            this.Close();
+            // The flyout's Close button calls this handler in the XAML. The flyout opens after OK has
+            // queued the write, so DialogResult true closes the window and tells the caller to refresh.
+            this.DialogResult = true;
         }
 
         // 우측 상단 닫기 버튼

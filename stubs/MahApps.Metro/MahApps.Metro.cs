@@ -1,5 +1,6 @@
 // Stand-in for MahApps.Metro (not served here): compile-level only, called members only; no styling.
-// Flyouts, Flyout.IsOpen and ShowTitleBar only hold their values; nothing shows or hides a flyout.
+// ShowTitleBar only holds its value; MetroWindow lays its Flyouts under its content, and a Flyout shows its content only while IsOpen.
+using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Markup;
@@ -24,6 +25,22 @@ namespace MahApps.Metro.Controls
     /// <summary>Root of every window page; XAML sets ShowTitleBar and the Flyouts property element.</summary>
     public class MetroWindow : Window
     {
+        /// <summary>Puts the Flyouts into the window (docked under the content) so that they show and bind to its DataContext.</summary>
+        protected override void OnInitialized(EventArgs e)
+        {
+            base.OnInitialized(e);
+            if (Flyouts != null)
+            {
+                UIElement content = (UIElement)Content;
+                Content = null;
+                DockPanel root = new DockPanel();
+                DockPanel.SetDock(Flyouts, Dock.Bottom);
+                root.Children.Add(Flyouts);
+                root.Children.Add(content);
+                Content = root;
+            }
+        }
+
         public static readonly DependencyProperty ShowTitleBarProperty =
             DependencyProperty.Register("ShowTitleBar", typeof(bool), typeof(MetroWindow), new PropertyMetadata(true));
 
@@ -49,7 +66,7 @@ namespace MahApps.Metro.Controls
     /// <summary>XAML uses Right and Bottom; a Flyout without Position keeps Left.</summary>
     public enum Position { Left, Top, Right, Bottom }
 
-    /// <summary>XAML sets Position; the view models' *IsOpen flags are meant for IsOpen.</summary>
+    /// <summary>XAML sets Position (not used here); the view models' *IsOpen flags bind IsOpen, which shows or hides it.</summary>
     public class Flyout : ContentControl
     {
         public static readonly DependencyProperty PositionProperty =
@@ -57,7 +74,13 @@ namespace MahApps.Metro.Controls
 
         public static readonly DependencyProperty IsOpenProperty =
             DependencyProperty.Register("IsOpen", typeof(bool), typeof(Flyout),
-                new FrameworkPropertyMetadata(false, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
+                new FrameworkPropertyMetadata(false, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault,
+                    (d, e) => ((Flyout)d).Visibility = (bool)e.NewValue ? Visibility.Visible : Visibility.Collapsed));
+
+        public Flyout()
+        {
+            Visibility = Visibility.Collapsed;
+        }
 
         public Position Position
         {

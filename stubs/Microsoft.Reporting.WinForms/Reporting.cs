@@ -1,5 +1,5 @@
 // Stand-in for Microsoft.Reporting.WinForms (ReportViewer, not served here): compile-level only,
-// called members only; no report rendering, and no printer: PrintDialog prints nothing.
+// called members only; no report rendering, and no printer: PrintDialog prints nothing and answers as a finished print.
 // ImportPrintingOptionsVM builds ReportParameters; ETRIMP_ControlLibrary.Frm_PrintDialog hosts the ReportViewer.
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -58,11 +58,11 @@ namespace Microsoft.Reporting.WinForms
         }
 
         /// <summary>
-        /// No printer here: nothing is printed.
+        /// No printer here: nothing is printed; answers as a finished print (OK).
         /// </summary>
         public DialogResult PrintDialog()
         {
-            return DialogResult.Cancel;
+            return DialogResult.OK;
         }
     }
 }

@@ -262,7 +262,6 @@ namespace Entities.RiskControlEntities
         }
         public string sp_flag
         {
-            set { _sp_flag = value; }
             get { return _sp_flag; }
         }
         public string spyj

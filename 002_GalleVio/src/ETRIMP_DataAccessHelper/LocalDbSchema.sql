@@ -52,7 +52,6 @@ CREATE TABLE IF NOT EXISTS t_ckbgd_info (
     spxh         TEXT,
     lj_date      TEXT,
     overdueState TEXT,
-    wuxx         TEXT,
     sbzt         TEXT,
     xxjc         TEXT DEFAULT '',
     inv_no       TEXT,
@@ -71,7 +70,7 @@ CREATE TABLE IF NOT EXISTS t_ckbgd_info (
     dycs         TEXT
 );
 
--- 无信息备案（TelriRix 转无信息备案：所属期、批次下的报关单；sh_flag 审核标志，'1' 为审核通过）
+-- 无信息备案（TelriRix 转无信息备案：所属期、批次下的报关单；sh_flag 审核标志，'1' 为审核通过；逾期页面的备案状态按此表）
 CREATE TABLE IF NOT EXISTS t_wuxx_info (
     wuxx_ID TEXT PRIMARY KEY,
     bgd_no  TEXT,
@@ -97,4 +96,72 @@ CREATE TABLE IF NOT EXISTS hy_ml (
 CREATE TABLE IF NOT EXISTS t_dbfcode_info (
     dbfcode TEXT PRIMARY KEY,
     dbfname TEXT
+);
+
+-- 附件从表（SeldaLix LoadEntitiesDictionary 读出表的各列；列取实体的附件字段 fj 附件、fj_name 附件名）
+CREATE TABLE IF NOT EXISTS t_pub_asddFJ (fj BLOB, fj_name TEXT);
+CREATE TABLE IF NOT EXISTS t_pub_bgqfj (fj BLOB, fj_name TEXT);
+CREATE TABLE IF NOT EXISTS t_pub_fbfj (fj BLOB, fj_name TEXT);
+CREATE TABLE IF NOT EXISTS t_pub_hzfj (fj BLOB, fj_name TEXT);
+
+-- GalleVio PageQuery：Config/Query/Schema/cksh_info.xsd 的列，及 GetSqlstr/GetSqlstrWMArg 所取
+CREATE TABLE IF NOT EXISTS t_cksh_info (
+    cksh_ID    TEXT PRIMARY KEY,
+    sb_ym      TEXT,
+    sb_pc      TEXT,
+    sb_no      TEXT,
+    bgd_no     TEXT,
+    inv_no     TEXT,
+    jxs_date   TEXT,
+    bicode     TEXT,
+    yb_amt     REAL,
+    yb_hl      REAL,
+    rmb_amt    REAL,
+    srpz_no    TEXT,
+    sh_date    TEXT,
+    jhfscode   TEXT,
+    bkcode     TEXT,
+    busicode   TEXT,
+    sh_bicode  TEXT,
+    sh_yb_amt  REAL,
+    sh_yb_hl   REAL,
+    sh_rmb_amt REAL,
+    fh_user    TEXT,
+    fh_addr    TEXT,
+    fjksfh_yy  TEXT,
+    fjkdfh_yy  TEXT,
+    note       TEXT,
+    sb_flag    TEXT,
+    sh_flag    TEXT,
+    bsy        TEXT,
+    rsv_str    TEXT,
+    flag       TEXT,
+    UpdateTime TEXT
+);
+
+-- PageQuery：Config/Query/Schema/hwcksb_info.xsd 的列
+CREATE TABLE IF NOT EXISTS t_hwcksb_info (
+    hwcksb_ID TEXT PRIMARY KEY,
+    sb_no     TEXT,
+    ht_no     TEXT,
+    item_no   TEXT,
+    cmcode    TEXT,
+    cmname    TEXT,
+    cmunit    TEXT,
+    qnt       REAL,
+    usd_amt   REAL,
+    note      TEXT,
+    sb_flag   TEXT
+);
+
+-- 币别（PageQuery 名目表，Config/Query/MBconfig.xml：按 bicode 关联取 biname）
+CREATE TABLE IF NOT EXISTS t_bicode_info (
+    bicode TEXT PRIMARY KEY,
+    biname TEXT
+);
+
+-- PageQuery 名目表：按 jhfscode 关联取 jhfsname
+CREATE TABLE IF NOT EXISTS t_jhfscode_info (
+    jhfscode TEXT PRIMARY KEY,
+    jhfsname TEXT
 );

@@ -28,6 +28,8 @@ namespace ElraDor.Model
         {
             MatchTdcodeModels = new ObservableCollection<TradeMode>(GlobalSystemParam.TdCodeList ?? new List<TradeMode>());
             ManualInptMatchTdcodeModels = new ObservableCollection<TradeMode>();
+            OnPropertyChanged("MatchTdcodeModels");
+            OnPropertyChanged("ManualInptMatchTdcodeModels");
         }
     }
 }

@@ -11,10 +11,6 @@ namespace ElraDor.Model
     {
         #region 增加字段注意
         private string _areaName;
-        /// <summary>
-        /// A binding to a getter-only property here must be OneWay, since WPF throws on a TwoWay
-        /// binding to a read-only property.
-        /// </summary>
         public string AreaName
         {
             get { return _areaName; }

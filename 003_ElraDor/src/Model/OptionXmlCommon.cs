@@ -850,20 +850,10 @@ namespace ElraDor.Model
             };
             for (int i = 0; i < (int)OptionCollect.显示业务类型; i++)
             {
-                XmlNode xn = options.SelectSingleNode(((OptionCollect)i).ToString());
-                if (xn == null)
-                {
-                    continue;
-                }
-                foreach (PropertyInfo property in OptionProperties(objRef[i]))
-                {
-                    XmlAttribute attribute = xn.Attributes[property.Name];
-                    if (attribute != null)
-                    {
-                        property.SetValue(objRef[i], Convert.ChangeType(attribute.Value, property.PropertyType, CultureInfo.InvariantCulture), null);
-                    }
-                }
+                ReadOption(options.SelectSingleNode(((OptionCollect)i).ToString()), objRef[i]);
             }
+            // 税控设备服务随开蓝补票设置页：其下的 ZdkpSettingModels 元素
+            ReadOption(options.SelectSingleNode(OptionCollect.开蓝补票设置 + "/ZdkpSettingModels"), ((GuideBillingSettingsViewModel)objRef[(int)OptionCollect.开蓝补票设置]).ZdkpSettingModels);
             XmlNode dataType = options.SelectSingleNode(OptionCollect.显示业务类型.ToString());
             if (dataType != null)
             {
@@ -885,15 +875,46 @@ namespace ElraDor.Model
             }
             for (int i = 0; i < objRef.Length; i++)
             {
-                string name = ((OptionCollect)i).ToString();
-                XmlElement xe = (XmlElement)options.SelectSingleNode(name) ?? (XmlElement)options.AppendChild(xmlDoc.CreateElement(name));
-                foreach (PropertyInfo property in OptionProperties(objRef[i]))
+                XmlElement xe = WriteOption(options, ((OptionCollect)i).ToString(), objRef[i]);
+                if (objRef[i] is GuideBillingSettingsViewModel)
                 {
-                    xe.SetAttribute(property.Name, Convert.ToString(property.GetValue(objRef[i], null), CultureInfo.InvariantCulture));
+                    WriteOption(xe, "ZdkpSettingModels", ((GuideBillingSettingsViewModel)objRef[i]).ZdkpSettingModels);
                 }
             }
             SaveOptionDocument(xmlDoc);
             return true;
+        }
+
+        /// <summary>
+        /// 把元素的特性读入模型的同名属性，元素不存在时不变
+        /// </summary>
+        private static void ReadOption(XmlNode xn, object model)
+        {
+            if (xn == null)
+            {
+                return;
+            }
+            foreach (PropertyInfo property in OptionProperties(model))
+            {
+                XmlAttribute attribute = xn.Attributes[property.Name];
+                if (attribute != null)
+                {
+                    property.SetValue(model, Convert.ChangeType(attribute.Value, property.PropertyType, CultureInfo.InvariantCulture), null);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 把模型的属性写成 parent 下 name 元素的特性（元素不存在时新增），返回该元素
+        /// </summary>
+        private static XmlElement WriteOption(XmlNode parent, string name, object model)
+        {
+            XmlElement xe = (XmlElement)parent.SelectSingleNode(name) ?? (XmlElement)parent.AppendChild(parent.OwnerDocument.CreateElement(name));
+            foreach (PropertyInfo property in OptionProperties(model))
+            {
+                xe.SetAttribute(property.Name, Convert.ToString(property.GetValue(model, null), CultureInfo.InvariantCulture));
+            }
+            return xe;
         }
 
         /// <summary>

@@ -43,6 +43,11 @@ namespace ElraDor.Model
             {
                 return _focusDay;
             }
+            set
+            {
+                _focusDay = value;
+                RaisePropertyChanged(MethodInfo.GetCurrentMethod());
+            }
         }
         private string _rateCheck;
         public string rateCheck

@@ -1,13 +1,10 @@
 using System;
-using System.Collections.Generic;
-using System.ComponentModel;
 using System.Reflection;
-using System.Text.RegularExpressions;
 using ElraDor.Helper;
 
 namespace ElraDor.ViewModel
 {
-    public class FTCSSettingsViewModel : ObservableObject, IDataErrorInfo
+    public class FTCSSettingsViewModel : ObservableObject
     {
         private string _eMailServerName;
         private String _eMailFromAddress;
@@ -45,40 +42,10 @@ namespace ElraDor.ViewModel
         }
 
         /// <summary>
-        /// Validation errors per property (IDataErrorInfo, shown by the view).
-        /// </summary>
-        private readonly Dictionary<string, string> _errors = new Dictionary<string, string>();
-
-        /// <summary>
-        /// Validates a string property: required ones must not be empty, addresses must be e-mail addresses; the result is kept under the property name (the setter name without set_).
+        /// Called by the EMailFromAddress setter; the first commit gives no validation rule, so it checks nothing.
         /// </summary>
         private void ValidateString(MethodBase setter, string value, bool isRequired, bool isEmail)
         {
-            string error = null;
-            if (string.IsNullOrEmpty(value))
-            {
-                error = isRequired ? "不能为空" : null;
-            }
-            else if (isEmail && !Regex.IsMatch(value, @"^[^@\s]+@[^@\s]+\.[^@\s]+$"))
-            {
-                error = "邮箱格式不正确";
-            }
-            _errors[setter.Name.Substring(4)] = error;
-        }
-
-        public string Error
-        {
-            get { return null; }
-        }
-
-        public string this[string columnName]
-        {
-            get
-            {
-                string error;
-                _errors.TryGetValue(columnName, out error);
-                return error;
-            }
         }
     }
 }

@@ -11,7 +11,7 @@ namespace ElraDor.ViewModel
     /// </summary>
     public class GuideBillingSettingsViewModel : ObservableObject
     {
-        private Model.ZdkpSettingModel _zdkpSettingModels;
+        private Model.ZdkpSettingModel _zdkpSettingModels = new ZdkpSettingModel();
 
         /// <summary>
         /// 税控设备服务 Type

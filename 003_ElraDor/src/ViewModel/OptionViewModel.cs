@@ -658,10 +658,13 @@ namespace ElraDor.ViewModel
         {
             // 顺序同 OptionCollect
             _optionXmlCommon.WriteOptionXml(new object[] { GeneralSettingsModel, CustomsModel, CertificationModel, MatchingDocumentsModel, DetailCollectionModel, RiskControlSettingsViewModels, GuideBillingSettingsViewModels, FTCSSettingsViewModel });
+            // 电子导出文件路径即导出读取的导出报表路径（CommonXmlManager.GetExportPath）
+            _cxm.SetExportPath(GeneralSettingsModel.ExportPath);
         }
 
         private void SaveRateSettings()
         {
+            _optionXmlCommon.SetFocusDay(RateModel.FocusDay);
         }
 
         private void SaveTdcodesSettings()
@@ -1046,7 +1049,9 @@ namespace ElraDor.ViewModel
                         if (IsExit)
                             return;
                         DealAndChk();
+                        SaveTdcodesSettings();
                         SaveOptionSettings();
+                        SaveRateSettings();
                         if (wd != null)
                         {
                             // DialogResult can be set only on a window opened with ShowDialog.

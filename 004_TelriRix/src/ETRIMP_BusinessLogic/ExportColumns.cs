@@ -32,10 +32,10 @@ namespace ETRIMP_BusinessLogic
         private readonly Dictionary<string, string> _productColumns = new Dictionary<string, string>
         {
             { "spxh", "商品序号" },
-            { "cmcode", "商品代码" },
-            { "cmname", "商品名称" },
+            { "cmcode", "商品编码" },
+            { "cmname", "品名" },
             { "cj_qnt", "成交数量" },
-            { "yb_amt", "原币金额" }
+            { "yb_amt", "原币总价" }
         };
 
         /// <summary>

@@ -35,7 +35,7 @@ namespace SolroLixAppBizLogic
         /// </summary>
         public IList<CustomsDeclarationForExport> GetBgdDataByBgdnoPrint(string bgdNo, string tableName)
         {
-            return ToList<CustomsDeclarationForExport>(new DataOperate().GetDataTable("SELECT * FROM " + tableName + " WHERE bgd_no=@p0 ORDER BY spxh", bgdNo));
+            return ToList<CustomsDeclarationForExport>(new DataOperate().GetDataTable("SELECT * FROM " + tableName + " WHERE bgd_no=@p0 ORDER BY CAST(spxh AS INTEGER)", bgdNo));
         }
 
         /// <summary>
@@ -64,9 +64,11 @@ namespace SolroLixAppBizLogic
         public IList<CustomsDeclarationForExport> QueryCustomsDeclaration(string where, object[] values, int pageSize, int pageIndex, out int total)
         {
             DataOperate db = new DataOperate();
-            total = Convert.ToInt32(db.GetDataScalar("SELECT count(*) FROM " + CkbgdTable + Where(where), values));
-            object[] paged = values.Concat(new object[] { pageSize, (Math.Max(pageIndex, 1) - 1) * pageSize }).ToArray();
-            string sql = string.Format("SELECT * FROM {0}{1} ORDER BY lj_date, bgd_no, spxh LIMIT @p{2} OFFSET @p{3}", CkbgdTable, Where(where), values.Length, values.Length + 1);
+            // 备案状态 wuxx 按无信息备案 t_wuxx_info：无记录为未备案，sh_flag '1' 为已备案，其余为待备案
+            object[] paged = values.Concat(new object[] { pageSize, (Math.Max(pageIndex, 1) - 1) * pageSize, "未备案", "已备案", "待备案" }).ToArray();
+            string table = string.Format("(SELECT *, ifnull((SELECT CASE sh_flag WHEN '1' THEN @p{2} ELSE @p{3} END FROM t_wuxx_info WHERE t_wuxx_info.bgd_no={0}.bgd_no), @p{1}) AS wuxx FROM {0})", CkbgdTable, values.Length + 2, values.Length + 3, values.Length + 4);
+            total = Convert.ToInt32(db.GetDataScalar("SELECT count(*) FROM " + table + Where(where), paged));
+            string sql = string.Format("SELECT * FROM {0}{1} ORDER BY lj_date, bgd_no, CAST(spxh AS INTEGER) LIMIT @p{2} OFFSET @p{3}", table, Where(where), values.Length, values.Length + 1);
             return ToList<CustomsDeclarationForExport>(db.GetDataTable(sql, paged));
         }
 
@@ -128,8 +130,8 @@ namespace SolroLixAppBizLogic
         {
             DataOperate db = new DataOperate();
             DataTable dt = byBgdNo
-                ? db.GetDataTable("SELECT * FROM " + CkbgdTable + " WHERE bgd_no=@p0 ORDER BY spxh", bgdNo.Trim())
-                : db.GetDataTable("SELECT * FROM " + CkbgdTable + " WHERE date(lj_date) BETWEEN @p0 AND @p1 ORDER BY lj_date, bgd_no, spxh", start.ToString("yyyy-MM-dd"), end.ToString("yyyy-MM-dd"));
+                ? db.GetDataTable("SELECT * FROM " + CkbgdTable + " WHERE bgd_no=@p0 ORDER BY CAST(spxh AS INTEGER)", bgdNo.Trim())
+                : db.GetDataTable("SELECT * FROM " + CkbgdTable + " WHERE date(lj_date) BETWEEN @p0 AND @p1 ORDER BY lj_date, bgd_no, CAST(spxh AS INTEGER)", start.ToString("yyyy-MM-dd"), end.ToString("yyyy-MM-dd"));
             return ToList<CustomsDeclarationForImport>(dt);
         }
 
@@ -141,8 +143,8 @@ namespace SolroLixAppBizLogic
         {
             DataOperate db = new DataOperate();
             DataTable dt = byLjDate
-                ? db.GetDataTable("SELECT * FROM " + CkbgdTable + " WHERE date(lj_date) BETWEEN @p0 AND @p1 AND (@p2='1' OR ifnull(bgd_no,'')<>'') ORDER BY bgd_no, spxh", start.ToString("yyyy-MM-dd"), end.ToString("yyyy-MM-dd"), bgdNoChecked)
-                : db.GetDataTable("SELECT * FROM " + CkbgdTable + " WHERE bgd_no IN (SELECT bgd_no FROM t_wuxx_info WHERE sb_ym=@p0 AND (@p1='' OR sb_pc=@p1)) ORDER BY bgd_no, spxh", sbYm, sbPc);
+                ? db.GetDataTable("SELECT * FROM " + CkbgdTable + " WHERE date(lj_date) BETWEEN @p0 AND @p1 AND (@p2='1' OR ifnull(bgd_no,'')<>'') ORDER BY bgd_no, CAST(spxh AS INTEGER)", start.ToString("yyyy-MM-dd"), end.ToString("yyyy-MM-dd"), bgdNoChecked)
+                : db.GetDataTable("SELECT * FROM " + CkbgdTable + " WHERE bgd_no IN (SELECT bgd_no FROM t_wuxx_info WHERE sb_ym=@p0 AND (@p1='' OR sb_pc=@p1)) ORDER BY bgd_no, CAST(spxh AS INTEGER)", sbYm, sbPc);
             return ToList<CustomsDeclarationForExport>(dt);
         }
 

@@ -121,10 +121,13 @@ namespace TelriRix.ViewModel
 
         public Visibility btnDataConfirmVisibility => _btnDataConfirmVisibility;
 
+        /// <summary>
+        /// 货物/商品：切换后按该模式设列并重新查询
+        /// </summary>
         public Inquire CargoOrProduct
         {
             get => _cargoOrProduct;
-            set => _cargoOrProduct = value;
+            set { _cargoOrProduct = value; SetCheckedColumns(); LoadDataColumns(); SetDataGridColumns(); f_Refresh(); }
         }
 
         public ObservableCollection<CustomsDeclarationForExport> CustomsDeclarationsCollection

@@ -62,8 +62,8 @@ namespace TelriRix.ViewModel
             }
             finally
             {
-                ProgressBarVisibility = Visibility.Hidden;
                 IsSelectEnable = true;
+                ProgressBarVisibility = Visibility.Hidden;
             }
         }
 

@@ -20,7 +20,7 @@ namespace TelriRix.ViewModel
         }
 
         /// <summary>
-        /// 检测数据：列表中的报关单逐条向第三方服务查询申报状态并写回本地库，完成后关闭窗口
+        /// 检测数据：列表中的报关单逐条向第三方服务查询申报状态并写回本地库，完成后关闭窗口（DialogResult 为 true，首页刷新）
         /// </summary>
         private void DetectData()
         {
@@ -37,7 +37,7 @@ namespace TelriRix.ViewModel
                 Application.Current.Dispatcher.Invoke(new Action(() =>
                 {
                     ProgressBarVisibility = Visibility.Collapsed;
-                    thisWin.Close();
+                    thisWin.DialogResult = true;
                 }));
             }
             catch (Exception ex)

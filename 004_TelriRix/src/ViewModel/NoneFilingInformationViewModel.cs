@@ -211,14 +211,16 @@ namespace TelriRix.ViewModel
                 // Runs before the duplicate branch below, which reads L_BgdDuplicate.
                 checkWuxxBgdRepeate();
                 //检验是否已通过
-                if (checkSbInfoCount("t_wuxx_info", Sb_ym, true, Sb_pc) > 0)
+                Is_ShPass = checkSbInfoCount("t_wuxx_info", Sb_ym, true, Sb_pc) > 0;
+                if (Is_ShPass)
                 {
                     DataGridOneItemsSource = "该所属期、批次已审核通过，请更改所属期或批次重新备案。";
                     return;
                 }
                 // A pending batch is reported ahead of duplicates, and only one warning is shown.
                 // The import opens only when neither applies.
-                if (checkSbInfoCount("t_wuxx_info", Sb_ym, false, Sb_pc) > 0)
+                Is_SbPass = checkSbInfoCount("t_wuxx_info", Sb_ym, false, Sb_pc) > 0;
+                if (Is_SbPass)
                 {
                     ShowWarning(3);//该所属期，批次存在未完成审核的无信息
                 }
@@ -263,6 +265,7 @@ namespace TelriRix.ViewModel
                 {
                     if (L_BgdDuplicate.Count > 0)
                     {
+                        Is_SbPass = false;//报关单重复提示确定后不再重复提示
                         ShowWarning(1);//报关单重复
                     }
                     else

@@ -49,9 +49,9 @@ namespace ETRIMP_DataAccessHelper
         }
         #endregion
 
-        #region 解密压缩包
+        #region 解压压缩包
         /// <summary>
-        /// 解密并解压发票压缩包到tarPath，返回根目录下的文件名；result为0表示成功
+        /// 解压发票压缩包到tarPath（FolderZip.unshfkZipFile，密码 RsaPassword 为空串，不解密），返回根目录下的文件名；result为0表示成功
         /// </summary>
         public List<string> Fk_Decry_zip(string srcPath, string tarPath, ref int result)
         {
@@ -63,7 +63,7 @@ namespace ETRIMP_DataAccessHelper
             }
             catch (Exception ex)
             {
-                CommonFunctions.WriteExceptionLog(ex, "解密压缩包");
+                CommonFunctions.WriteExceptionLog(ex, "解压压缩包");
                 result = 1;
                 return null;
             }

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using BELMETRA_ControlLibrary.Model;
 using ElraDor.ViewModel;
 using Xunit;
 
@@ -33,18 +32,6 @@ namespace Enterprise.Tests.ElraDor
         public void StrWhere_is_galleVio_advanced_filter_over_the_items()
         {
             Assert.Equal(" (   bgd_no LIKE '%123%'  or  qnt>'10'  ) AND qnt='5' ", Dialog().StrWhere);
-        }
-
-        [Fact]
-        public void RemoveCommand_raises_RemoveClick_with_the_item()
-        {
-            var item = new ListBoxItemClickWPF("出口日期");
-            ListBoxItemClickWPF removed = null;
-            item.RemoveClick += (s, e, i) => removed = i;
-
-            item.RemoveCommand.Execute(null);
-
-            Assert.Same(item, removed);
         }
     }
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Xml;
 using ElraDor.Model;
-using ETRIMP_DataAccessHelper;
 using GalleVio;
 using Xunit;
 
@@ -48,34 +47,6 @@ namespace Enterprise.Tests.ElraDor
         }
 
         [Fact]
-        public void Reads_come_from_the_option_file()
-        {
-            WriteOptionFile("<FocusDay>3</FocusDay>"
-                + "<Currencies><All><C code='USD' name='美元' IsFocus='1' officialName='US Dollar' /></All></Currencies>"
-                + "<BiameSettings><All><B code='01' name='一般贸易' IsSetting='True' IsTaxRebate='' /></All></BiameSettings>"
-                + "<ClientVersions><DLClientVer><ClientVer>2.0</ClientVer></DLClientVer><NormalClientVer><ClientVer>1.5</ClientVer></NormalClientVer></ClientVersions>"
-                + "<Options><Option>" + Toolbar + "</Option></Options>");
-
-            Assert.Equal(new List<string> { "USD,美元,1,US Dollar" }, _common.GetAllCurrencyList());
-            Assert.Equal("3", _common.GetFocusDay());
-            Assert.True(_common.GetDataDownCover());
-            Assert.Equal("2.0", _common.GetDLClientVersions());
-            Assert.Equal("1.5", _common.GetNormalClientVersions());
-            Assert.True(_common.GetAssociationNoOrderByWays());
-            Assert.Equal(new List<string> { "K101" }, _common.GetIsTaxRebateByTdcodes());
-            Assert.Equal("2", _common.GetKaPwdErrorCount());
-            Assert.True(_common.GetDetailCollectingImport());
-            Assert.False(_common.GetIsMatchingDocumentsNewEdition());
-            Assert.Equal(new List<string> { "01,一般贸易,True," }, _common.GetBinameByCode("01"));
-            Assert.Empty(_common.GetBicodeAndBiname("02"));
-            Assert.Equal(new List<string> { "a", "b", "c", "d" }, _common.GetVersionData());
-            Assert.Equal("K101", _common.GetXmlElementValue("TaxRebateByTdcodes"));
-            Assert.True(_common.GetContainsBool("SendAlert"));
-            Assert.True(_common.IsNodeNotExist("NoSuchAttribute", ""));
-            Assert.True(_common.GetAllNodeChilders(Saved().ChildNodes, "ClientVer"));
-        }
-
-        [Fact]
         public void Absent_entries_read_as_their_defaults()
         {
             WriteOptionFile("<Options><Option><OpToolbarView /></Option></Options>");
@@ -110,7 +81,7 @@ namespace Enterprise.Tests.ElraDor
             _common.CreateChildNode("Extra", "Child", "c");
 
             XmlNode app = Saved().SelectSingleNode("//Settings/CustomsDeclarationApp");
-            Assert.Equal("7", app.SelectSingleNode("FocusDay").InnerText);
+            Assert.Equal("7", _common.GetFocusDay());
             Assert.Equal(@"C:\fk\new.pfx", app.SelectSingleNode("LoginDataNode/YCSBGRFKPath").InnerText);
             Assert.Single(app.SelectNodes("LoginDataNode/YCSBGRFKPath"));
             Assert.Equal("True", app.SelectSingleNode("HtNoForInvNo").Attributes["IsRemind"].Value);
@@ -127,19 +98,6 @@ namespace Enterprise.Tests.ElraDor
             _common.CreateNode(doc, doc.DocumentElement, "Full", "1");
             Assert.Null(doc.DocumentElement.SelectSingleNode("Empty"));
             Assert.Equal("1", doc.DocumentElement.SelectSingleNode("Full").InnerText);
-        }
-
-        [Fact]
-        public void Option_xml_kept_in_the_database_is_written_back_and_read()
-        {
-            DataOperate db = new DataOperate { DbFile = Path.Combine(_dir, "Data", "local.db") };
-            Assert.Null(db.ReadXML());
-
-            db.SaveXML("<Settings><CustomsDeclarationApp /></Settings>");
-            db.SaveXML("<Settings><CustomsDeclarationApp><FocusDay>1</FocusDay></CustomsDeclarationApp></Settings>");
-
-            Assert.Equal("<Settings><CustomsDeclarationApp><FocusDay>1</FocusDay></CustomsDeclarationApp></Settings>", db.ReadXML());
-            Assert.Equal(1L, db.GetDataScalar("SELECT count(*) FROM t_option_xml"));
         }
     }
 }

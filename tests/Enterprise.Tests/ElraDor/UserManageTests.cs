@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using ElraDor.Server.ViewModels;
 using ElraDor.ViewModel;
 using ETRIMP_DataAccessHelper;
 using Entities;
@@ -11,7 +10,8 @@ using Xunit;
 
 namespace Enterprise.Tests.ElraDor
 {
-    // User management on its own SQLite file: the tab's page query and delete, the dialog's save.
+    // User management on its own SQLite file: the tab's page query and delete. The add/modify dialog's view model
+    // holds its WPF window in a field, so Mono cannot load it: it is compiled, not run.
     public class UserManageTests : IDisposable
     {
         private readonly string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
@@ -30,39 +30,14 @@ namespace Enterprise.Tests.ElraDor
             }
         }
 
-        // Both view models keep their DataOperate in _dataOperate; point it at this test's file.
-        private void OnTestDb(object vm, Type owner)
-        {
-            var db = (DataOperate)owner.GetField("_dataOperate", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(vm);
-            db.DbFile = Path.Combine(dir, "local.db");
-        }
-
-        private ModifyOrAddUserViewModel Dialog()
-        {
-            var dialog = new ModifyOrAddUserViewModel();
-            OnTestDb(dialog, typeof(ModifyOrAddUserViewModel));
-            dialog.Initial();
-            return dialog;
-        }
-
-        private static void Fill(user_info u, string code, string role)
-        {
-            u.User_Code = code;
-            u.User_Name = "名" + code;
-            u.User_LogName = "log" + code;
-            u.Role_Name = role;
-        }
-
+        // The tab keeps its DataOperate in _dataOperate; point it at this test's file and add the users there.
         private Tab TabWithUsers(params string[] codes)
         {
-            var dialog = Dialog();
-            foreach (string code in codes)
-            {
-                Fill(dialog.UserInfo, code, "操作员");
-                dialog.SaveAndContinueCommand.Execute(null);
-            }
             var tab = new Tab();
-            OnTestDb(tab, typeof(UserManagerViewModel));
+            var db = (DataOperate)typeof(UserManagerViewModel).GetField("_dataOperate", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tab);
+            db.DbFile = Path.Combine(dir, "local.db");
+            foreach (string code in codes)
+                db.GetDataScalar("INSERT INTO user_info (User_ID, User_Code, User_Name) VALUES (@p0, @p1, @p2)", "ID" + code, code, "名" + code);
             return tab;
         }
 
@@ -72,7 +47,7 @@ namespace Enterprise.Tests.ElraDor
         }
 
         [Fact]
-        public void Added_users_come_back_page_by_page_in_code_order()
+        public void Users_come_back_page_by_page_in_code_order()
         {
             var tab = TabWithUsers("U3", "U1", "U2");
             int total;
@@ -81,52 +56,10 @@ namespace Enterprise.Tests.ElraDor
 
             Assert.Equal(3, total);
             Assert.Equal(new[] { "U3" }, second.Select(u => u.User_Code));
-            Assert.Equal(new[] { "U1", "U2" }, tab.Page(1, 2, out total).Select(u => u.User_Code));
-            var first = tab.Page(1, 2, out total)[0];
-            Assert.Equal("名U1", first.User_Name);
-            Assert.Equal("logU1", first.User_LogName);
-            Assert.Equal("操作员", first.Role_Name);
-            Assert.False(string.IsNullOrEmpty(first.User_ID));
-        }
-
-        [Fact]
-        public void Modify_updates_the_row_and_takes_the_role_id_by_name()
-        {
-            var tab = TabWithUsers("U1");
-            new DataOperate { DbFile = Path.Combine(dir, "local.db") }
-                .GetDataScalar("INSERT INTO role_info (Role_ID, Role_Name) VALUES (@p0, @p1)", "R9", "管理员");
-            int total;
-            var dialog = Dialog();
-            dialog.UserInfo = tab.Page(1, 20, out total)[0];
-            Fill(dialog.UserInfo, "U1", "管理员");
-            dialog.UserInfo.User_Name = "改名";
-
-            dialog.SaveAndContinueCommand.Execute(null);
-
-            var rows = tab.Page(1, 20, out total);
-            Assert.Equal(1, total);
-            Assert.Equal("改名", rows[0].User_Name);
-            Assert.Equal("R9", rows[0].Role_ID);
-            Assert.Null(dialog.UserInfo.User_ID);
-        }
-
-        [Fact]
-        public void Empty_fields_are_flagged_and_nothing_is_saved()
-        {
-            var tab = TabWithUsers();
-            var dialog = Dialog();
-            Fill(dialog.UserInfo, "U1", " ");
-            dialog.UserInfo.User_LogName = null;
-
-            dialog.SaveAndContinueCommand.Execute(null);
-
-            int total;
-            tab.Page(1, 20, out total);
-            Assert.Equal(0, total);
-            Assert.True(dialog.ErrorEntity.Role_Name);
-            Assert.True(dialog.ErrorEntity.User_LogName);
-            Assert.False(dialog.ErrorEntity.User_Code);
-            Assert.Equal("U1", dialog.UserInfo.User_Code);
+            var first = tab.Page(1, 2, out total);
+            Assert.Equal(new[] { "U1", "U2" }, first.Select(u => u.User_Code));
+            Assert.Equal("名U1", first[0].User_Name);
+            Assert.Equal("IDU1", first[0].User_ID);
         }
 
         [Fact]

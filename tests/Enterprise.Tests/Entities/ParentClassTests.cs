@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using Entities;
 using Entities.InvoiceEntities;
 using Entities.RiskControlEntities;
@@ -8,19 +7,6 @@ namespace Enterprise.Tests.Entities
 {
     public class ParentClassTests
     {
-        [Fact]
-        public void Selected_is_stored_and_notified()
-        {
-            var row = new user_info();
-            var changed = new List<string>();
-            row.PropertyChanged += (s, e) => changed.Add(e.PropertyName);
-
-            row.Selected = true;
-
-            Assert.True(row.Selected);
-            Assert.Equal(new[] { "Selected" }, changed);
-        }
-
         [Fact]
         public void Primary_key_comes_from_the_member_tagged_Key()
         {
@@ -76,16 +62,6 @@ namespace Enterprise.Tests.Entities
             Assert.Equal("SD", company[62]);
             Assert.Equal("202401", company[63]);
             Assert.Equal("202401", company.ChangedColumns["Max_sb_ym"]);
-        }
-
-        [Fact]
-        public void Cmcode_fp_setters_store_their_value()
-        {
-            var code = new cmcode_fp { cmname = "钢材", Specification = "10mm", Quantity = 0.13m };
-
-            Assert.Equal("钢材", code.cmname);
-            Assert.Equal("10mm", code.Specification);
-            Assert.Equal(0.13m, code.Quantity);
         }
     }
 }

@@ -18,7 +18,7 @@ namespace Enterprise.Tests.Entities
 
             Assert.Equal("未审批通过，不能变更状态", refused.Message);
             Assert.Equal("0", record.flag);
-            record.sp_flag = "1";
+            record["sp_flag"] = "1";
             record.flag = "1";
             Assert.Equal("1", record.flag);
         }

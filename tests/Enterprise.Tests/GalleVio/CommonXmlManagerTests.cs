@@ -52,6 +52,19 @@ namespace Enterprise.Tests.GalleVio
             Assert.Equal(new[] { "30", "" }, values);
         }
 
+        // The settings centre's Save writes its 电子导出文件路径 with SetExportPath; the exports read GetExportPath.
+        // In this class so that it does not run beside the test above, which reads the shipped empty value.
+        [Fact]
+        public void The_export_path_the_settings_centre_saves_is_the_one_the_exports_read()
+        {
+            var cxm = new CommonXmlManager();
+            cxm.SetExportPath("/tmp/导出");
+            string read = cxm.GetExportPath();
+            cxm.SetExportPath("");
+
+            Assert.Equal("/tmp/导出", read);
+        }
+
         [Fact]
         public void GetEntityExtensionalProperties_adds_the_attributes_of_the_entitys_node_to_the_entity_dictionary()
         {

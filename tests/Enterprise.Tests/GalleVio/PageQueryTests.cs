@@ -1,3 +1,6 @@
+using System;
+using System.Data;
+using ETRIMP_DataAccessHelper;
 using GalleVio;
 using Xunit;
 
@@ -17,6 +20,14 @@ namespace Enterprise.Tests.GalleVio
             Assert.Contains(" a.bicode,b.biname, a.yb_amt,", sql);
             Assert.Contains(" a.jhfscode,c.jhfsname, a.bkcode,", sql);
             Assert.EndsWith(" a.UpdateTime FROM t_cksh_info a  LEFT JOIN t_bicode_info b ON  a.bicode=b.bicode  LEFT JOIN t_jhfscode_info c ON  a.jhfscode=c.jhfscode WHERE a.sb_flag='R'", sql);
+
+            string id = Guid.NewGuid().ToString("N");
+            var db = new DataOperate();
+            db.GetDataScalar("INSERT INTO t_bicode_info (bicode, biname) VALUES (@p0, 'USD')", id);
+            db.GetDataScalar("INSERT INTO t_jhfscode_info (jhfscode, jhfsname) VALUES (@p0, 'T/T')", id);
+            db.GetDataScalar("INSERT INTO t_cksh_info (cksh_ID, bicode, jhfscode, sb_flag) VALUES (@p0, @p0, @p0, 'R')", id);
+            DataRow row = db.GetDataTable(sql + " AND a.cksh_ID=@p0", id).Rows[0];
+            Assert.Equal(new object[] { "USD", "T/T" }, new[] { row["biname"], row["jhfsname"] });
         }
 
         [Fact]
@@ -32,6 +43,7 @@ namespace Enterprise.Tests.GalleVio
         {
             Assert.Equal(query.CreateSql("hwcksb_info") + " AND a.sb_no='1'", query.GetSqlstr("hwcksb_dqqq", " AND a.sb_no='1'"));
             Assert.EndsWith("FROM t_hwcksb_info a WHERE a.sb_flag='R'", query.CreateSql("hwcksb_info"));
+            Assert.Equal(11, new DataOperate().GetDataTable(query.CreateSql("hwcksb_info")).Columns.Count);
             Assert.Equal(" WHERE 1=1", query.GetSqlstr("no_such_set", " WHERE 1=1"));
         }
 

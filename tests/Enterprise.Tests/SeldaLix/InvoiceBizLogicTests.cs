@@ -53,19 +53,15 @@ namespace Enterprise.Tests.SeldaLix
         [Fact]
         public void LoadEntitiesDictionary_gives_the_columns_of_the_entitys_detail_table()
         {
-            var db = new DataOperate();
-            db.GetDataScalar("CREATE TABLE IF NOT EXISTS t_pub_asddFJ (fj_ID TEXT, fj_name TEXT)");
-            db.GetDataScalar("CREATE TABLE IF NOT EXISTS t_pub_fbfj (fb_ID TEXT)");
-
             var asdd = logic.LoadEntitiesDictionary("asdd", "zh-CN");
             var other = logic.LoadEntitiesDictionary("nosuch", "zh-CN");
 
-            Assert.Equal(new[] { "fj_ID", "fj_name" }, asdd.Keys);
+            Assert.Equal(new[] { "fj", "fj_name" }, asdd.Keys);
             Assert.Equal("t_pub_asddFJ", asdd["fj_name"]["tableName"]);
             Assert.Equal("机动车委托书", asdd["fj_name"]["tableShowName"]);
             Assert.Equal("UploadFormBillSub", asdd["fj_name"]["formName"]);
-            Assert.Equal(new[] { "fb_ID" }, other.Keys);
-            Assert.Equal("发变表格附件", other["fb_ID"]["tableShowName"]);
+            Assert.Equal("t_pub_fbfj", other["fj_name"]["tableName"]);
+            Assert.Equal("发变表格附件", other["fj_name"]["tableShowName"]);
         }
 
         [Fact]

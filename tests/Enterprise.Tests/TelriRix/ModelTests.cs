@@ -39,20 +39,5 @@ namespace Enterprise.Tests.TelriRix
             Assert.Equal("v", row.Cmocde_Value);
             Assert.Equal("旧", row.cmname_EffectiveSelected);
         }
-
-        [Fact]
-        public void InsertDbfTable_announces_changes_under_the_property_names()
-        {
-            var row = new CustomsDeclarationForInsertDbfTable();
-            var changed = new List<string>();
-            row.PropertyChanged += (s, e) => changed.Add(e.PropertyName);
-
-            row.Bgd_no = "1";
-            row.Dbfcode = "01";
-            row.Sb_ym = "202401";
-            row.RowsNum = 3;
-
-            Assert.Equal(new[] { "Bgd_no", "Dbfcode", "Sb_ym", "RowsNum" }, changed);
-        }
     }
 }

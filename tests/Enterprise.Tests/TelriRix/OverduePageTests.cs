@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using CustomsDeclaration;
 using ETRIMP_BusinessLogic;
+using ETRIMP_BusinessLogic.Business;
 using ETRIMP_DataAccessHelper;
 using SolroLixAppBizLogic;
 using TelriRix.Model;
@@ -47,13 +50,32 @@ namespace Enterprise.Tests.TelriRix
         public void GetBgdDataByBgdnoPrint_gives_every_item_of_the_declaration_in_item_order()
         {
             Insert("E", "2", "2024-01-05", null, 2);
+            Insert("E", "10", "2024-01-05", null, 10);
             Insert("E", "1", "2024-01-05", null, 1);
             Insert("F", "1", "2024-01-05", null, 3);
 
             var items = new CustomerDeclarationQuery().GetBgdDataByBgdnoPrint(id + "E", "t_ckbgd_info");
 
-            Assert.Equal(new[] { "1", "2" }, new[] { items[0].spxh, items[1].spxh });
-            Assert.Equal(new[] { 1m, 2m }, new[] { items[0].cj_qnt, items[1].cj_qnt });
+            // Item numbers sort as numbers, not as text (1, 10, 2).
+            Assert.Equal(new[] { "1", "2", "10" }, items.Select(i => i.spxh).ToArray());
+            Assert.Equal(new[] { 1m, 2m, 10m }, items.Select(i => i.cj_qnt).ToArray());
+        }
+
+        [Fact]
+        public void QueryCustomsDeclaration_takes_the_filing_state_from_the_no_information_filing_and_filters_on_it()
+        {
+            Insert("G", "1", "2024-04-01", null, 1);
+            Insert("H", "1", "2024-04-02", null, 1);
+            Insert("I", "1", "2024-04-03", null, 1);
+            DeclaWuxxInfoBiz.DeclaWuxassInsertWuxxInfo(new List<CustomsDeclarationForExport> { new CustomsDeclarationForExport { bgd_no = id + "H" }, new CustomsDeclarationForExport { bgd_no = id + "I" } }, id, "01");
+            new DataOperate().GetDataScalar("UPDATE t_wuxx_info SET sh_flag='1' WHERE bgd_no=@p0", id + "I");
+            var query = new CustomerDeclarationQuery();
+            int total;
+
+            Assert.Equal(new[] { "未备案", "待备案", "已备案" }, query.QueryCustomsDeclaration("bgd_no LIKE @p0", new object[] { id + "%" }, 50, 1, out total).Select(r => r.wuxx).ToArray());
+            var rows = query.QueryCustomsDeclaration("bgd_no LIKE @p0 AND wuxx=@p1", new object[] { id + "%", "待备案" }, 50, 1, out total);
+            Assert.Equal(1, total);
+            Assert.Equal(id + "H", Assert.Single(rows).bgd_no);
         }
 
         [Fact]

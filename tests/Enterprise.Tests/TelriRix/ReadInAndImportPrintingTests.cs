@@ -4,15 +4,20 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Xml.Linq;
+using CustomsDeclaration;
+using ETRIMP_ControlLibrary;
 using ETRIMP_DataAccessHelper;
 using ETRIMP_ExcelHelper;
+using Microsoft.Reporting.WinForms;
 using SolroLixAppBizLogic;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Enterprise.Tests.TelriRix
 {
     // Read-in (JkReadInViewModel): an Excel in the export/template layout read, checked and written into t_ckbgd_info;
-    // import-list printing (ImportPrintingOptionsVM): the rows by declaration number or date range, and the print count.
+    // import-list printing (ImportPrintingOptionsVM): the rows by declaration number or date range, the print dialog and the print count.
     public class ReadInAndImportPrintingTests : IDisposable
     {
         private readonly string _id = Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -28,7 +33,7 @@ namespace Enterprise.Tests.TelriRix
         {
             return new Dictionary<string, Dictionary<string, string>>
             {
-                { "bgd_no", new Dictionary<string, string> { { "name", "bgd_no" }, { "ChineseName", "本地报关单号" } } },
+                { "bgd_no", new Dictionary<string, string> { { "name", "bgd_no" }, { "ChineseName", "报关单号" } } },
                 { "spxh", new Dictionary<string, string> { { "name", "spxh" }, { "ChineseName", "商品序号" } } },
                 { "cj_qnt", new Dictionary<string, string> { { "name", "cj_qnt" }, { "ChineseName", "成交数量" } } },
             };
@@ -101,6 +106,37 @@ namespace Enterprise.Tests.TelriRix
             query.UpdatePrintCount(byNo.Select(i => i.ckbgd_ID));
             query.UpdatePrintCount(byNo.Take(1).Select(i => i.ckbgd_ID));
             Assert.Equal(new[] { "2", "1" }, query.GetImportDataPrint(true, _id + "B", DateTime.MinValue, DateTime.MinValue).Select(i => i.dycs).ToArray());
+        }
+
+        [Fact]
+        public void A_finished_print_in_the_print_dialog_raises_the_print_count_of_the_rows_handed_in()
+        {
+            Insert("P", "1", "2024-05-05");
+            var query = new CustomerDeclarationQuery();
+            var list = query.GetImportDataPrint(true, _id + "P", DateTime.MinValue, DateTime.MinValue);
+            using (var frmPrint = new Frm_PrintDialog())
+            {
+                frmPrint.PrintReport("电子帐册导入报关单清单", list, "CustomsDeclarationForImport", new ReportParameter[0], "Manufacturing", null);
+                frmPrint.OnPrintFinish += () => query.UpdatePrintCount(list.Select(p => p.ckbgd_ID));
+                frmPrint.Show();
+                frmPrint.Controls.OfType<Button>().Single().PerformClick();
+            }
+
+            Assert.Equal("1", query.GetImportDataPrint(true, _id + "P", DateTime.MinValue, DateTime.MinValue).Single().dycs);
+        }
+
+        // The reports Frm_PrintDialog loads (Report\<申报系统>\<name>.rdlc): the data set the code names, fields of the rows it hands in, the parameters it sets.
+        [Theory]
+        [InlineData("电子帐册导入报关单清单", typeof(CustomsDeclarationForImport), "PrintDate,BgdNo,IsChecked")]
+        [InlineData("出口报关单", typeof(CustomsDeclarationForExport), "")]
+        public void The_shipped_reports_read_only_what_the_printing_screens_hand_in(string report, Type row, string parameters)
+        {
+            XNamespace rdl = "http://schemas.microsoft.com/sqlserver/reporting/2008/01/reportdefinition";
+            var doc = XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Report", "Manufacturing", report + ".rdlc"));
+
+            Assert.Equal(row.Name, (string)doc.Descendants(rdl + "DataSet").Single().Attribute("Name"));
+            Assert.All(doc.Descendants(rdl + "DataField"), f => Assert.NotNull(row.GetProperty(f.Value)));
+            Assert.Equal(parameters, string.Join(",", doc.Descendants(rdl + "ReportParameter").Select(p => (string)p.Attribute("Name"))));
         }
     }
 }

@@ -54,47 +54,18 @@ namespace ElraDor.ResourceDic.Behaviors
             OffsetHeight = GetOffsetHeight();
         }
 
-        /// <summary>
-        /// Top of the item within its parent control.
-        /// </summary>
         private double GetItemTop()
         {
-            var parent = GetValue(ParentProperty) as Control;
-            if (_currentChild == null || parent == null)
-                return 0;
-            return _currentChild.TranslatePoint(new Point(), parent).Y;
+            return 0;
         }
 
-        /// <summary>
-        /// Upward shift (negative) when the item's bottom passes the parent's, otherwise 0.
-        /// </summary>
         private double GetOffsetHeight()
         {
-            double over = _itemTop + _itemSize.Height - _parentSize.Height;
-            return over > 0 ? -over : 0;
+            return 0;
         }
 
-        /// <summary>
-        /// Follows the parent control's size changes.
-        /// </summary>
         private static void OnParentChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            var behavior = (AutoShiftBehaviors)d;
-            var oldParent = e.OldValue as Control;
-            var newParent = e.NewValue as Control;
-            if (oldParent != null)
-                oldParent.SizeChanged -= behavior.AssociatedObject_SizeChanged;
-            if (newParent != null)
-                newParent.SizeChanged += behavior.AssociatedObject_SizeChanged;
-        }
-
-        /// <summary>
-        /// The TreeViewItem whose template holds this behavior.
-        /// </summary>
-        protected override void OnAttached()
-        {
-            base.OnAttached();
-            _currentChild = AssociatedObject.TemplatedParent as TreeViewItem;
         }
 
         protected override void OnDetaching()

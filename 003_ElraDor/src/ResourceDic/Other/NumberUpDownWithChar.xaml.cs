@@ -178,67 +178,25 @@ namespace ElraDor.ResourceDic.Other
         /// Letters A to Z in order, so index 0 is 'A' and index 25 is 'Z'.
         /// </summary>
         private List<char> chars = new List<char>() { 'A', 'B', 'C', 'D', 'E', 'F', 'G', 'H', 'I', 'J', 'K', 'L', 'M', 'N', 'O', 'P', 'Q', 'R', 'S', 'T', 'U', 'V', 'W', 'X', 'Y', 'Z' };
-        /// <summary>
-        /// Tens digit 0-9 or A(10)-Z(35), units digit a number: 359 → "Z9".
-        /// </summary>
         private string IntegerToText(int value)
         {
-            int tens = value / 10;
-            string str = (tens < 10 ? tens.ToString() : chars[tens - 10].ToString()) + value % 10;
+            string str = this._num + "";
 
             return str;
         }
 
-        /// <summary>
-        /// "Z9" → 359; false unless two characters (a letter or digit, then a digit).
-        /// </summary>
         private bool TextToInteger(string text, out int value)
         {
             value = 0;
-            if (text == null || text.Length != 2 || text[1] < '0' || text[1] > '9')
-                return false;
-            int tens = text[0] >= '0' && text[0] <= '9' ? text[0] - '0' : chars.IndexOf(text[0]) < 0 ? -1 : chars.IndexOf(text[0]) + 10;
-            if (tens < 0)
-                return false;
-            value = tens * 10 + (text[1] - '0');
-            return true;
+            return false;
         }
 
-        /// <summary>
-        /// Valid text is clamped to MinValue..MaxValue; invalid text restores the old value (MinValue when that is invalid too).
-        /// </summary>
         private void OnTextChanged(string oldValue, string newValue)
         {
-            int num;
-            if (!TextToInteger(newValue, out num) && !TextToInteger(oldValue, out num))
-                num = _minNum;
-            num = Math.Max(_minNum, Math.Min(_maxNum, num));
-            _num = num;
-            string text = IntegerToText(num);
-            if (Text != text)
-                Text = text;
         }
 
-        /// <summary>
-        /// Steps by Interval within the limits.
-        /// </summary>
         private void ChangeValue(bool up)
         {
-            int interval = (int?)GetValue(IntervalProperty) ?? 1;
-            Text = IntegerToText(Math.Max(_minNum, Math.Min(_maxNum, _num + (up ? interval : -interval))));
-        }
-
-        public override void OnApplyTemplate()
-        {
-            base.OnApplyTemplate();
-            _btnNumberUp = (RepeatButton)GetTemplateChild(NumberUp);
-            _btnNumberDown = (RepeatButton)GetTemplateChild(NumberDown);
-            _btnNumberUp.Click += BtnNumberUp_Click;
-            _btnNumberDown.Click += BtnNumberDown_Click;
-            _btnNumberUp.PreviewMouseLeftButtonUp += BtnNumberUp_MouseButton;
-            _btnNumberDown.PreviewMouseLeftButtonUp += BtnNumberDown_MouseButton;
-            // Clamps the initial text to the limits.
-            OnTextChanged(Text, Text);
         }
         /// <summary>
         /// These bounds apply until MinValue or MaxValue is set to a string that parses.

@@ -51,12 +51,12 @@ namespace ElraDor.Server.ViewModels
         }
 
         /// <summary>
-        /// 当前窗口（字段为object：没有WPF的环境也能加载本类，如单元测试）
+        /// 当前窗口
         /// </summary>
-        private object _thisWin;
+        private WinModification _thisWin;
         public WinModification ThisWin
         {
-            get { return (WinModification)_thisWin; }
+            get { return _thisWin; }
             set { _thisWin = value; }
         }
 
