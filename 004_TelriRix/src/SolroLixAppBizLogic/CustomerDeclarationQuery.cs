@@ -73,7 +73,8 @@ namespace SolroLixAppBizLogic
         }
 
         /// <summary>
-        /// 读入的各行（Excel 行号 -> 字段名 -> 值）检查：非空值须能转成报关单实体中该字段的类型，不能的记入 errors
+        /// 读入的各行（Excel 行号 -> 字段名 -> 值）检查：非空值须能转成报关单实体中该字段的类型，不能的记入 errors；
+        /// 日期字段的值改写为 yyyy-MM-dd（本地库按此格式比较、排序）
         /// </summary>
         /// <param name="entityAttribute">实体定义：字段名 -> 属性（ChineseName）</param>
         public bool CheckImportData(StringBuilder errors, Dictionary<string, Dictionary<string, string>> rows, Dictionary<string, Dictionary<string, string>> entityAttribute)
@@ -81,7 +82,7 @@ namespace SolroLixAppBizLogic
             int count = errors.Length;
             foreach (KeyValuePair<string, Dictionary<string, string>> row in rows)
             {
-                foreach (KeyValuePair<string, string> field in row.Value)
+                foreach (KeyValuePair<string, string> field in row.Value.ToList())
                 {
                     PropertyInfo property = typeof(CustomsDeclarationForImport).GetProperty(field.Key, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
                     if (field.Value.Length == 0 || property == null || property.PropertyType == typeof(string))
@@ -90,7 +91,11 @@ namespace SolroLixAppBizLogic
                     }
                     try
                     {
-                        Convert.ChangeType(field.Value, Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType, CultureInfo.InvariantCulture);
+                        object value = Convert.ChangeType(field.Value, Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType, CultureInfo.InvariantCulture);
+                        if (value is DateTime)
+                        {
+                            row.Value[field.Key] = ((DateTime)value).ToString("yyyy-MM-dd");
+                        }
                     }
                     catch (Exception)
                     {

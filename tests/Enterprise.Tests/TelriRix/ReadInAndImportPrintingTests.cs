@@ -10,6 +10,8 @@ using ETRIMP_ControlLibrary;
 using ETRIMP_DataAccessHelper;
 using ETRIMP_ExcelHelper;
 using Microsoft.Reporting.WinForms;
+using NPOI.SS.UserModel;
+using NPOI.XSSF.UserModel;
 using SolroLixAppBizLogic;
 using System.Windows.Forms;
 using Xunit;
@@ -36,6 +38,7 @@ namespace Enterprise.Tests.TelriRix
                 { "bgd_no", new Dictionary<string, string> { { "name", "bgd_no" }, { "ChineseName", "报关单号" } } },
                 { "spxh", new Dictionary<string, string> { { "name", "spxh" }, { "ChineseName", "商品序号" } } },
                 { "cj_qnt", new Dictionary<string, string> { { "name", "cj_qnt" }, { "ChineseName", "成交数量" } } },
+                { "lj_date", new Dictionary<string, string> { { "name", "lj_date" }, { "ChineseName", "离境日期" } } },
             };
         }
 
@@ -46,6 +49,7 @@ namespace Enterprise.Tests.TelriRix
             dt.Columns.Add("bgd_no");
             dt.Columns.Add("spxh");
             dt.Columns.Add("cj_qnt");
+            dt.Columns.Add("lj_date", typeof(object));
             dt.Columns.Add("备注");
             foreach (object[] row in rows) dt.Rows.Add(row);
             new ExcelHelper().NPOIXSLXExportAllExcel(_file, dt, Entity());
@@ -56,23 +60,34 @@ namespace Enterprise.Tests.TelriRix
             new DataOperate().GetDataScalar("INSERT INTO t_ckbgd_info (ckbgd_ID, bgd_no, spxh, lj_date) VALUES (@p0, @p1, @p2, @p3)", _id + no + spxh, _id + no, spxh, ljDate);
         }
 
+        // 离境日期 as text, as the export writes a DateTime (machine format) and as an Excel date cell: all stored yyyy-MM-dd, found by date range.
         [Fact]
         public void ReadIn_reads_the_template_layout_and_writes_new_rows_skipping_those_already_there()
         {
-            WriteExcel(new object[] { _id + "A", "1", "5", "x" }, new object[] { "", "", "", "" }, new object[] { _id + "A", "2", "7.5", "" });
+            WriteExcel(new object[] { _id + "A", "1", "5", "2024-03-01", "x" }, new object[] { "", "", "", "", "" },
+                new object[] { _id + "A", "2", "7.5", new DateTime(2024, 3, 3), "" }, new object[] { _id + "A", "3", "1", "", "" });
+            IWorkbook workbook;
+            using (FileStream stream = File.OpenRead(_file)) workbook = new XSSFWorkbook(stream);
+            ICell dateCell = workbook.GetSheetAt(0).GetRow(4).GetCell(3);
+            dateCell.SetCellValue(new DateTime(2024, 3, 4));
+            dateCell.CellStyle = workbook.CreateCellStyle();
+            dateCell.CellStyle.DataFormat = workbook.CreateDataFormat().GetFormat("yyyy/m/d");
+            using (FileStream stream = File.Create(_file)) workbook.Write(stream);
             var rows = new ExcelHelper().NPOIReadExcel(_file, Entity());
             var query = new CustomerDeclarationQuery();
 
-            Assert.Equal(new[] { "2", "4" }, rows.Keys.ToArray());
-            Assert.Equal(new[] { "bgd_no", "spxh", "cj_qnt" }, rows["2"].Keys.ToArray());
+            Assert.Equal(new[] { "2", "4", "5" }, rows.Keys.ToArray());
+            Assert.Equal(new[] { "bgd_no", "spxh", "cj_qnt", "lj_date" }, rows["2"].Keys.ToArray());
             Assert.True(query.CheckImportData(new StringBuilder(), rows, Entity()));
             Assert.True(rows.Values.All(r => query.InsertImportData("ckbgd_ID", r)));
 
             var items = query.GetBgdDataByBgdnoPrint(_id + "A", "t_ckbgd_info");
-            Assert.Equal(new[] { 5m, 7.5m }, items.Select(i => i.cj_qnt).ToArray());
+            Assert.Equal(new[] { 5m, 7.5m, 1m }, items.Select(i => i.cj_qnt).ToArray());
             Assert.Equal(32, items[0].ckbgd_ID.Length);
             Assert.False(query.InsertImportData("ckbgd_ID", rows["2"]));
-            Assert.Equal(2, query.GetBgdDataByBgdnoPrint(_id + "A", "t_ckbgd_info").Count);
+            Assert.Equal(3, query.GetBgdDataByBgdnoPrint(_id + "A", "t_ckbgd_info").Count);
+            var byDate = query.GetImportDataPrint(false, null, new DateTime(2024, 3, 1), new DateTime(2024, 3, 31)).Where(i => i.bgd_no == _id + "A");
+            Assert.Equal(new[] { "1", "2", "3" }, byDate.Select(i => i.spxh).ToArray());
         }
 
         [Fact]
