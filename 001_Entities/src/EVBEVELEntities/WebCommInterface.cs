@@ -82,11 +82,12 @@ namespace Entities.EVBEVELEntities
         public string flag { get; set; }
         private string _status;
         /// <summary>
-        /// No setter, so only code inside this class can assign the status.
+        /// Has a setter, so the status from a result reply can be assigned.
         /// </summary>
         public string status
         {
             get { return _status; }
+            set { _status = value; }
         }
         private string _signStatus;
         public string signStatus
