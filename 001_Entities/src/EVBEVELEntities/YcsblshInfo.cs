@@ -122,12 +122,12 @@ namespace Entities.EVBEVELEntities
         private string _tzzt;
 
         /// <summary>
-        /// Has no setter, so outside code cannot change it. It reads null unless _tzzt is assigned
-        /// inside this class.
+        /// Backed by _tzzt. It reads null until a value is assigned.
         /// </summary>
         public string NoticeStatus
         {
             get { return _tzzt; }
+            set { _tzzt = value; }
         }
 
         /// <summary>
