@@ -49,6 +49,12 @@ namespace Entities
         public bool Selected
         {
             get { return _selected; }
+            set
+            {
+                if (_selected == value) return;
+                _selected = value;
+                NotifyPropertyChanged("Selected");
+            }
         }
 
         /// <summary>
