@@ -33,8 +33,8 @@ namespace Entities.InvoiceEntities
         /// </summary>
         public string jym { get; set; }
         /// <summary>
-        /// kprq has a setter but no getter, so code outside ckbgd_fp can assign the invoice date
-        /// but can never read it back; only members of this class see _kprq. Being a DateTime, the
+        /// Backing field for kprq, through which code outside ckbgd_fp reads and assigns the
+        /// invoice date. Being a DateTime, the
         /// field holds DateTime.MinValue, not null, until a value is set, so the field alone cannot
         /// tell an unset date from that minimum.
         /// </summary>
@@ -43,7 +43,7 @@ namespace Entities.InvoiceEntities
         /// <summary>
         /// 开票日期
         /// </summary>
-        public DateTime kprq { set { _kprq = value; } }
+        public DateTime kprq { get { return _kprq; } set { _kprq = value; } }
 
         /// <summary>
         /// 发票加密密文
