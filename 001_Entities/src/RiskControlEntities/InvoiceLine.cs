@@ -43,6 +43,7 @@ namespace Entities.RiskControlEntities
         public string fj_name
         {
             get { return _fj_name; }
+            set { _fj_name = value; }
         }
         private bool _have_fj;
         ///<summary>
@@ -57,11 +58,13 @@ namespace Entities.RiskControlEntities
         public DateTime? IssueDate
         {
             get { return _kprq; }
+            set { _kprq = value; }
         }
         private string _khname;
         public string khname
         {
             get { return _khname; }
+            set { _khname = value; }
         }
         private string _cmname;
         public string cmname
@@ -101,16 +104,19 @@ namespace Entities.RiskControlEntities
         public string bicode
         {
             get { return _bicode; }
+            set { _bicode = value; }
         }
         private decimal _amt;
         public decimal Amount
         {
             get { return _amt; }
+            set { _amt = value; }
         }
         private string _op_user;
         public string op_user
         {
             get { return _op_user; }
+            set { _op_user = value; }
         }
         /// <summary>
         /// Nullable, so null means no date was recorded. The decimal amounts have no such marker
@@ -126,6 +132,7 @@ namespace Entities.RiskControlEntities
         public string tz_user
         {
             get { return _tz_user; }
+            set { _tz_user = value; }
         }
         private DateTime? _tz_date;
         public DateTime? tz_date
@@ -137,11 +144,13 @@ namespace Entities.RiskControlEntities
         public string Remark
         {
             get { return _note; }
+            set { _note = value; }
         }
         private string _xmht_id;
         public string ProjectContractId
         {
             get { return _xmht_id; }
+            set { _xmht_id = value; }
         }
 
         private string _xf_mc;
@@ -169,6 +178,7 @@ namespace Entities.RiskControlEntities
         public string ContractName
         {
             get { return _ht_mc; }
+            set { _ht_mc = value; }
         }
         private string _biname;
         public string biname
