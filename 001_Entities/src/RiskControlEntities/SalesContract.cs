@@ -349,7 +349,7 @@ namespace Entities.RiskControlEntities
 		    // changes the stored attachment. Assigning null leaves the record with no attachment
 		    // bytes.
 		    get{ return this._fj;}
-		    set{ this._fj=value;}
+		    set{ this._fj=value; this._have_fj = value != null && value.Length > 0;}
 		}	
         private  byte[] _fj;
 
@@ -368,8 +368,8 @@ namespace Entities.RiskControlEntities
         /// </summary>
 		public bool have_fj
 		{		
-		    // Kept apart from Attachment and fj_name and has no setter. Nothing here keeps it in
-		    // step with whether _fj holds any bytes. It defaults to false.
+		    // Kept apart from Attachment and fj_name and has no setter. The Attachment setter keeps
+		    // it in step with whether _fj holds any bytes. It defaults to false.
 		    get{ return this._have_fj;}
 		}	
         private bool _have_fj;
