@@ -10,18 +10,18 @@ namespace Entities.RiskControlEntities
     {
 
         /// <summary>
-        /// Only four values are writable from outside: nsrdj_no, ss_ym, AddUserID and UpdateTime.
-        /// The key, amount, flag, note, AddTime and UpdateUserID have no setter, so callers can
-        /// read but not change them. On a new instance these return whatever their backing field
+        /// Six values are writable from outside: ghs_tz_id, nsrdj_no, ss_ym, je, AddUserID and UpdateTime.
+        /// The flag, note, AddTime and UpdateUserID have no setter, so callers can
+        /// read but not change them. On a new instance each property returns whatever its backing field
         /// holds: null for the strings and zero for je.
         /// </summary>
         string _ghs_tz_id;
         /// <summary>
-        /// Uses the same Property("Key") attribute as the key on the other entities here. This key
-        /// has no setter, so a caller building a new record cannot supply it through the property.
+        /// Uses the same Property("Key") attribute as the key on the other entities here. A caller
+        /// building a new record can supply it through the property.
         /// </summary>
         [Property("Key")]
-        public string ghs_tz_id { get { return _ghs_tz_id; } }
+        public string ghs_tz_id { get { return _ghs_tz_id; } set { _ghs_tz_id = value; } }
         /// <summary>
         /// Kept as plain text with no trimming or format check, so any value the caller sets is
         /// stored as given, including null or an empty string.
@@ -41,7 +41,7 @@ namespace Entities.RiskControlEntities
         /// never null, since decimal cannot hold null.
         /// </summary>
         decimal _je = 0;
-        public decimal je { get { return _je; } }
+        public decimal je { get { return _je; } set { _je = value; } }
         /// <summary>
         /// flag and note return null on a new instance, not an empty string, so readers must handle
         /// null.
