@@ -29,12 +29,13 @@ namespace Entities.SC.PIMVerificationEntities
         /// </summary>
         private String _sb_no;
         /// <summary>
-        /// Has only a getter, so object initializers and mappers that assign through public setters
-        /// cannot fill it. The value comes from _sb_no alone.
+        /// Has a getter and a setter, so object initializers and mappers that assign through public
+        /// setters can fill it. The value is held in _sb_no.
         /// </summary>
         public String sb_no
         {
             get { return _sb_no; }
+            set { _sb_no = value; }
         }
 
         /// <summary>
@@ -69,6 +70,7 @@ namespace Entities.SC.PIMVerificationEntities
         public decimal sw_jk_num
         {
             get { return _sw_jk_num; }
+            set { _sw_jk_num = value; }
         }
 
         /// <summary>
@@ -78,6 +80,7 @@ namespace Entities.SC.PIMVerificationEntities
         public decimal sw_jk_amt
         {
             get { return _sw_jk_amt; }
+            set { _sw_jk_amt = value; }
         }
 
         /// <summary>
@@ -87,6 +90,7 @@ namespace Entities.SC.PIMVerificationEntities
         public decimal sw_ck_num
         {
             get { return _sw_ck_num; }
+            set { _sw_ck_num = value; }
         }
 
         /// <summary>
@@ -96,6 +100,7 @@ namespace Entities.SC.PIMVerificationEntities
         public decimal sw_ck_amt
         {
             get { return _sw_ck_amt; }
+            set { _sw_ck_amt = value; }
         }
 
         /// <summary>
@@ -117,11 +122,12 @@ namespace Entities.SC.PIMVerificationEntities
         /// </summary>
         private String _qryj;
         /// <summary>
-        /// Getter only, like sb_no, so it cannot be assigned from outside.
+        /// Has a getter and a setter, like sb_no, so it can be assigned from outside.
         /// </summary>
         public String qryj
         {
             get { return _qryj; }
+            set { _qryj = value; }
         }
 
         /// <summary>
@@ -149,12 +155,13 @@ namespace Entities.SC.PIMVerificationEntities
         /// </summary>
         private decimal? _qy_jk_amt;
         /// <summary>
-        /// The company amounts have no setter, while the company quantities and rate do. Only the
-        /// quantities and rate can be written through properties.
+        /// The company amounts have a setter, like the company quantities and rate. The amounts,
+        /// quantities and rate can all be written through properties.
         /// </summary>
         public decimal? qy_jk_amt
         {
             get { return _qy_jk_amt; }
+            set { _qy_jk_amt = value; }
         }
 
         /// <summary>
@@ -174,6 +181,7 @@ namespace Entities.SC.PIMVerificationEntities
         public decimal? qy_ck_amt
         {
             get { return _qy_ck_amt; }
+            set { _qy_ck_amt = value; }
         }
 
         /// <summary>
@@ -201,11 +209,12 @@ namespace Entities.SC.PIMVerificationEntities
         /// </summary>
         private String _sb_flag;
         /// <summary>
-        /// Getter only, unlike sh_flag, which can be set.
+        /// Has a getter and a setter, like sh_flag.
         /// </summary>
         public String sb_flag
         {
             get { return _sb_flag; }
+            set { _sb_flag = value; }
         }
 
         /// <summary>
