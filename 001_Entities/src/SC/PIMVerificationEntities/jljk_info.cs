@@ -30,6 +30,7 @@ namespace Entities.SC.PIMVerificationEntities
         public string hgdjc_no
         {
             get { return _hgdjc_no; }
+            set { _hgdjc_no = value; }
         }
         /// <summary>
         /// This date is not nullable, so an unset value reads as DateTime.MinValue; sbrq below is
@@ -68,6 +69,7 @@ namespace Entities.SC.PIMVerificationEntities
         public string cmname
         {
             get { return _cmname; }
+            set { _cmname = value; }
         }
         private string _cmunit;
         public string cmunit
@@ -79,11 +81,13 @@ namespace Entities.SC.PIMVerificationEntities
         public decimal bg_qnt
         {
             get { return _bg_qnt; }
+            set { _bg_qnt = value; }
         }
         private decimal _usd_amt;
         public decimal usd_amt
         {
             get { return _usd_amt; }
+            set { _usd_amt = value; }
         }
         /// <summary>
         /// The amounts are decimal, so an unset amount reads 0 and looks the same as a real zero.
@@ -154,6 +158,7 @@ namespace Entities.SC.PIMVerificationEntities
         public string AddTime
         {
             get { return _AddTime; }
+            set { _AddTime = value; }
         }
         private string _UpdateUserID;
         public string UpdateUserID
