@@ -37,10 +37,12 @@ namespace Entities.SC.PIMVerificationEntities
         private string _UpdateTime;
         public string SettlementInfoId
         {
+            set { _jljsxx_ID = value; }
             get { return _jljsxx_ID; }
         }
         public string hgdjc_no
         {
+            set { _hgdjc_no = value; }
             get { return _hgdjc_no; }
         }
         public string year
@@ -68,6 +70,7 @@ namespace Entities.SC.PIMVerificationEntities
         }
         public decimal amt
         {
+            set { _amt = value; }
             get { return _amt; }
         }
         public string sb_flag
