@@ -92,10 +92,12 @@ namespace Entities.SC.PIMVerificationEntities
         }
         public string fpl_year
         {
+            set { _fpl_year = value; }
             get { return _fpl_year; }
         }
         public decimal jhfpl
         {
+            set { _jhfpl = value; }
             get { return _jhfpl; }
         }
         public decimal rmb_amt
@@ -145,6 +147,7 @@ namespace Entities.SC.PIMVerificationEntities
         }
         public string AddUserID
         {
+            set { _AddUserID = value; }
             get { return _AddUserID; }
         }
         /// <summary>
@@ -178,12 +181,14 @@ namespace Entities.SC.PIMVerificationEntities
         }
         public decimal? bmzdkdje
         {
+            set { _bmzdkdje = value; }
             get { return _bmzdkdje; }
         }
         #endregion Model
 
         public string year
         {
+            set { _year = value; }
             get { return _year; }
         }
 
@@ -200,6 +205,7 @@ namespace Entities.SC.PIMVerificationEntities
 
         public decimal sjfpl
         {
+            set { _sjfpl = value; }
             get { return _sjfpl; }
         }
 
@@ -233,6 +239,7 @@ namespace Entities.SC.PIMVerificationEntities
 
         public bool tzFlag
         {
+            set { _tzFlag = value; }
             get { return _tzFlag; }
         }
 
