@@ -38,12 +38,12 @@ namespace Entities.SC.RiskControlEnttities
             set { _riskControlId = value; }
         }
         /// <summary>
-        /// Has no setter, so only code inside this class can assign it. The same holds for
-        /// Quantity, Amount, op_user and tz_user.
+        /// op_user and tz_user have no setter, so only code inside this class can assign them.
         /// </summary>
         public string cmname
         {
             get { return _cmname; }
+            set { _cmname = value; }
         }
         public string Specification
         {
@@ -58,6 +58,7 @@ namespace Entities.SC.RiskControlEnttities
         public decimal Quantity
         {
             get { return _quantity; }
+            set { _quantity = value; }
         }
         public decimal Price
         {
@@ -71,6 +72,7 @@ namespace Entities.SC.RiskControlEnttities
         public decimal Amount
         {
             get { return _amount; }
+            set { _amount = value; }
         }
         public string op_user
         {
