@@ -12,6 +12,7 @@ namespace Entities.SC
         public decimal VatOutputAmount
         {
             get { return _zzsxselj; }
+            set { this._zzsxselj = value; }
         }
 
         private decimal _zzsbddklj;
@@ -74,6 +75,7 @@ namespace Entities.SC
         public bool VatDeductibleError
         {
             get { return _zzsbddklj; }
+            set { this._zzsbddklj = value; }
         }
 
         private bool _qmldse;
