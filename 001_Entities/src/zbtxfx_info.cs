@@ -7,8 +7,7 @@ namespace Entities
 	public class zbtxfx_info :ParentClass 
 	{
 		/// <summary>
-		/// Only Note, Query, DisCol, DisName and Version have setters, so tID, Caption, ShowType,
-		/// AddWhere and UpdateTime are read-only outside this class.
+		/// Every field is exposed through a property with a getter and a setter.
 		/// </summary>
 		private string _tID;
 		private string _Caption;
@@ -35,6 +34,10 @@ namespace Entities
 			{
 				return _tID;
 			}
+                set
+                {
+                    _tID = value;
+                }
 		}
 
 		public string Caption
@@ -43,6 +46,10 @@ namespace Entities
 			{
 				return _Caption;
 			}
+                set
+                {
+                    _Caption = value;
+                }
 		}
 
 		public string Note
@@ -102,6 +109,10 @@ namespace Entities
 			{
 				return _ShowType;
 			}
+                set
+                {
+                    _ShowType = value;
+                }
 		}
 
 		public string Version
@@ -122,6 +133,10 @@ namespace Entities
 			{
 				return _AddWhere;
 			}
+                set
+                {
+                    _AddWhere = value;
+                }
 		}
 
 		public string UpdateTime
@@ -130,6 +145,10 @@ namespace Entities
 			{
 				return _UpdateTime;
 			}
+                set
+                {
+                    _UpdateTime = value;
+                }
 		}
 
 
