@@ -121,7 +121,7 @@ namespace GalleVio
         /// <summary>
         /// 检查板块查询 - 语句SQL
         /// </summary>
-        public static string GetGnGhs = "select wz_no from ghs_cpxxdata where wz_no in (select wz_no from Ghs_cpxxdata where tsflag=1 and lsh='{0}' ) and lsh='{0}' and xh not in (select isnull(top 1 xh,0) as xh from ghs_cpxxdata where wz_no in (select wz_no from Ghs_cpxxdata where tsflag=1 and lsh='{0}') and lsh='{0}' order by xh)";
+        public static string GetGnGhs = "select wz_no from ghs_cpxxdata where wz_no in (select wz_no from Ghs_cpxxdata where tsflag=1 and lsh='{0}' ) and lsh='{0}' and xh not in (select top 1 isnull(xh,0) as xh from ghs_cpxxdata where wz_no in (select wz_no from Ghs_cpxxdata where tsflag=1 and lsh='{0}') and lsh='{0}' order by xh)";
         /// <summary>
         /// 检查项目查询 - 语句SQL
         /// </summary>
@@ -153,20 +153,20 @@ namespace GalleVio
         /// <summary>
         /// 根据归户分号检查归户数 - 语句SQL
         /// </summary>
-        public static string GetGheByCpxx = "update GhsSbm set GhsSbm.H_QTY =Isnull(GhsSbm.H_QTY,0)+{0}, GhsSbm.H_WT=Isnull(GhsSbm.H_WT,0)+{1} where GhsSbm.heading_no in(select wz_hscode from GhsCpxx where lsh={2}) and GhsSbm.heading_lineno in(select wz_no from GhsCpxx where lsh='{2}') and GhsSbm.ZYHW_NO in(select zyhw_no from GhsCpxxWz where lsh={2}) and GhsSbm.detecte in(select indactr from GhsCpxxWz where lsh={2})";
+        public static string GetGheByCpxx = "update GhsSbm set GhsSbm.H_QTY =Isnull(GhsSbm.H_QTY,0)+{0}, GhsSbm.H_WT=Isnull(GhsSbm.H_WT,0)+{1} where GhsSbm.heading_no in(select wz_hscode from GhsCpxx where lsh='{2}') and GhsSbm.heading_lineno in(select wz_no from GhsCpxx where lsh='{2}') and GhsSbm.ZYHW_NO in(select zyhw_no from GhsCpxxWz where lsh='{2}') and GhsSbm.detecte in(select indactr from GhsCpxxWz where lsh='{2}')";
         /// <summary>
         /// 根据归户分号和发现标志、归户标志检查备案商品数量 - 语句SQL
         /// </summary>
-        public static string GetGhsCpxxHalfYearGhe = "update GhsSbm set GhsSbm.H_QTY =Isnull(GhsSbm.H_QTY,0)+ {0} ,GhsSbm.H_WT=Isnull(GhsSbm.H_WT,0)+ {1} where GhsSbm.heading_no in(select wz_hscode from GhsCpxx where lsh={2} and gh_qty!=0 and fxfl='{3}' and rkbg='{4}') and GhsSbm.heading_lineno in(select wz_no from GhsCpxx where lsh={2} and gh_qty!=0 and fxfl='{3}' and rkbg='{4}') and GhsSbm.ZYHW_NO in(select zyhw_no from GhsCpxxWz where lsh={2} and gh_qty!=0 and fxfl='{3}' and rkbg='{4}') and GhsSbm.detecte in(select indactr from GhsCpxxWz where lsh={2} and gh_qty!=0 and fxfl='{3}' and rkbg='{4}')";
+        public static string GetGhsCpxxHalfYearGhe = "update GhsSbm set GhsSbm.H_QTY =Isnull(GhsSbm.H_QTY,0)+ {0} ,GhsSbm.H_WT=Isnull(GhsSbm.H_WT,0)+ {1} where GhsSbm.heading_no in(select wz_hscode from GhsCpxx where lsh='{2}' and gh_qty!=0 and fxfl='{3}' and rkbg='{4}') and GhsSbm.heading_lineno in(select wz_no from GhsCpxx where lsh='{2}' and gh_qty!=0 and fxfl='{3}' and rkbg='{4}') and GhsSbm.ZYHW_NO in(select zyhw_no from GhsCpxxWz where lsh='{2}' and gh_qty!=0 and fxfl='{3}' and rkbg='{4}') and GhsSbm.detecte in(select indactr from GhsCpxxWz where lsh='{2}' and gh_qty!=0 and fxfl='{3}' and rkbg='{4}')";
         /// <summary>
         /// 检查申报数计算 - 语句SQL
         /// </summary>
-        public static string GetGhsCpxxCountByFxBg = "update GhsSbm set GhsSbm.H_FIND =Isnull(GhsSbm.H_FIND,0) + {0},GhsSbm.H_CHANGE=Isnull(GhsSbm.H_CHANGE,0) + {1} where GhsSbm.heading_no in(select wz_hscode from GhsCpxx where lsh={2}) and GhsSbm.heading_lineno in(select wz_no from GhsCpxx where lsh='{2}') and GhsSbm.ZYHW_NO in(select zyhw_no from GhsCpxxWz where lsh={2}) and GhsSbm.detecte in(select indactr from GhsCpxxWz where lsh={2})";
+        public static string GetGhsCpxxCountByFxBg = "update GhsSbm set GhsSbm.H_FIND =Isnull(GhsSbm.H_FIND,0) + {0},GhsSbm.H_CHANGE=Isnull(GhsSbm.H_CHANGE,0) + {1} where GhsSbm.heading_no in(select wz_hscode from GhsCpxx where lsh='{2}') and GhsSbm.heading_lineno in(select wz_no from GhsCpxx where lsh='{2}') and GhsSbm.ZYHW_NO in(select zyhw_no from GhsCpxxWz where lsh='{2}') and GhsSbm.detecte in(select indactr from GhsCpxxWz where lsh='{2}')";
         /// <summary>
         /// 根据归户分号 - 语句SQL
         /// </summary>
         public static string GetGhsCpxxByGhe = "update GhsSbm set GhsSbm.H_SYBM ='{0}',GhsSbm.TEST_PORT ='{1}' where GhsSbm.heading_no in(select wz_hscode from GhsCpxx where lsh='{2}') and GhsSbm.heading_lineno in(select wz_no from GhsCpxx where lsh='{2}') and GhsSbm.ZYHW_NO in(select zyhw_no from GhsCpxxWz where lsh='{2}') and GhsSbm.detecte in(select indactr from GhsCpxxWz where lsh='{2}')";
-        public static string GetDlzmDataWithCmcode = " select lsh,dlzmlsh,dlzmxh,dlzmprice,dlzmname,cmcode from ghs_wsbdata left join ghs_cpxxdata on ghs_wsbdata.lsh=ghs_cpxxdata.lsh where ghs_wsbdata.lsh='{0}'";
+        public static string GetDlzmDataWithCmcode = " select ghs_wsbdata.lsh,dlzmlsh,dlzmxh,dlzmprice,dlzmname,cmcode from ghs_wsbdata left join ghs_cpxxdata on ghs_wsbdata.lsh=ghs_cpxxdata.lsh where ghs_wsbdata.lsh='{0}'";
         /// <summary>
         /// 根据dataSet检查重复商品编码 - 语句SQL
         /// </summary>
@@ -260,7 +260,7 @@ namespace GalleVio
         {
             get
             {
-                return @"update ghs_wsbdata set ghs_wsbdata.dzfp=Zyfp.dzfp,ghs_wsbdata.dzfpytime=Zyfp.dzfpytime from ghs_wsbdata cross join (select Ghs_WsbData.Lsh,case when Ghs_WsbData.COPTNO1!='' then '0' 
+                return @"update ghs_wsbdata set ghs_wsbdata.dzfp=Zyfp.dzfp,ghs_wsbdata.dzfpytime=Zyfp.dzfpytime from ghs_wsbdata cross join (select Ghs_WsbData.Lsh,case when Ghs_WsbData.COPTNO1='' then '0' 
                   when Portentryandexitdata.physicaleqpass='0' and Portentryandexitdata.legalstatuseqpass='1' and Portentryandexitdata.physicalsameflag='1' and Portentryandexitdata.PHYSICALDIFFERENCE<=10 then '3'
 	              when Portentryandexitdata.physicaleqpass='0' and Portentryandexitdata.legalstatuseqpass='1' and Portentryandexitdata.physicalsameflag='0' and Portentryandexitdata.PHYSICALDIFFERENCE<=10 then '3'
 	              when (Portentryandexitdata.physicaleqpass='3' or Portentryandexitdata.legalstatuseqpass='3' or Portentryandexitdata.physicalsameflag='3' or Portentryandexitdata.PHYSICALDIFFERENCE='3') then '8' else '1' end as dzfp, convert(CONVERT(nvarchar(16),getdate(),120),datetime) as dzfpytime from Ghs_wsbdata left join Portentryandexitdata "
@@ -274,7 +274,7 @@ namespace GalleVio
         {
             get
             {
-                return @"update ghs_wsbdata set ghs_wsbdata.dzfp=Zyfp.dzfp,ghs_wsbdata.dzfpytime=Zyfp.dzfpytime from ghs_wsbdata cross join (select Ghs_WsbData.id,case when Ghs_WsbData.COPTNO1!='' then '0' 
+                return @"update ghs_wsbdata set ghs_wsbdata.dzfp=Zyfp.dzfp,ghs_wsbdata.dzfpytime=Zyfp.dzfpytime from ghs_wsbdata cross join (select Ghs_WsbData.id,case when Ghs_WsbData.COPTNO1='' then '0' 
                   when Portentryandexitdata.physicaleqpass='0' and Portentryandexitdata.legalstatuseqpass='1' and Portentryandexitdata.physicalsameflag='1' and Portentryandexitdata.PHYSICALDIFFERENCE<=10 then '3'
 	              when Portentryandexitdata.physicaleqpass='0' and Portentryandexitdata.legalstatuseqpass='1' and Portentryandexitdata.physicalsameflag='0' and Portentryandexitdata.PHYSICALDIFFERENCE<=10 then '3'
 	              when (Portentryandexitdata.physicaleqpass='3' or Portentryandexitdata.legalstatuseqpass='3' or Portentryandexitdata.physicalsameflag='3' or Portentryandexitdata.PHYSICALDIFFERENCE='3') then '8' else '1' end as dzfp, convert(CONVERT(nvarchar(16),getdate(),120),datetime) as dzfpytime from Ghs_wsbdata left join Portentryandexitdata "
@@ -288,7 +288,7 @@ namespace GalleVio
         {
             get
             {
-                return @"update ghs_wsbdata set ghs_wsbdata.dzfp=Zyfp.dzfp,ghs_wsbdata.dzfpytime=Zyfp.dzfpytime from ghs_wsbdata cross join (select Ghs_WsbData.rowid,case when Ghs_WsbData.COPTNO1!='' then '0' 
+                return @"update ghs_wsbdata set ghs_wsbdata.dzfp=Zyfp.dzfp,ghs_wsbdata.dzfpytime=Zyfp.dzfpytime from ghs_wsbdata cross join (select Ghs_WsbData.rowid,case when Ghs_WsbData.COPTNO1='' then '0' 
                   when Portentryandexitdata.physicaleqpass='0' and Portentryandexitdata.legalstatuseqpass='1' and Portentryandexitdata.physicalsameflag='1' and Portentryandexitdata.PHYSICALDIFFERENCE<=10 then '3'
 	              when Portentryandexitdata.physicaleqpass='0' and Portentryandexitdata.legalstatuseqpass='1' and Portentryandexitdata.physicalsameflag='0' and Portentryandexitdata.PHYSICALDIFFERENCE<=10 then '3'
 	              when (Portentryandexitdata.physicaleqpass='3' or Portentryandexitdata.legalstatuseqpass='3' or Portentryandexitdata.physicalsameflag='3' or Portentryandexitdata.PHYSICALDIFFERENCE='3') then '8' else '1' end as dzfp, convert(CONVERT(nvarchar(16),getdate(),120),datetime) as dzfpytime from Ghs_wsbdata left join Portentryandexitdata "
@@ -309,24 +309,24 @@ namespace GalleVio
         {
             get
             {
-                return @"select wsb.dzfp,Coptno1,convert(CONVERT(nvarchar(16),dzfpytime,112),datetime) as dzfpytime,CONVERT(nvarchar(6),getdate(),112) as one,kdl,ldlp_no,gh_netwt_out,isnull(Qrt_Level,1) as Qrt_Level,rm,convert(CONVERT(nvarchar(16),getdate(),120),datetime) as systime from Ghs_WsbData wsb left join Ghs_TZCpxxData cpxx on wsb.lsh=cpxx.lsh left join (select max(Qrt_Level) as Qrt_Level,LSH from Ghs_CpxxData left join RiskCmcode on Ghs_CpxxData.CMCODE=RiskCmcode.CMCODE where lsh = '{0}' group by Ghs_CpxxData.LSH) cmdj on wsb.LSH=cmdj.LSH" +
-" where ghdno in (select ghsno from Ghs_WsbwzData where wz_bgd_no='{0}') and wsb.id='{1}' and cpxx.ghdno=wsb.ghdno";
+                return @"select wsb.dzfp,Coptno1,convert(CONVERT(nvarchar(16),dzfpytime,112),datetime) as dzfpytime,CONVERT(nvarchar(6),getdate(),112) as one,kdl,wsb.ldlp_no,gh_netwt_out,isnull(Qrt_Level,1) as Qrt_Level,rm,convert(CONVERT(nvarchar(16),getdate(),120),datetime) as systime from Ghs_WsbData wsb left join Ghs_TZCpxxData cpxx on wsb.lsh=cpxx.lsh left join (select max(Qrt_Level) as Qrt_Level,LSH from Ghs_CpxxData left join RiskCmcode on Ghs_CpxxData.CMCODE=RiskCmcode.CMCODE where lsh = '{0}' group by Ghs_CpxxData.LSH) cmdj on wsb.LSH=cmdj.LSH" +
+" where wsb.ghdno in (select ghsno from Ghs_WsbwzData where wz_bgd_no='{0}') and wsb.id='{1}' and cpxx.ghdno=wsb.ghdno";
             }
         }
         public static string CommonSql_DzfpDataForJhIdWsb
         {
             get
             {
-                return @"select wsb.dzfp,Coptno1,convert(CONVERT(nvarchar(16),dzfpytime,112),datetime) as dzfpytime,CONVERT(nvarchar(6),getdate(),112) as one,kdl,ldlp_no,gh_netwt_out,isnull(Qrt_Level,1) as Qrt_Level,rm,convert(CONVERT(nvarchar(16),getdate(),120),datetime) as systime from Ghs_WsbData wsb left join Ghs_TZCpxxData cpxx on wsb.lsh=cpxx.lsh left join (select max(Qrt_Level) as Qrt_Level,LSH from Ghs_CpxxData left join RiskCmcode on Ghs_CpxxData.CMCODE=RiskCmcode.CMCODE where lsh = '{0}' group by Ghs_CpxxData.LSH) cmdj on wsb.LSH=cmdj.LSH" +
-" where ghdno in (select ghsno from Ghs_WsbwzData where wz_bgd_no='{0}') and wsb.id='{1}' and cpxx.ghdno=wsb.ghdno";
+                return @"select wsb.dzfp,Coptno1,convert(CONVERT(nvarchar(16),dzfpytime,112),datetime) as dzfpytime,CONVERT(nvarchar(6),getdate(),112) as one,kdl,wsb.ldlp_no,gh_netwt_out,isnull(Qrt_Level,1) as Qrt_Level,rm,convert(CONVERT(nvarchar(16),getdate(),120),datetime) as systime from Ghs_WsbData wsb left join Ghs_TZCpxxData cpxx on wsb.lsh=cpxx.lsh left join (select max(Qrt_Level) as Qrt_Level,LSH from Ghs_CpxxData left join RiskCmcode on Ghs_CpxxData.CMCODE=RiskCmcode.CMCODE where lsh = '{0}' group by Ghs_CpxxData.LSH) cmdj on wsb.LSH=cmdj.LSH" +
+" where wsb.ghdno in (select ghsno from Ghs_WsbwzData where wz_bgd_no='{0}') and wsb.id='{1}' and cpxx.ghdno=wsb.ghdno";
             }
         }
         public static string CommonSql_DzfpDataForJhZyfpNoWsb
         {
             get
             {
-                return @"select wsb.dzfp,Coptno1,convert(CONVERT(nvarchar(16),dzfpytime,112),datetime) as dzfpytime,CONVERT(nvarchar(6),getdate(),112) as one,kdl,ldlp_no,gh_netwt_out,isnull(Qrt_Level,1) as Qrt_Level,rm,convert(CONVERT(nvarchar(16),getdate(),120),datetime) as systime from Ghs_WsbData wsb left join Ghs_TZCpxxData cpxx on wsb.lsh=cpxx.lsh left join (select max(Qrt_Level) as Qrt_Level,LSH from Ghs_CpxxData left join RiskCmcode on Ghs_CpxxData.CMCODE=RiskCmcode.CMCODE where lsh = '{0}' group by Ghs_CpxxData.LSH) cmdj on wsb.LSH=cmdj.LSH" +
-" where ghdno in (select ghsno from Ghs_WsbwzData where wz_bgd_no='{0}') and wsb.rowid='{1}' and cpxx.ghdno=wsb.ghdno";
+                return @"select wsb.dzfp,Coptno1,convert(CONVERT(nvarchar(16),dzfpytime,112),datetime) as dzfpytime,CONVERT(nvarchar(6),getdate(),112) as one,kdl,wsb.ldlp_no,gh_netwt_out,isnull(Qrt_Level,1) as Qrt_Level,rm,convert(CONVERT(nvarchar(16),getdate(),120),datetime) as systime from Ghs_WsbData wsb left join Ghs_TZCpxxData cpxx on wsb.lsh=cpxx.lsh left join (select max(Qrt_Level) as Qrt_Level,LSH from Ghs_CpxxData left join RiskCmcode on Ghs_CpxxData.CMCODE=RiskCmcode.CMCODE where lsh = '{0}' group by Ghs_CpxxData.LSH) cmdj on wsb.LSH=cmdj.LSH" +
+" where wsb.ghdno in (select ghsno from Ghs_WsbwzData where wz_bgd_no='{0}') and wsb.rowid='{1}' and cpxx.ghdno=wsb.ghdno";
             }
         }
         public static string CommonSql_OneTimeDeleteDZ
