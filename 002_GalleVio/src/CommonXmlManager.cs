@@ -114,15 +114,15 @@ namespace GalleVio
                 Dictionary<string, string> prop;
                 foreach (XmlAttribute attri in node.Attributes)
                 {
-                    // Each attribute name gets its own inner dictionary under the same key. Add
-                    // throws ArgumentException when that name already exists there, for example
-                    // when two nodes share an attribute. This is not caught here.
+                    // Each attribute name gets its own inner dictionary under the same key. A name
+                    // that already exists there, for example when two nodes share an attribute,
+                    // takes the later value.
                     if (!entities.TryGetValue(attri.Name, out prop))
                     {
                         prop = new Dictionary<string, string>();
                         entities.Add(attri.Name, prop);
                     }
-                    prop.Add(attri.Name, attri.Value);
+                    prop[attri.Name] = attri.Value;
                 }
             }
             #endregion

@@ -69,7 +69,8 @@ namespace Enterprise.Tests.GalleVio
         public void GetEntityExtensionalProperties_adds_the_attributes_of_the_entitys_node_to_the_entity_dictionary()
         {
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
-            File.WriteAllText(path, "<Config><TRADE_ORDER Qty=\"数量\" Name=\"名称\"/><OTHER Qty=\"x\"/></Config>");
+            // A second node of the entity repeats Name: the later value stands, with no exception.
+            File.WriteAllText(path, "<Config><TRADE_ORDER Qty=\"数量\" Name=\"名\"/><TRADE_ORDER Name=\"名称\"/><OTHER Qty=\"x\"/></Config>");
 
             var properties = (Dictionary<string, Dictionary<string, string>>)InProgramDomain(() =>
                 Result(new CommonXmlManager().GetEntityExtensionalProperties((string)AppDomain.CurrentDomain.GetData("arg"), "Trade.Order", "zh-CN")), path);
