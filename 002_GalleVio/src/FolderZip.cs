@@ -58,8 +58,8 @@ namespace GalleVio
             string[] paths = Directory.GetDirectories(path);
 
             // This is the path relative to root. It is empty for root itself, so top-level files
-            // get no folder prefix. For example, root C:\d and path C:\d\sub give "\sub" plus "/".
-            string entryName = path.Replace(root, "");
+            // get no folder prefix. For example, root C:\d and path C:\d\sub give "sub" plus "/".
+            string entryName = path.Replace(root, "").Replace('\\', '/').TrimStart('/');
             if (entryName != "")
                 entryName = entryName.Replace(@"//", @"/") + "/";
 
@@ -86,7 +86,7 @@ namespace GalleVio
             // folders are kept in the archive.
             foreach (var childPath in paths)
             {
-                string folderName = childPath.Replace(root, "");
+                string folderName = childPath.Replace(root, "").Replace('\\', '/').TrimStart('/');
                 ZipEntry entry = new ZipEntry(folderName.Replace(@"//", @"/") + "/");
                 s.PutNextEntry(entry);
                 CompressDirectory(root, childPath, s, buffer);
@@ -328,11 +328,11 @@ namespace GalleVio
 
                     if (pathName != "")
                     {
-                        // path is reassigned only when this folder does not exist yet. Otherwise
-                        // it keeps the value from an earlier entry.
-                        if (!Directory.Exists(fileDir + "\\" + pathName))    //创建文件夹
+                        // path is set from this entry's folder, which is created when it does
+                        // not exist yet.
+                        path = fileDir + "\\" + pathName;
+                        if (!Directory.Exists(path))    //创建文件夹
                         {
-                            path = fileDir + "\\" + pathName;
                             Directory.CreateDirectory(path);
                         }
                     }
@@ -430,9 +430,9 @@ namespace GalleVio
 
                     if (pathName != "")
                     {
-                        if (!Directory.Exists(fileDir + @"\" + pathName))    //创建文件夹
+                        path = fileDir + @"\" + pathName;
+                        if (!Directory.Exists(path))    //创建文件夹
                         {
-                            path = fileDir + @"\" + pathName;
                             Directory.CreateDirectory(path);
                         }
                     }
