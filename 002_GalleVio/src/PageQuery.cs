@@ -294,7 +294,7 @@ namespace GalleVio
             {
                 strSql = ReadSqlXml("Query", "YSYD_MX");
             }
-            else if (dsName == "dzydfk_info" && have_tooltip)
+            else if (dsName == "dzydfk_info" && !have_tooltip)
             {
                 strSql = ReadSqlXml("Query", "YSYD_DZ");
             }
