@@ -283,7 +283,12 @@ namespace GalleVio
         /// </summary>
         public void ChangeSkin(string skinType)
         {
-            this.GetSkin(skinType);
+            this.Skin = this.GetSkin(skinType);
         }
+
+        /// <summary>
+        /// The images loaded by the latest ChangeSkin call; null when that theme could not be found.
+        /// </summary>
+        public PlatformSkinEntity Skin { get; private set; }
     }
 }

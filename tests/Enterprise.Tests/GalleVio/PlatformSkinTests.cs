@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Enterprise.Tests.GalleVio
 {
-    // PlatformSkin reads .\Skin.xml from the current directory; ChangeSkin keeps nothing of what it read, so only its error path shows.
+    // PlatformSkin reads .\Skin.xml from the current directory; an image it cannot read ends the load early.
     public class PlatformSkinTests
     {
         [Fact]
