@@ -79,8 +79,8 @@ namespace GalleVio
                rk = root.CreateSubKey(subkey);
            }
 
-           // DeleteValue throws when the value is absent, and nothing here catches it.
-           rk.DeleteValue(name);
+           // An absent value is ignored rather than raising an exception.
+           rk.DeleteValue(name, false);
            
            root.Close();
        }
@@ -95,14 +95,16 @@ namespace GalleVio
        {
           
            bool exist = false;
-           // Checking existence can create the subkey.
-           RegistryKey rk = root.OpenSubKey(subkey, true);
+           // Checking existence can create the subkey when the caller has the rights to do so.
+           RegistryKey rk = root.OpenSubKey(subkey);
            if (rk == null)
            {
-               rk = root.CreateSubKey(subkey);
+               try { rk = root.CreateSubKey(subkey); }
+               catch (System.Security.SecurityException) { }
+               catch (System.UnauthorizedAccessException) { }
            }
 
-           object obj = rk.GetValue(name);
+           object obj = rk == null ? null : rk.GetValue(name);
            // Only a null value counts as missing; a stored empty string counts as present.
            if (obj == null)
            {

@@ -23,7 +23,8 @@ namespace Enterprise.Tests.GalleVio
             Assert.True(existed);
             Assert.False(helper.IsRegistryExist(Registry.CurrentUser, subkey, "server"));
             Assert.Equal("", helper.GetRegistryData(Registry.CurrentUser, subkey, "server"));
-            Assert.Throws<ArgumentException>(() => helper.DeleteRegist(Registry.CurrentUser, subkey, "server"));
+            // Deleting the value again, now absent, passes without an exception.
+            helper.DeleteRegist(Registry.CurrentUser, subkey, "server");
             Registry.CurrentUser.DeleteSubKeyTree(@"SOFTWARE\EnterpriseTests");
         }
     }
