@@ -8,7 +8,7 @@ namespace ElraDor.Converters
     {
         #region
 
-        private static BoolToStringConverter _instance;
+        private static BoolToStringConverter _instance = new BoolToStringConverter();
 
         public static BoolToStringConverter Instance
         {
