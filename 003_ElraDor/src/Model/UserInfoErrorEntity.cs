@@ -167,6 +167,11 @@ namespace ElraDor.Model
             {
                 return _dpname;
             }
+            set
+            {
+                _dpname = value;
+                OnPropertyChanged("dpname");
+            }
         }
              
         private bool _rs_date;
@@ -233,6 +238,11 @@ namespace ElraDor.Model
             {
                 return _tel_work;
             }
+            set
+            {
+                _tel_work = value;
+                OnPropertyChanged("tel_work");
+            }
         }
 
         private bool _tel_home;
@@ -241,6 +251,11 @@ namespace ElraDor.Model
             get
             {
                 return _tel_home;
+            }
+            set
+            {
+                _tel_home = value;
+                OnPropertyChanged("tel_home");
             }
         }
 
