@@ -32,8 +32,14 @@ namespace ElraDor.ResourceDic.Behaviors
             if (_dataGridColumns == null)
                 return;
 
-            // Only changes made after assignment are mirrored. Columns already in the collection
-            // when it is set are not copied.
+            // Columns already in the collection when it is set are copied first, then later
+            // changes are mirrored.
+            _definedComboBox.Columns.Clear();
+            foreach (DataGridColumn _existingColumn in _dataGridColumns)
+            {
+                _definedComboBox.Columns.Add(_existingColumn);
+            }
+
             _dataGridColumns.CollectionChanged += (sender, ee) =>
             {
                 NotifyCollectionChangedEventArgs notifyCollectionChangedEventArgs = ee;
