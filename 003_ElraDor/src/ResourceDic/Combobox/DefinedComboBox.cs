@@ -239,6 +239,10 @@ namespace ElraDor.ResourceDic.Combobox
                 // focus went.
                 if (e.NewFocus != null) source = e.NewFocus as DependencyObject;
                 else source = this._dataGrid.InputHitTest(Mouse.GetPosition(this._dataGrid)) as DependencyObject;
+                if (e.NewFocus != null && e.NewFocus.Equals(Application.Current.MainWindow))
+                {
+                    return;
+                }
                 if (source != null)
                 {
                     var headersPresenter =
@@ -311,11 +315,11 @@ namespace ElraDor.ResourceDic.Combobox
         private void UpdateText()
         {
             // With no selected item, Text is left as it is.
-            if (base.DisplayMemberPath != null && base.SelectedItem != null)
+            if (!string.IsNullOrEmpty(base.DisplayMemberPath) && base.SelectedItem != null)
             {
                 this.Text = this.GetDisplayProperty(SelectedItem);
             }
-            else if (base.DisplayMemberPath == null && base.SelectedItem != null)
+            else if (string.IsNullOrEmpty(base.DisplayMemberPath) && base.SelectedItem != null)
             {
                 this.Text = SelectedItem.ToString();
             }
