@@ -263,6 +263,7 @@ namespace ElraDor.ViewModel
                     // unhandled export error does not bring down the process when the task is
                     // finalized.
                     CommonFunctions.WriteExceptionLog(task.Exception, this.GetType().Name);
+                    ExportResult = false;
                 }
 
                 // ShowResultWindow marshals to the UI thread itself, so it is safe to call from
