@@ -647,12 +647,12 @@ namespace TelriRix.ViewModel
                             {
                                 if (flag)
                                 {
-                                    stBuilder += string.Format("((dateTimeFormat.DateTToInt(iif({0},t_ckbgd_list.jydate,1900-01-01))){1}(dateTimeFormat.DateTToInt({2}))) ", CargoColumns.First(c => c.Value.Equals("离境日期")).Key + "<>''", condition.Relation, "'" + EscapeSqlValue(condition.Value) + "'");
+                                    stBuilder += string.Format("{3}((dateTimeFormat.DateTToInt(iif({0},t_ckbgd_list.jydate,1900-01-01))){1}(dateTimeFormat.DateTToInt({2}))){4}", CargoColumns.First(c => c.Value.Equals("离境日期")).Key + "<>''", condition.Relation, "'" + EscapeSqlValue(condition.Value) + "'", condition == param.ConditionList.First() ? "(" : "OR ", condition == param.ConditionList.Last() ? ") AND " : " ");
                                     flag = false;
                                 }
                                 else
                                 {
-                                    stBuilder += string.Format("((dateTimeFormat.DateTToInt(iif({0},t_ckbgd_list.jydate,1900-01-01))){1}(dateTimeFormat.DateTToInt({2}))) ", CargoColumns.First(c => c.Value.Equals("离境日期")).Key + "<>''", condition.Relation, "'" + EscapeSqlValue(condition.Value) + "'");
+                                    stBuilder += string.Format("{3}((dateTimeFormat.DateTToInt(iif({0},t_ckbgd_list.jydate,1900-01-01))){1}(dateTimeFormat.DateTToInt({2}))){4}", CargoColumns.First(c => c.Value.Equals("离境日期")).Key + "<>''", condition.Relation, "'" + EscapeSqlValue(condition.Value) + "'", condition == param.ConditionList.First() ? "(" : "OR ", condition == param.ConditionList.Last() ? ") AND " : " ");
                                 }
                             }
                         }
@@ -667,7 +667,7 @@ namespace TelriRix.ViewModel
                             if (flag)
                             {
                                 flag = false;
-                                stBuilder += string.Format("({0}{1}{2}{3} AND ", CargoColumns.First(c => c.Value.Equals("超期状态")).Key, condition.Relation, condition.Value.Substring(0, condition.Value.Length - 1), condition.Value.Substring(condition.Value.Length - 1, 1));
+                                stBuilder += string.Format("({0}{1}{2}{3}) AND ", CargoColumns.First(c => c.Value.Equals("超期状态")).Key, condition.Relation, condition.Value.Substring(0, condition.Value.Length - 1), condition.Value.Substring(condition.Value.Length - 1, 1));
                             }
                             else
                             {
