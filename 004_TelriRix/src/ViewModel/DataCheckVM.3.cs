@@ -463,9 +463,8 @@ namespace TelriRix.ViewModel
                     }
                     else if (Cbs_cmdy_CD_type.Count() == 0 && Cbs_cmdy_CD_type_.Count() > 0)
                     {
-                        // When there is no "0" row, the first row of the whole filtered set is
-                        // taken. It may carry a RecordType other than "2".
-                        parameterAccrDateModel = parameterAccrDateModel_.FirstOrDefault();
+                        // When there is no "0" row, the first "2" row is taken.
+                        parameterAccrDateModel = Cbs_cmdy_CD_type_.FirstOrDefault();
                     }
                     else if (Cbs_cmdy_CD_type.Count() > 0 && Cbs_cmdy_CD_type_.Count() == 0)
                     {
