@@ -81,8 +81,9 @@ namespace TelriRix.ViewModel
                     BELMETRA_MessageBoxWPF.Show(null, "发现有未处理的商品码或不退税的商品码，请检查处理后重试！", BELMETRA_MessageBoxCaption.Information, BELMETRA_MessageBoxIcon.Error, BELMETRA_MessageBoxButtons.OK);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                BELMETRA_MessageBoxWPF.Show(null, ex.Message, BELMETRA_MessageBoxCaption.Information, BELMETRA_MessageBoxIcon.Error, BELMETRA_MessageBoxButtons.OK);
             }
         }
     }
