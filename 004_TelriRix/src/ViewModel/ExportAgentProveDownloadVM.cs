@@ -284,15 +284,26 @@ namespace TelriRix.ViewModel
             //异步调用业务模块
             Task.Factory.StartNew(() =>
             {
-                // Dates are sent as yyyyMMdd. uuid is written on the worker thread only after the
-                // query returns.
-                customsDiSanFang.DLZM_Query(System.Convert.ToDateTime(_sDateText).ToString("yyyyMMdd"), System.Convert.ToDateTime(_eDateText).ToString("yyyyMMdd"), out uuid);
-                // The interval is sStatusQueryInternal seconds: 60 * 1000 = 60000 ms, repeating
-                // because AutoReset is true. Each tick only calls Refresh.
-                timer = new System.Timers.Timer(sStatusQueryInternal * 1000);
-                timer.Elapsed += new System.Timers.ElapsedEventHandler(TimeQuery);//到达时间的时候执行事件
-                timer.AutoReset = true;//设置是执行一次（false）还是一直执行(true)
-                timer.Enabled = true;//是否执行System.Timers.Timer.Elapsed事件
+                try
+                {
+                    // Dates are sent as yyyyMMdd. uuid is written on the worker thread only after the
+                    // query returns.
+                    customsDiSanFang.DLZM_Query(System.Convert.ToDateTime(_sDateText).ToString("yyyyMMdd"), System.Convert.ToDateTime(_eDateText).ToString("yyyyMMdd"), out uuid);
+                    // The interval is sStatusQueryInternal seconds: 60 * 1000 = 60000 ms, repeating
+                    // because AutoReset is true. Each tick only calls Refresh.
+                    timer = new System.Timers.Timer(sStatusQueryInternal * 1000);
+                    timer.Elapsed += new System.Timers.ElapsedEventHandler(TimeQuery);//到达时间的时候执行事件
+                    timer.AutoReset = true;//设置是执行一次（false）还是一直执行(true)
+                    timer.Enabled = true;//是否执行System.Timers.Timer.Elapsed事件
+                }
+                catch (Exception ex)
+                {
+                    Application.Current.Dispatcher.BeginInvoke(new Action(() =>
+                    {
+                        IsSelectEnable = true;
+                        ZtText = ex.Message;
+                    }));
+                }
             });
             // This is set as soon as the task starts, not when the query finishes.
             fkFlag = 1;
