@@ -264,6 +264,11 @@ namespace TelriRix.ViewModel
                     {
                         IsPrinting = false;
                         ProgressBarVisibility = Visibility.Collapsed;
+                        if (task.IsFaulted)
+                        {
+                            CommonFunctions.WriteExceptionLog(task.Exception.GetBaseException(), "关单助手");
+                            PrintMsg = "打印失败！";
+                        }
                         // IsShowMessageText, set during Print, decides whether the inline message
                         // stays visible after the run.
                         if (IsShowMessageText)
