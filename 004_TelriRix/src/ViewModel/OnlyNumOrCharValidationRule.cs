@@ -41,8 +41,8 @@ namespace TelriRix.ViewModel
             {
                 return new ValidationResult(false, "请输入克重");
             }
-            // Same pattern, so "free" and "80" pass, while "1.5" fails on the dot.
-            Regex reg = new Regex(@"^[a-zA-Z0-9]+$");
+            // Only the word free or digits, so "free" and "80" pass, while "1.5" fails on the dot.
+            Regex reg = new Regex(@"^(free|[0-9]+)$", RegexOptions.IgnoreCase);
             if (!(reg.IsMatch(value as string)))
             {
                 return new ValidationResult(false, "克重只能是free或者是数字");
