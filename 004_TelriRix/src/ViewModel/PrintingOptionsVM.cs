@@ -468,7 +468,12 @@ namespace TelriRix.ViewModel
 
                         // An empty result and the exact text "打印成功" both count as success. Any
                         // other text is shown to the user as the failure reason.
-                        if (!string.IsNullOrEmpty(mess) && !mess.Equals("打印成功"))
+                        if (task.IsFaulted)
+                        {
+                            CommonFunctions.WriteExceptionLog(task.Exception, "关单助手");
+                            BELMETRA_MessageBoxWPF.Show(thiswin, "打印失败！");
+                        }
+                        else if (!string.IsNullOrEmpty(mess) && !mess.Equals("打印成功"))
                         {
                             BELMETRA_MessageBoxWPF.Show(thiswin, mess);
                         }
