@@ -9,6 +9,8 @@ namespace SeldaLix
 
         private readonly ManualResetEvent _mTimeoutObject;
         private bool _mBoTimeout;
+        private readonly object _mCallLock = new object();
+        private object _mCurrentCall;
         GxRzOcxLib.GxRzOcx ocx = new GxRzOcxLib.GxRzOcx();
         private uint result;
         public DoHandler Do;
@@ -35,10 +37,15 @@ namespace SeldaLix
             }
             // Reset before starting the call so that only the callback's Set can end the wait
             // early.
-            _mTimeoutObject.Reset();
-            _mBoTimeout = true;
+            object call = new object();
+            lock (_mCallLock)
+            {
+                _mCurrentCall = call;
+                _mTimeoutObject.Reset();
+                _mBoTimeout = true;
+            }
 
-            Do.BeginInvoke(res, new AsyncCallback(DoAsyncCallBack), null);
+            Do.BeginInvoke(res, new AsyncCallback(DoAsyncCallBack), call);
 
             if (!_mTimeoutObject.WaitOne(timeSpan, false))
             {
@@ -51,19 +58,31 @@ namespace SeldaLix
 
         private void DoAsyncCallBack(IAsyncResult result)
         {
+            uint value = 0;
+            bool failed = false;
             try
             {
-                this.result = Do.EndInvoke(result);
-                _mBoTimeout = false;
+                value = Do.EndInvoke(result);
             }
             catch (Exception)
             {
-                _mBoTimeout = true;
+                failed = true;
             }
             finally
             {
                 // Set in finally so the waiting caller wakes even when Do throws.
-                _mTimeoutObject.Set();
+                lock (_mCallLock)
+                {
+                    if (ReferenceEquals(result.AsyncState, _mCurrentCall))
+                    {
+                        if (!failed)
+                        {
+                            this.result = value;
+                        }
+                        _mBoTimeout = failed;
+                        _mTimeoutObject.Set();
+                    }
+                }
             }
         }
 

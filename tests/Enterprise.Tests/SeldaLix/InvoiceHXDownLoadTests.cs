@@ -19,6 +19,11 @@ namespace Enterprise.Tests.SeldaLix
             hx.Do = res => { Thread.Sleep(2000); return 1; };
             Assert.True(hx.DoWithTimeout(TimeSpan.FromMilliseconds(20), "r"));
 
+            // The late end of a call that timed out does not end the next call's wait.
+            hx.Do = res => { Thread.Sleep(res == "slow" ? 3000 : 300); return 1; };
+            Assert.True(hx.DoWithTimeout(TimeSpan.FromMilliseconds(20), "r"));
+            Assert.True(hx.DoWithTimeout(TimeSpan.FromSeconds(1), "slow"));
+
             hx.Do = res => { throw new InvalidOperationException(res); };
             Assert.True(hx.DoWithTimeout(TimeSpan.FromSeconds(5), "r"));
         }
