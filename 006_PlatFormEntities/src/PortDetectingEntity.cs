@@ -17,6 +17,7 @@ namespace PlatFormEntities
             set { portFunction = value; }
         }
         public string Address{
+            get { return address; }
             set { address = value; }
         }
         public int Port{
