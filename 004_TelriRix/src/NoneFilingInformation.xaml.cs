@@ -25,7 +25,7 @@ namespace TelriRix
             LbView.Visibility = Visibility.Visible;
             LbView.Content = (warningNo == 1 ? "报关单重复" : "该所属期、批次存在未完成审核的无信息") + "，是否继续转无信息备案？";
             btnOk.Command = vm.QrCancelCommand;
-            btnCancel.Command = vm.QrCommand;
+            btnCancel.Command = vm.BackCommand;
         }
 
         

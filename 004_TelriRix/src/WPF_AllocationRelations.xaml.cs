@@ -17,7 +17,7 @@ namespace TelriRix
         }
 
         //마침 버튼
-        private void BtnCancel_Click(object sender, RoutedEventArgs e)
+        private void BtnClose_Click(object sender, RoutedEventArgs e)
         {
             // The flyout's Close button calls this handler in the XAML. The flyout opens after OK has
             // queued the write, so DialogResult true closes the window and tells the caller to refresh.

@@ -361,12 +361,12 @@ namespace TelriRix.ViewModel
                 WuxxBAVisibily = System.Windows.Visibility.Collapsed;
             }
 
-            this.itemDate.RemoveClick += ItemDateOnRemoveClick;
-            this.itemSbState.RemoveClick += ItemDateOnRemoveClick;
-            this.itemState.RemoveClick += ItemDateOnRemoveClick;
-            this.itemType.RemoveClick += ItemDateOnRemoveClick;
-            this.itemCmb.RemoveClick += ItemDateOnRemoveClick;
-            this.itemBgdNo.RemoveClick += ItemDateOnRemoveClick;
+            this.itemDate.RemoveClick += FilterItemOnRemoveClick;
+            this.itemSbState.RemoveClick += FilterItemOnRemoveClick;
+            this.itemState.RemoveClick += FilterItemOnRemoveClick;
+            this.itemType.RemoveClick += FilterItemOnRemoveClick;
+            this.itemCmb.RemoveClick += FilterItemOnRemoveClick;
+            this.itemBgdNo.RemoveClick += FilterItemOnRemoveClick;
             this.itemType.ShowText = "逾期类型：即将超期";
             if (!ListBoxItems.Contains(this.itemType))
             {
@@ -500,7 +500,7 @@ namespace TelriRix.ViewModel
             }
         }
 
-        private void ItemDateOnRemoveClick(object sender, EventArgs eventArgs, ListBoxItemClickWPF listBoxItemClickWPF)
+        private void FilterItemOnRemoveClick(object sender, EventArgs eventArgs, ListBoxItemClickWPF listBoxItemClickWPF)
         {
             ListBoxItems.Remove(listBoxItemClickWPF);
             this.EmptyFilterVisibility = ListBoxItems.Any() ? System.Windows.Visibility.Visible : System.Windows.Visibility.Hidden;
@@ -825,8 +825,7 @@ namespace TelriRix.ViewModel
 
                             #region MyRegion
                             DataTable entityDictionary = new DataTable();
-                            var ccal = CargoColumns;
-                            foreach (var item in ccal)
+                            foreach (var item in CargoColumns)
                             {
                                 entityDictionary.Columns.Add(
                                     new DataColumn
@@ -858,13 +857,13 @@ namespace TelriRix.ViewModel
         {
             get
             {
-                return new RelayCommand<ExCommandParameter>(This =>
+                return new RelayCommand<ExCommandParameter>(parameter =>
                 {
                     try
                     {
-                        if (((ListBox)This.Parameter).SelectedItem != null)
+                        if (((ListBox)parameter.Parameter).SelectedItem != null)
                         {
-                            TextBlock text = ((ListBoxItem)((ListBox)This.Parameter).SelectedItem).Content as TextBlock;
+                            TextBlock text = ((ListBoxItem)((ListBox)parameter.Parameter).SelectedItem).Content as TextBlock;
                             if (",即将超期,已超期,".Contains(text.Text))
                             {
                                 itemType.ShowText = "逾期类型：" + text.Text;
@@ -958,7 +957,7 @@ namespace TelriRix.ViewModel
         {
             foreach (var box in listBoxItems)
             {
-                box.RemoveClick += ItemDateOnRemoveClick;
+                box.RemoveClick += FilterItemOnRemoveClick;
                 ListBoxItems.Add(box);
             }
             this.EmptyFilterVisibility = ListBoxItems.Any() ? Visibility.Visible : Visibility.Hidden;
@@ -969,10 +968,10 @@ namespace TelriRix.ViewModel
         {
             get
             {
-                return new RelayCommand<ExCommandParameter>(This =>
+                return new RelayCommand<ExCommandParameter>(parameter =>
                 {
                     string[] removeCol = new string[] { "tdname", "bjmm_note", "dbfname" };
-                    var eventArgs = This.EventArgs as DataGridSortingEventArgs;
+                    var eventArgs = parameter.EventArgs as DataGridSortingEventArgs;
                     if (removeCol.Contains(eventArgs.Column.SortMemberPath))
                     {
                         eventArgs.Handled = true;
@@ -1132,7 +1131,7 @@ namespace TelriRix.ViewModel
             {
                 if (_btnBgdQuery == null)
                 {
-                    return _btnBgdQuery = new RelayCommand<ExCommandParameter>(This =>
+                    return _btnBgdQuery = new RelayCommand<ExCommandParameter>(parameter =>
                     {
                         try
                         {

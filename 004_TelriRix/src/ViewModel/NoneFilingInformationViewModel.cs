@@ -96,14 +96,14 @@ namespace TelriRix.ViewModel
             }
         }
 
-        private string _dataGridOneItemsSource = "";
-        public string DataGridOneItemsSource
+        private string _hintText = "";
+        public string HintText
         {
-            get { return _dataGridOneItemsSource; }
+            get { return _hintText; }
             private set
             {
-                _dataGridOneItemsSource = value;
-                OnPropertyChanged("DataGridOneItemsSource");
+                _hintText = value;
+                OnPropertyChanged("HintText");
             }
         }
         public ICommand OKCommand
@@ -168,8 +168,7 @@ namespace TelriRix.ViewModel
                 return new RelayCommand<Window>(QrCancelExecute);
             }
         }
-        //BackCommand
-        public ICommand QrCommand
+        public ICommand BackCommand
         {
             get
             {
@@ -214,7 +213,7 @@ namespace TelriRix.ViewModel
                 Is_ShPass = checkSbInfoCount("t_wuxx_info", Sb_ym, true, Sb_pc) > 0;
                 if (Is_ShPass)
                 {
-                    DataGridOneItemsSource = "该所属期、批次已审核通过，请更改所属期或批次重新备案。";
+                    HintText = "该所属期、批次已审核通过，请更改所属期或批次重新备案。";
                     return;
                 }
                 // A pending batch is reported ahead of duplicates, and only one warning is shown.
@@ -304,9 +303,9 @@ namespace TelriRix.ViewModel
             // at Count.
             if (selectedDC.Count > 0)
             {
-                foreach (var KeyValuePair in selectedDC)
+                foreach (var pair in selectedDC)
                 {
-                    SelectBgdList.Add(KeyValuePair.Value);
+                    SelectBgdList.Add(pair.Value);
                 }
             }
         }
