@@ -31,7 +31,7 @@ namespace TelriRix.ViewModel
             if (GdDownloadLogItems.Count > 0)
             {
                 // This is a relative path, so it resolves against the process's current directory.
-                ReadLog(@"CustomsDeclarationLog\Log\"+ GdDownloadLogItems[0].DUrl);
+                ReadLog(LogDirectory + GdDownloadLogItems[0].DUrl);
             }
         }
 
@@ -60,8 +60,7 @@ namespace TelriRix.ViewModel
                 // The as cast yields null for a missing or non-log parameter, so such clicks do
                 // nothing.
                 if (entity == null) return;
-                GdDownloadLogItem model = entity;
-                ReadLog(@"CustomsDeclarationLog\Log\" + model.DUrl);
+                ReadLog(LogDirectory + entity.DUrl);
             }
             catch (System.Exception ex)
             {

@@ -112,7 +112,6 @@ namespace TelriRix.ViewModel
         }
         public string DownLoadFK(string fkxxstr, string filename)
         {
-            string strReturn = string.Empty;
             string gpcode = "<GP_CODE>";
             // The key is the first 25 of the 32 uppercase hex digits of the MD5 hash of the UTF-8
             // bytes, so the decryptor must use the same 25-character string.
@@ -128,7 +127,7 @@ namespace TelriRix.ViewModel
             Fk_Decrypt_EntAgencyData(fkxxstr, key, filename);
 
 
-            return strReturn;
+            return string.Empty;
         }
 
         /// <summary>
@@ -153,8 +152,7 @@ namespace TelriRix.ViewModel
 
             // result is passed through from the helper, so callers should check it along with the
             // returned file list.
-            var list = DeclarationSystemHelper.DeclarationSystemHelper.Fk_compressFile_Dec(srcPath, tarPath, key, out result);
-            return list;
+            return DeclarationSystemHelper.DeclarationSystemHelper.Fk_compressFile_Dec(srcPath, tarPath, key, out result);
         }
 
         /// <summary>
@@ -165,15 +163,12 @@ namespace TelriRix.ViewModel
         /// <param name="hide">文件夹是否隐藏</param>
         public string Create_folder(string path, string name, bool hide)
         {
-            var folder = DeclarationSystemHelper.DeclarationSystemHelper.CreateFolder(path, name, hide);
-            return folder;
+            return DeclarationSystemHelper.DeclarationSystemHelper.CreateFolder(path, name, hide);
         }
 
         public string Update_vfp(DataTable dt, string TabName, List<string> list, ref bool bTran)
         {
-            var result = DeclarationSystemHelper.DeclarationSystemHelper.Update_vfp(dt, TabName, list, ref bTran);
-
-            return result;
+            return DeclarationSystemHelper.DeclarationSystemHelper.Update_vfp(dt, TabName, list, ref bTran);
         }
 
 

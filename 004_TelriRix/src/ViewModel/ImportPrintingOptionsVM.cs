@@ -201,13 +201,11 @@ namespace TelriRix.ViewModel
             _parameterList.Add(new ReportParameter("BgdNo", Bgd_no, false));//打印关单编号
             if (BgdNoChecked)
             {
-                ReportParameter rp1 = new ReportParameter("IsChecked", "true", false);//是否关单打印
-                _parameterList.Add(rp1);
+                _parameterList.Add(new ReportParameter("IsChecked", "true", false));//是否关单打印
             }
             else 
             {
-                ReportParameter rp2 = new ReportParameter("IsChecked", "false", false);//是否关单打印
-                _parameterList.Add(rp2);
+                _parameterList.Add(new ReportParameter("IsChecked", "false", false));//是否关单打印
             }
 
 

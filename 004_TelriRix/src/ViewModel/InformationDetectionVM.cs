@@ -136,11 +136,11 @@ namespace TelriRix.ViewModel
                     // Numbers are zero-padded to the digit count of the total, but never fewer
                     // than two digits: 7 rows give "01" to "07", 150 rows give "001" to "150".
                     int no = 0;
-                    tempCollection.ToList().ForEach((Action<BgdInfoDetectEntity>)(item =>
+                    tempCollection.ToList().ForEach(item =>
                     {
                         no++;
                         item.no = no.ToString().PadLeft(padLeftLength, '0');
-                    }));
+                    });
 
 
                     //数据验证并处理（ui显示）

@@ -324,7 +324,6 @@ namespace TelriRix.ViewModel
 
         private string printFromShow()
         {
-            string mess = "";
             // 按申报年月（所属期）、批次或离境日期取报关单，按发票编号或离境日期排序，每项生成报关单号条码
             list = customerDeclarationQuery.GetExportDataPrint(IsCheckedLjdate, Sbym, Sbpc, Lj_Date_Start, Lj_Date_End, BgdNoChecked);
             list = (IsCheckedInvNo ? list.OrderBy(invNoSortKeyGenerator) : list.OrderBy(ljSortKeyGenerator)).ToList();
@@ -332,7 +331,7 @@ namespace TelriRix.ViewModel
             {
                 GeneratedBarCode(item);
             }
-            return mess;
+            return "";
         }
 
         /// <summary>
