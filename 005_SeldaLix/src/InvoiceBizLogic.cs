@@ -122,8 +122,7 @@ namespace SeldaLix
                                 }
                                 continue;
                             }
-                            object v = p.GetValue(list[i], null);
-                            dr[p.Name] = v;
+                            dr[p.Name] = p.GetValue(list[i], null);
                         }
 
 
@@ -155,8 +154,8 @@ namespace SeldaLix
             // 写日志结束
             // 调用函数开始
 
-            EVBEVELLogic evbevelSelect = new EVBEVELLogic();
-            evbevelSelect.EvbevelDbo_f_fp_query(fkCPCODE, fk_kp_date_b, fk_kp_date_e);
+            EVBEVELLogic evbevelLogic = new EVBEVELLogic();
+            evbevelLogic.EvbevelDbo_f_fp_query(fkCPCODE, fk_kp_date_b, fk_kp_date_e);
             // 调用函数结束
         }
         #endregion
@@ -174,8 +173,8 @@ namespace SeldaLix
 
             // 调用函数开始
             string strReturn = "";
-            EVBEVELLogic evbevelSelect = new EVBEVELLogic();
-            strReturn = evbevelSelect.EvbevelDbo_f_YSB_Down(fkCPCODE, out fkxx, out zt);
+            EVBEVELLogic evbevelLogic = new EVBEVELLogic();
+            strReturn = evbevelLogic.EvbevelDbo_f_YSB_Down(fkCPCODE, out fkxx, out zt);
             // 调用函数结束
             return strReturn;
         }
@@ -185,13 +184,13 @@ namespace SeldaLix
         /// <summary>
         /// 压缩文件
         /// </summary>
-        /// <param name="strFile">被压缩的文件</param>
+        /// <param name="strDirectory">被压缩的文件夹</param>
         /// <param name="strZip">压缩之后文件存放地址</param>
         /// <param name="type">设置打压方式</param>
-        public void ZipFile(string strFile, string strZip, bool type = false)
+        public void ZipFile(string strDirectory, string strZip, bool type = false)
         {
-            GalleVio.FolderZip o = new GalleVio.FolderZip();
-            o.ZipFileDirQuickly(strFile, strZip, type);
+            GalleVio.FolderZip folderZip = new GalleVio.FolderZip();
+            folderZip.ZipFileDirQuickly(strDirectory, strZip, type);
         }
         #endregion
 
@@ -205,8 +204,8 @@ namespace SeldaLix
         /// <param name="fk_kp_date_e"></param>
         private void RZFP_UP(string cpcode, string fkCPCODE, string fk_kp_date_b, string fk_kp_date_e)
         {
-            EVBEVELLogic evbevelSelect = new EVBEVELLogic();
-            evbevelSelect.EvbevelDbo_f_RZFP_UP(cpcode, fkCPCODE, fk_kp_date_b, fk_kp_date_e);
+            EVBEVELLogic evbevelLogic = new EVBEVELLogic();
+            evbevelLogic.EvbevelDbo_f_RZFP_UP(cpcode, fkCPCODE, fk_kp_date_b, fk_kp_date_e);
         }
 
         /// <summary>
@@ -223,8 +222,8 @@ namespace SeldaLix
             oLogEntryShowInfo.Write("参数：" + this.GetType().ToString().Split('.')[1] + "," + methodBase.Name + "," + "('" + cpcode + "','" + fkCPCODE + "')");
 
             // 调用函数开始
-            EVBEVELLogic evbevelSelect = new EVBEVELLogic();
-            return evbevelSelect.EvbevelDbo_f_RZFP_SEL(cpcode, fkCPCODE);
+            EVBEVELLogic evbevelLogic = new EVBEVELLogic();
+            return evbevelLogic.EvbevelDbo_f_RZFP_SEL(cpcode, fkCPCODE);
             // 调用函数结束
         }
 
@@ -242,8 +241,8 @@ namespace SeldaLix
             oLogEntryShowInfo.Write("参数：" + this.GetType().ToString().Split('.')[1] + "," + methodBase.Name + "," + "('" + cpcode + "','" + fkCPCODE + "')");
 
             // 调用函数开始
-            EVBEVELLogic evbevelSelect = new EVBEVELLogic();
-            return evbevelSelect.EvbevelDbo_f_RZFP_DOWN(cpcode, fkCPCODE);
+            EVBEVELLogic evbevelLogic = new EVBEVELLogic();
+            return evbevelLogic.EvbevelDbo_f_RZFP_DOWN(cpcode, fkCPCODE);
             // 调用函数结束
         }
         #endregion
@@ -259,8 +258,8 @@ namespace SeldaLix
             oLogEntryShowInfo.Write("参数：" + this.GetType().ToString().Split('.')[1] + "," + methodBase.Name + "," + "('" + Cpcode + "','" + start_date + "','" + end_date + "')");
 
             // 调用函数开始
-            EVBEVELLogic evbevelSelect = new EVBEVELLogic();
-            evbevelSelect.EvbevelDbo_f_xfsfp_UP(Cpcode, start_date, end_date, out uuid);
+            EVBEVELLogic evbevelLogic = new EVBEVELLogic();
+            evbevelLogic.EvbevelDbo_f_xfsfp_UP(Cpcode, start_date, end_date, out uuid);
             // 调用函数结束
         }
 
@@ -272,8 +271,8 @@ namespace SeldaLix
             oLogEntryShowInfo.Write("参数：" + this.GetType().ToString().Split('.')[1] + "," + methodBase.Name + "," + "('" + uuid + "')");
 
             // 调用函数开始
-            EVBEVELLogic evbevelSelect = new EVBEVELLogic();
-            return evbevelSelect.EvbevelDbo_f_xfsfp_XZ(uuid);
+            EVBEVELLogic evbevelLogic = new EVBEVELLogic();
+            return evbevelLogic.EvbevelDbo_f_xfsfp_XZ(uuid);
             // 调用函数结束
         }
 
@@ -438,13 +437,13 @@ namespace SeldaLix
                 // Deletes the whole tempDzfp tree, including the file folder made at the start, on
                 // every exit path. DzXmlToList shares this folder, so the two parsers must not
                 // overlap.
-                string _createAssFile = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "tempDzfp");
+                string tempDzfpFolder = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "tempDzfp");
                 //如果该目录存在则删除
-                if (Directory.Exists(_createAssFile))
+                if (Directory.Exists(tempDzfpFolder))
                 {
                     try
                     {
-                        Directory.Delete(_createAssFile, true);
+                        Directory.Delete(tempDzfpFolder, true);
                     }
                     catch (Exception e)
                     {
@@ -467,8 +466,8 @@ namespace SeldaLix
             oLogEntryShowInfo.Write("参数：" + this.GetType().ToString().Split('.')[1] + "," + methodBase.Name + "," + "('" + list.Count + "')");
 
             // 调用函数开始
-            EVBEVELLogic evbevelSelect = new EVBEVELLogic();
-            return evbevelSelect.EvbevelDbo_f_fpExist_query(list);
+            EVBEVELLogic evbevelLogic = new EVBEVELLogic();
+            return evbevelLogic.EvbevelDbo_f_fpExist_query(list);
             // 调用函数结束
         }
         #endregion
@@ -483,8 +482,8 @@ namespace SeldaLix
             oLogEntryShowInfo.Write("参数：" + this.GetType().ToString().Split('.')[1] + "," + methodBase.Name + "," + "('" + start_date + "','" + end_date + "','" + fp_no + "')");
 
             // 调用函数开始
-            EVBEVELLogic evbevelSelect = new EVBEVELLogic();
-            evbevelSelect.EvbevelDbo_f_fpgxcx_UP(start_date, end_date, fp_no, out uuid);
+            EVBEVELLogic evbevelLogic = new EVBEVELLogic();
+            evbevelLogic.EvbevelDbo_f_fpgxcx_UP(start_date, end_date, fp_no, out uuid);
             // 调用函数结束
         }
 
@@ -496,8 +495,8 @@ namespace SeldaLix
             oLogEntryShowInfo.Write("参数：" + this.GetType().ToString().Split('.')[1] + "," + methodBase.Name + "," + "('" + uuid + "')");
 
             // 调用函数开始
-            EVBEVELLogic evbevelSelect = new EVBEVELLogic();
-            return evbevelSelect.EvbevelDbo_f_fpgxcx_XZ(uuid);
+            EVBEVELLogic evbevelLogic = new EVBEVELLogic();
+            return evbevelLogic.EvbevelDbo_f_fpgxcx_XZ(uuid);
             // 调用函数结束
         }
 
@@ -519,8 +518,8 @@ namespace SeldaLix
             oLogEntryShowInfo.Write("参数：" + this.GetType().ToString().Split('.')[1] + "," + methodBase.Name + "," + "('" + path + "','" + name + "','" + hide + "')");
 
             // 调用函数开始
-            InvoiceDataLogic ysbLogic = new InvoiceDataLogic();
-            return ysbLogic.Create_folder(path, name, hide);
+            InvoiceDataLogic invoiceDataLogic = new InvoiceDataLogic();
+            return invoiceDataLogic.Create_folder(path, name, hide);
             // 调用函数结束
         }
         #endregion
@@ -744,13 +743,13 @@ namespace SeldaLix
                 // Deletes the whole tempDzfp tree, including the file folder made at the start, on
                 // success, failure and early return alike. xfsDzXmlToList uses and deletes the
                 // same folder, so the two parsers must not run at the same time.
-                string _createAssFile = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "tempDzfp");
+                string tempDzfpFolder = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "tempDzfp");
                 //如果该目录存在则删除
-                if (Directory.Exists(_createAssFile))
+                if (Directory.Exists(tempDzfpFolder))
                 {
                     try
                     {
-                        Directory.Delete(_createAssFile, true);
+                        Directory.Delete(tempDzfpFolder, true);
                     }
                     catch (Exception e)
                     {

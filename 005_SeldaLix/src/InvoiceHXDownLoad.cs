@@ -56,13 +56,13 @@ namespace SeldaLix
         }
 
 
-        private void DoAsyncCallBack(IAsyncResult result)
+        private void DoAsyncCallBack(IAsyncResult asyncResult)
         {
             uint value = 0;
             bool failed = false;
             try
             {
-                value = Do.EndInvoke(result);
+                value = Do.EndInvoke(asyncResult);
             }
             catch (Exception)
             {
@@ -73,7 +73,7 @@ namespace SeldaLix
                 // Set in finally so the waiting caller wakes even when Do throws.
                 lock (_mCallLock)
                 {
-                    if (ReferenceEquals(result.AsyncState, _mCurrentCall))
+                    if (ReferenceEquals(asyncResult.AsyncState, _mCurrentCall))
                     {
                         if (!failed)
                         {
