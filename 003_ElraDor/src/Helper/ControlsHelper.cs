@@ -17,25 +17,24 @@ namespace ElraDor.Helper
         {
             // Subtracting the offset can go negative, so clamp at 0: width 100 with offset 120
             // gives 0, not -20.
-            double num1 = Math.Max((double)0.0, (double)(size.Width - offset.Width));
-            double num2 = Math.Max((double)0.0, (double)(size.Height - offset.Height));
-            UIElement element2 = element;
-            var ctrl = element2 as Control;
+            double maxWidth = Math.Max(0.0, size.Width - offset.Width);
+            double maxHeight = Math.Max(0.0, size.Height - offset.Height);
+            var ctrl = element as Control;
             if (ctrl != null)
             {
                 // For a Control the limit is its MaxWidth/MaxHeight. These default to infinity, so
                 // Min leaves the parent-minus-offset value unchanged unless a maximum is set.
-                num1 = Math.Min(num1, ctrl.MaxWidth);
-                num2 = Math.Min(num2, ctrl.MaxHeight);
+                maxWidth = Math.Min(maxWidth, ctrl.MaxWidth);
+                maxHeight = Math.Min(maxHeight, ctrl.MaxHeight);
             }
-            else if (!(element2 is Image))
+            else if (!(element is Image))
             {
                 // Other non-Image elements are capped by their current rendered size. An Image
                 // keeps only the parent-minus-offset limit.
-                num1 = Math.Min(num1, element2.RenderSize.Width);
-                num2 = Math.Min(num2, element2.RenderSize.Height);
+                maxWidth = Math.Min(maxWidth, element.RenderSize.Width);
+                maxHeight = Math.Min(maxHeight, element.RenderSize.Height);
             }
-            return new Size(num1, num2);
+            return new Size(maxWidth, maxHeight);
         }
 
         /// <summary>

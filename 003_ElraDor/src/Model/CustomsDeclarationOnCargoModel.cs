@@ -64,15 +64,15 @@ namespace ElraDor.Model
         private string _note;
         private string _flag;
         private string _goWhere;
-        private string _lookWhich;
+        private string _transportMode;
         private string _dept;
         private string _enterpriseNo;
-        private string _fillCov;
+        private string _declarationNo;
         private string _headName;
         private string _currencyCode;
         private string _freight;
         private string _totalfob;
-        private string _whichOfTheCabinetsDateTime;
+        private string _declareDateTime;
 
         /// <summary>
         /// Settable properties store the value and then raise OnPropertyChanged with the property's
@@ -210,13 +210,13 @@ namespace ElraDor.Model
 
         public string GoWhere{get { return _goWhere; }set { _goWhere = value; OnPropertyChanged("GoWhere"); }}
 
-        public string LookWhich{get { return _lookWhich; }set { _lookWhich = value; OnPropertyChanged("LookWhich"); }}
+        public string TransportMode{get { return _transportMode; }set { _transportMode = value; OnPropertyChanged("TransportMode"); }}
 
         public string Dept{get { return _dept; }set { _dept = value; OnPropertyChanged("Dept"); }}
 
         public string EnterpriseNo{get { return _enterpriseNo; }set { _enterpriseNo = value; OnPropertyChanged("EnterpriseNo"); }}
 
-        public string FillCov{get { return _fillCov; }set { _fillCov = value; OnPropertyChanged("FillCov"); }}
+        public string DeclarationNo{get { return _declarationNo; }set { _declarationNo = value; OnPropertyChanged("DeclarationNo"); }}
 
         public string HeadName{get { return _headName; }set { _headName = value; OnPropertyChanged("HeadName"); }}
 
@@ -226,7 +226,7 @@ namespace ElraDor.Model
 
         public string Totalfob{get { return _totalfob; }set { _totalfob = value; OnPropertyChanged("Totalfob"); }}
 
-        public string WhichOfTheCabinetsDateTime{get { return _whichOfTheCabinetsDateTime; }set { _whichOfTheCabinetsDateTime = value; OnPropertyChanged("WhichOfTheCabinetsDateTime"); }}
+        public string DeclareDateTime{get { return _declareDateTime; }set { _declareDateTime = value; OnPropertyChanged("DeclareDateTime"); }}
 
     }
 }

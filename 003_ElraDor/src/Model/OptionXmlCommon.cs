@@ -93,9 +93,9 @@ namespace ElraDor.Model
                     XmlElement forwardGoodsEleemnt = (XmlElement)xnl.SelectSingleNode("Options/ForwardGoods");
                     if (forwardGoodsEleemnt == null)
                     {
-                        XmlElement forwardEleemnt = (XmlElement)xnl.SelectSingleNode("Options");
+                        XmlElement options = (XmlElement)xnl.SelectSingleNode("Options");
                         forwardGoodsEleemnt = xmlDoc.CreateElement("ForwardGoods");
-                        forwardEleemnt.AppendChild(forwardGoodsEleemnt);
+                        options.AppendChild(forwardGoodsEleemnt);
                     }
 
                     forwardGoodsEleemnt.SetAttribute("value", obj[3].ToString());
@@ -103,54 +103,54 @@ namespace ElraDor.Model
                     XmlElement xeBook = (XmlElement)xnl.SelectSingleNode("Options/EBook");
                     if (xeBook == null)
                     {
-                        XmlElement Ebook = (XmlElement)xnl.SelectSingleNode("Options");
+                        XmlElement options = (XmlElement)xnl.SelectSingleNode("Options");
                         xeBook = xmlDoc.CreateElement("EBook");
-                        Ebook.AppendChild(xeBook);
+                        options.AppendChild(xeBook);
                     }
                     xeBook.SetAttribute("value", obj[4].ToString());
 
                     XmlElement xeMailRemind = (XmlElement)xnl.SelectSingleNode("Options/MailRemind");
                     if (xeMailRemind== null)
                     {
-                        XmlElement Mailremind = (XmlElement)xnl.SelectSingleNode("Options");
+                        XmlElement options = (XmlElement)xnl.SelectSingleNode("Options");
                         xeMailRemind = xmlDoc.CreateElement("MailRemind");
-                        Mailremind.AppendChild(xeMailRemind);
+                        options.AppendChild(xeMailRemind);
                     }
                     xeMailRemind.SetAttribute("value", obj[5].ToString());
 
                     XmlElement xePrintAfterCheck = (XmlElement)xnl.SelectSingleNode("Options/PrintAfterCheck");
                     if (xePrintAfterCheck == null)
                     {
-                        XmlElement PrintAfterCheck = (XmlElement)xnl.SelectSingleNode("Options");
+                        XmlElement options = (XmlElement)xnl.SelectSingleNode("Options");
                         xePrintAfterCheck = xmlDoc.CreateElement("PrintAfterCheck");
-                        PrintAfterCheck.AppendChild(xePrintAfterCheck);
+                        options.AppendChild(xePrintAfterCheck);
                     }
                     xePrintAfterCheck.SetAttribute("value", obj[6].ToString());
 
                     XmlElement xeRemPerformanceBond = (XmlElement)xnl.SelectSingleNode("Options/RemPerformanceBond");
                     if (xeRemPerformanceBond == null)
                     {
-                        XmlElement RemPerformanceBond = (XmlElement)xnl.SelectSingleNode("Options");
+                        XmlElement options = (XmlElement)xnl.SelectSingleNode("Options");
                         xeRemPerformanceBond = xmlDoc.CreateElement("RemPerformanceBond");
-                        RemPerformanceBond.AppendChild(xeRemPerformanceBond);
+                        options.AppendChild(xeRemPerformanceBond);
                     }
                     xeRemPerformanceBond.SetAttribute("value", obj[7].ToString());
 
                     XmlElement xeTipsDisLockEdition = (XmlElement)xnl.SelectSingleNode("Options/TipsDisLockEdition");
                     if (xeTipsDisLockEdition == null)
                     {
-                        XmlElement TipsDisLockEdition = (XmlElement)xnl.SelectSingleNode("Options");
+                        XmlElement options = (XmlElement)xnl.SelectSingleNode("Options");
                         xeTipsDisLockEdition = xmlDoc.CreateElement("TipsDisLockEdition");
-                        TipsDisLockEdition.AppendChild(xeTipsDisLockEdition);
+                        options.AppendChild(xeTipsDisLockEdition);
                     }
                     xeTipsDisLockEdition.SetAttribute("value", obj[8].ToString());
 
                     XmlElement xePaperDocPrintFont = (XmlElement)xnl.SelectSingleNode("Options/PaperDocPrintFont");
                     if (xePaperDocPrintFont== null)
                     {
-                        XmlElement PaperDocPrintFont = (XmlElement)xnl.SelectSingleNode("Options");
+                        XmlElement options = (XmlElement)xnl.SelectSingleNode("Options");
                         xePaperDocPrintFont = xmlDoc.CreateElement("PaperDocPrintFont");
-                        PaperDocPrintFont.AppendChild(xePaperDocPrintFont);
+                        options.AppendChild(xePaperDocPrintFont);
                     }
                     xePaperDocPrintFont.InnerText = (string)obj[9];
 
@@ -329,8 +329,7 @@ namespace ElraDor.Model
             XmlNode xn = xnl.SelectSingleNode("Options/Option/OpToolbarView");
             // Convert.ToBoolean accepts only "True"/"False" in any case. Any other text throws
             // FormatException, and a missing attribute throws NullReferenceException.
-            bool state = Convert.ToBoolean(xn.Attributes["AssociationNoOrderByWays"].Value.ToString());
-            return state;
+            return Convert.ToBoolean(xn.Attributes["AssociationNoOrderByWays"].Value);
         }
 
         /// <summary>
@@ -355,7 +354,7 @@ namespace ElraDor.Model
             {
                 // New path elements are created under LoginDataNode, which must exist in that
                 // case. The method returns true or throws. It never returns false.
-                XmlElement XEGlobalViewParameter = (XmlElement)xnl.SelectSingleNode("LoginDataNode");
+                XmlElement loginDataNode = (XmlElement)xnl.SelectSingleNode("LoginDataNode");
                 if (isMDT)
                 {
                     curElement = xmlDoc.CreateElement("YCSBGRFKPath");
@@ -364,7 +363,7 @@ namespace ElraDor.Model
                 {
                     curElement = xmlDoc.CreateElement("YCSBKJFKPath");
                 }
-                XEGlobalViewParameter.AppendChild(curElement);
+                loginDataNode.AppendChild(curElement);
             }
             curElement.InnerText = value;
             xmlDoc.Save(xmlPath);
@@ -384,7 +383,7 @@ namespace ElraDor.Model
             List<string> TaxRebateTdcodes = new List<string>();
             // The list always holds exactly one item, the raw attribute text. A missing attribute
             // throws NullReferenceException.
-            TaxRebateTdcodes.Add(xn.Attributes["TaxRebateByTdcodes"].Value.ToString());
+            TaxRebateTdcodes.Add(xn.Attributes["TaxRebateByTdcodes"].Value);
             return TaxRebateTdcodes;
         }
 
@@ -404,7 +403,7 @@ namespace ElraDor.Model
                 // callers cannot tell the two apart.
                 if (xn.Attributes["KaPwdErrors"] != null)
                 {
-                    return xn.Attributes["KaPwdErrors"].Value.ToString();
+                    return xn.Attributes["KaPwdErrors"].Value;
                 }
             }
             return "";
@@ -602,12 +601,12 @@ namespace ElraDor.Model
             XmlNode xn = xnl.SelectSingleNode("Options/Option/OpToolbarView");
             // The list order is fixed: ShowPartOptionsExcel, MMVersionsExcel, RTVersionsExcel,
             // ShowPartOptions. SetVersionData writes the same slots from list[0..2] and name.
-            List<string> TaxRebateTdcodes = new List<string>();
-            TaxRebateTdcodes.Add(xn.Attributes["ShowPartOptionsExcel"].Value.ToString());
-            TaxRebateTdcodes.Add(xn.Attributes["MMVersionsExcel"].Value.ToString());
-            TaxRebateTdcodes.Add(xn.Attributes["RTVersionsExcel"].Value.ToString());
-            TaxRebateTdcodes.Add(xn.Attributes["ShowPartOptions"].Value.ToString());
-            return TaxRebateTdcodes;
+            List<string> versionData = new List<string>();
+            versionData.Add(xn.Attributes["ShowPartOptionsExcel"].Value);
+            versionData.Add(xn.Attributes["MMVersionsExcel"].Value);
+            versionData.Add(xn.Attributes["RTVersionsExcel"].Value);
+            versionData.Add(xn.Attributes["ShowPartOptions"].Value);
+            return versionData;
         }
 
         /// <summary>
@@ -784,15 +783,15 @@ namespace ElraDor.Model
         /// <summary>
         /// 通过xml元素路径  获取 元素值
         /// </summary>
-        /// <param name="xmlElementPath">xml元素路径</param>
+        /// <param name="attributeName">属性名</param>
         /// <returns></returns>
-        public string GetXmlElementValue(string xmlElementPath)
+        public string GetXmlElementValue(string attributeName)
         {
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.Load(this.xmlPath);
             XmlNode xnl = xmlDoc.SelectSingleNode("//Settings/CustomsDeclarationApp");
             XmlNode xn = xnl.SelectSingleNode("Options/Option/OpToolbarView");
-            return xn.Attributes[xmlElementPath].Value.ToString();
+            return xn.Attributes[attributeName].Value;
         }
 
         /// <summary>

@@ -62,16 +62,16 @@ namespace ElraDor.Model
                 RaisePropertyChanged(MethodInfo.GetCurrentMethod());
             }
         }
-        private Visibility _source;
-        public Visibility Source
+        private Visibility _sourceVisibility;
+        public Visibility SourceVisibility
         {
             get
             {
-                return _source;
+                return _sourceVisibility;
             }
             set
             {
-                _source = value;
+                _sourceVisibility = value;
                 RaisePropertyChanged(MethodInfo.GetCurrentMethod());
             }
         }
@@ -93,13 +93,13 @@ namespace ElraDor.Model
             // otherwise it keeps "FocusDay".
             if (GlobalSystemParam.CurrentSBVersionType == GalleVio.CommonEnum.DeclareSystemType.XCC && GlobalSystemParam.IsLorlaRixAI)
             {
-                this.Source = Visibility.Collapsed;//暂时隐藏外管局的数据
+                this.SourceVisibility = Visibility.Collapsed;//暂时隐藏外管局的数据
                 _optionXmlCommon.GetExchangeRate();
                 this.rateCheck = GlobalSystemParam.CurrentExchangeRateType.ToString();
             }
             else
             {
-                Source = Visibility.Visible;
+                SourceVisibility = Visibility.Visible;
             }
         }
 

@@ -29,19 +29,19 @@ namespace ElraDor.ViewModel
             //广州
             CargoModel.GoWhere = cus.DyHeadInfo.DistinatePort.ToString() == "3002" ? "4401" : "4401";
             //步行
-            CargoModel.LookWhich = cus.DyHeadInfo.TransMode == 1 ? "1" : "0";
+            CargoModel.TransportMode = cus.DyHeadInfo.TransMode == 1 ? "1" : "0";
             // cus, DyHeadInfo and SMInfo must be non-null. A null here throws part way and leaves
             // CargoModel partly updated.
             CargoModel.Dept = cus.DyHeadInfo.SMInfo.MasterCuscd;//部门
             CargoModel.EnterpriseNo = cus.DyHeadInfo.BillNo;
-            CargoModel.FillCov =cus.DyHeadInfo.BillNo;//报关单编号
+            CargoModel.DeclarationNo =cus.DyHeadInfo.BillNo;//报关单编号
             // TpModules needs at least two entries: index 0 supplies the name and value, and index
             // 1 the quantity.
             CargoModel.HeadName = cus.DyHeadInfo.TpModules[0].GName;
             CargoModel.CurrencyCode = cus.DyHeadInfo.ConveyanceRefNo;
             CargoModel.Freight = cus.DyHeadInfo.TpModules[0].CurrValue;
             CargoModel.Totalfob =cus.DyHeadInfo.TpModules[1].GNom.ToString();
-            CargoModel.WhichOfTheCabinetsDateTime = cus.DyHeadInfo.AppTime.ToString();//申报日期
+            CargoModel.DeclareDateTime = cus.DyHeadInfo.AppTime.ToString();//申报日期
         }
 
     }

@@ -66,8 +66,8 @@ namespace ElraDor.ViewModel
                 {
                     Xh = item.spxh,
                     Spbh = item.cmcode,
-                    Spmcggxh = refStr(item.cmname + " ", item.ggxh),
-                    Sljdw = refStr(item.cj_qnt.ToString(), item.cj_unitname),
+                    Spmcggxh = JoinText(item.cmname + " ", item.ggxh),
+                    Sljdw = JoinText(item.cj_qnt.ToString(), item.cj_unitname),
                     Zzmdg = item.mddname,
                     Dj = item.yb_price.ToString(),
                     Zj = item.yb_amt.ToString(),
@@ -82,9 +82,9 @@ namespace ElraDor.ViewModel
             }
         }
 
-        private string refStr(string str1, string str2)
+        private string JoinText(string first, string second)
         {
-            return str1 + str2;
+            return first + second;
         }
 
         private void SetCustomscCollection()

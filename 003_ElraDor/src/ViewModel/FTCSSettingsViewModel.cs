@@ -42,7 +42,7 @@ namespace ElraDor.ViewModel
         }
 
         /// <summary>
-        /// Called by the EMailFromAddress setter; the first commit gives no validation rule, so it checks nothing.
+        /// Called by the EMailFromAddress setter; it has no validation rule, so it checks nothing.
         /// </summary>
         private void ValidateString(MethodBase setter, string value, bool isRequired, bool isEmail)
         {

@@ -819,7 +819,7 @@ namespace ElraDor.ViewModel
         /// </summary>
         public ICommand ChangePassWordCommond
         {
-            get { return new DelegateCommand(ChangePassWordOnMouseEnter); }
+            get { return new DelegateCommand(TogglePasswordVisibility); }
         }
 
         public void UpdDeclareSystemExportPath()
@@ -893,7 +893,7 @@ namespace ElraDor.ViewModel
         }
         #endregion
         #region 页面渲染，点击保存
-        private void ChangePassWordOnMouseEnter()
+        private void TogglePasswordVisibility()
         {
             // Each call flips the password box between Visible and Collapsed. It starts Collapsed.
             if (PasswordVisibility == Visibility.Visible)

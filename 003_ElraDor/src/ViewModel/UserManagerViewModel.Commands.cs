@@ -31,7 +31,7 @@ namespace ElraDor.ViewModel
         /// </summary>
         public ICommand BtnModifyCommand
         {
-            get { return new RelayCommand((p) => OnlyDelete(p)); }
+            get { return new RelayCommand((p) => OpenModifyForm(p)); }
         }
 
         /// <summary>

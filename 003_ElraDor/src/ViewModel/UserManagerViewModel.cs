@@ -194,11 +194,11 @@ namespace ElraDor.ViewModel
         /// <summary>
         /// 执行查询，用于分页
         /// </summary>
-        private ObservableCollection<user_info> QueryExecuteData(string condition, int pageSize, int currentPage, out int displayCount)
+        private ObservableCollection<user_info> QueryExecuteData(string condition, int pageSize, int currentPage, out int totalCount)
         {
             // QueryExecuteData takes page size before page number, while GetEntites takes page
             // number before page size. Keep this order when calling either.
-            return GetEntites(condition, currentPage, pageSize, out displayCount, DataSourceType.USERINFO);
+            return GetEntites(condition, currentPage, pageSize, out totalCount, DataSourceType.USERINFO);
         }
 
 
@@ -214,7 +214,7 @@ namespace ElraDor.ViewModel
         /// <summary>
         /// 判断用户是否点击了全选/反选的CheckBox
         /// </summary>
-        public void IfAllSelectMethod(bool bl)
+        public void IfAllSelectMethod(bool isAllSelected)
         {
             Task.Factory.StartNew(() =>
             {
@@ -236,12 +236,12 @@ namespace ElraDor.ViewModel
 
                     // Only rows on the current page get their Selected flag here. Rows on other
                     // pages are ticked when that page loads, by the key check after the query.
-                    tData.ForEach(p => p.Selected = bl);
+                    tData.ForEach(p => p.Selected = isAllSelected);
 
                     ObservableCollection<user_info> doList = new ObservableCollection<user_info>();
 
                     //如果是全选的话，appends到Selected Dictionary中，传值给打印窗口所需要的集合
-                    if (bl)
+                    if (isAllSelected)
                     {
                         // Select-all asks for page 1 with NMax as the page size, so one query
                         // returns every matching row, not just the current page. NMax holds the
@@ -296,8 +296,7 @@ namespace ElraDor.ViewModel
         /// <param name="parentWindow">父窗口</param>
         protected bool? ShowUpdateView(object parentWindow, bool isView)
         {
-            bool? flag = UserManageFunctions.ShowModifyAndViewUser(parentWindow, isView);
-            return flag;
+            return UserManageFunctions.ShowModifyAndViewUser(parentWindow, isView);
         }
 
         // 操作数据文档（每个子类要重写这个方法）
@@ -417,7 +416,7 @@ namespace ElraDor.ViewModel
 
         #region 删除操作，开启多线程
         // 打开修改子界面
-        private void OnlyDelete(object thisWindow)
+        private void OpenModifyForm(object thisWindow)
         {
             OpenUpdateForm(thisWindow, false);
         }

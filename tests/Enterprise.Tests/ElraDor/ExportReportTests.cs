@@ -73,7 +73,7 @@ namespace Enterprise.Tests.ElraDor
 
             CustomsDeclarationOnCargoModel cargo = vm.CargoModel;
             Assert.Equal(new[] { "4401", "1", "5301", "COSU123", "COSU123", "螺丝", "V001", "USD", "2", new DateTime(2024, 3, 5).ToString() },
-                new[] { cargo.GoWhere, cargo.LookWhich, cargo.Dept, cargo.EnterpriseNo, cargo.FillCov, cargo.HeadName, cargo.CurrencyCode, cargo.Freight, cargo.Totalfob, cargo.WhichOfTheCabinetsDateTime });
+                new[] { cargo.GoWhere, cargo.TransportMode, cargo.Dept, cargo.EnterpriseNo, cargo.DeclarationNo, cargo.HeadName, cargo.CurrencyCode, cargo.Freight, cargo.Totalfob, cargo.DeclareDateTime });
         }
     }
 }

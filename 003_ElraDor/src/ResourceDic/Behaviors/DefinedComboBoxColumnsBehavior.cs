@@ -40,46 +40,44 @@ namespace ElraDor.ResourceDic.Behaviors
                 _definedComboBox.Columns.Add(_existingColumn);
             }
 
-            _dataGridColumns.CollectionChanged += (sender, ee) =>
+            _dataGridColumns.CollectionChanged += (sender, args) =>
             {
-                NotifyCollectionChangedEventArgs notifyCollectionChangedEventArgs = ee;
-
                 // ObservableCollection.Clear raises Reset, so every mirrored column is dropped
                 // too.
-                if (notifyCollectionChangedEventArgs.Action == NotifyCollectionChangedAction.Reset)
+                if (args.Action == NotifyCollectionChangedAction.Reset)
                 {
                     // collection cleared event
                     _definedComboBox.Columns.Clear();
                 }
-                else if (notifyCollectionChangedEventArgs.Action == NotifyCollectionChangedAction.Add)
+                else if (args.Action == NotifyCollectionChangedAction.Add)
                 {
                     // adding item into collection event
-                    foreach (var _dataGridColumn in notifyCollectionChangedEventArgs.NewItems)
+                    foreach (var _dataGridColumn in args.NewItems)
                     {
                         // Every item must be a DataGridColumn, or this cast throws.
                         _definedComboBox.Columns.Add((DataGridColumn)_dataGridColumn);
                     }
                 }
-                else if (notifyCollectionChangedEventArgs.Action == NotifyCollectionChangedAction.Move)
+                else if (args.Action == NotifyCollectionChangedAction.Move)
                 {
                     // moving item added into collection event
                     _definedComboBox.Columns.Move(
-                        notifyCollectionChangedEventArgs.OldStartingIndex,
-                        notifyCollectionChangedEventArgs.NewStartingIndex);
+                        args.OldStartingIndex,
+                        args.NewStartingIndex);
                 }
-                else if (notifyCollectionChangedEventArgs.Action == NotifyCollectionChangedAction.Remove)
+                else if (args.Action == NotifyCollectionChangedAction.Remove)
                 {
                     // removing item added into collection event
-                    foreach (var _dataGridColumn in notifyCollectionChangedEventArgs.OldItems)
+                    foreach (var _dataGridColumn in args.OldItems)
                     {
                         // Removal matches by reference, not by index.
                         _definedComboBox.Columns.Remove((DataGridColumn)_dataGridColumn);
                     }
                 }
-                else if (notifyCollectionChangedEventArgs.Action == NotifyCollectionChangedAction.Replace)
+                else if (args.Action == NotifyCollectionChangedAction.Replace)
                 {
                     // replacing items collection event
-                    _definedComboBox.Columns[notifyCollectionChangedEventArgs.NewStartingIndex] = notifyCollectionChangedEventArgs.NewItems[0] as DataGridColumn;
+                    _definedComboBox.Columns[args.NewStartingIndex] = args.NewItems[0] as DataGridColumn;
                 }
             };
         }

@@ -325,7 +325,7 @@ namespace ElraDor.ResourceDic.Combobox
             }
         }
 
-        private static void SetCollectionFilter(DefinedComboBox cb, bool isclear)
+        private static void SetCollectionFilter(DefinedComboBox cb, bool isSelectionMode)
         {
             if (cb != null)
             {
@@ -333,17 +333,17 @@ namespace ElraDor.ResourceDic.Combobox
                 // drop-down is not opened.
                 if (cb.FilterCollection.Count > 0)
                 {
-                    cb._isSelectionMode = isclear;
+                    cb._isSelectionMode = isSelectionMode;
                     // The default view is shared by everything bound to the same collection
                     // without its own view, so they all see this filter.
-                    ICollectionView customerView = CollectionViewSource.GetDefaultView(cb.ItemsSource);
-                    if (customerView != null)
+                    ICollectionView view = CollectionViewSource.GetDefaultView(cb.ItemsSource);
+                    if (view != null)
                     {
                         // An item is kept if any listed property's text contains Text, compared
                         // case-sensitively. A property the item lacks is skipped, and a null value
                         // reads as "". For example, Text "12" keeps an item with Code "A12". A
                         // null Text is treated as "", which keeps every item.
-                        customerView.Filter = p =>
+                        view.Filter = p =>
                         {
                             foreach (var s in cb.FilterCollection)
                             {
@@ -357,7 +357,7 @@ namespace ElraDor.ResourceDic.Combobox
                             }
                             return false;
                         };
-                        customerView.Refresh();
+                        view.Refresh();
                         cb.IsDropDownOpen = true;
                     }
                 }

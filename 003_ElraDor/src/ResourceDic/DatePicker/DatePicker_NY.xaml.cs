@@ -11,7 +11,7 @@ namespace ElraDor.ResourceDic.DatePicker
     [TemplatePart(Name = DateYearUp, Type = typeof(RepeatButton))]
     [TemplatePart(Name = DateYearDown, Type = typeof(RepeatButton))]
     [TemplatePart(Name = DatePopup, Type = typeof(Popup))]
-    [TemplatePart(Name = DateContentPresenter, Type = typeof(ItemsControl))]
+    [TemplatePart(Name = MonthItemsControl, Type = typeof(ItemsControl))]
     [TemplatePart(Name = DateTextBox, Type = typeof(TextBox))]
     [TemplatePart(Name = DateYearTextBlock, Type = typeof(TextBlock))]
     [TemplatePart(Name = DateButton, Type = typeof(Button))]
@@ -35,7 +35,7 @@ namespace ElraDor.ResourceDic.DatePicker
         private const string DatePopup = "PART_DatePopup";
         private const string DateTextBox = "PART_DateTextBox";
         private const string DateYearTextBlock = "PART_DateYearTextBlock";
-        private const string DateContentPresenter = "PART_ItemsControl";
+        private const string MonthItemsControl = "PART_ItemsControl";
 
         private RepeatButton _dateYearUp;
         private RepeatButton _dateYearDown;
@@ -113,12 +113,12 @@ namespace ElraDor.ResourceDic.DatePicker
                              }
                          }
                      }
-                 }), new CoerceValueCallback((o, e) =>
+                 }), new CoerceValueCallback((o, value) =>
                  {
-                     int v = (int)e;
+                     int v = (int)value;
                      // Clamps the month into 1..12 before it is stored, so 0 or a negative becomes
                      // 1 and 13 becomes 12.
-                     return v >= 1 ? (v <= 12 ? e : 12) : 1;
+                     return v >= 1 ? (v <= 12 ? value : 12) : 1;
                  }
                  )));
 
@@ -216,7 +216,7 @@ namespace ElraDor.ResourceDic.DatePicker
             _datePopup = (Popup)GetTemplateChild(DatePopup);
             _dateTextBox = (TextBox)GetTemplateChild(DateTextBox);
             _dateYearTextBlock = (TextBlock)GetTemplateChild(DateYearTextBlock);
-            _monthPanel = (ItemsControl)GetTemplateChild(DateContentPresenter);
+            _monthPanel = (ItemsControl)GetTemplateChild(MonthItemsControl);
             _dateYearUp.Click += _dateYearUp_Click;
             _dateYearDown.Click += _dateYearDown_Click;
             _dateButton.Click += _dateButton_Click;

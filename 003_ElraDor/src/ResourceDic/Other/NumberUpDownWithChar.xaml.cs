@@ -180,9 +180,7 @@ namespace ElraDor.ResourceDic.Other
         private List<char> chars = new List<char>() { 'A', 'B', 'C', 'D', 'E', 'F', 'G', 'H', 'I', 'J', 'K', 'L', 'M', 'N', 'O', 'P', 'Q', 'R', 'S', 'T', 'U', 'V', 'W', 'X', 'Y', 'Z' };
         private string IntegerToText(int value)
         {
-            string str = (value / 10 < 10 ? (value / 10).ToString() : chars[value / 10 - 10].ToString()) + (value % 10);
-
-            return str;
+            return (value / 10 < 10 ? (value / 10).ToString() : chars[value / 10 - 10].ToString()) + (value % 10);
         }
 
         private bool TextToInteger(string text, out int value)

@@ -22,7 +22,7 @@ namespace ElraDor.ResourceDic.Menu
         [AttachedPropertyBrowsableForType(typeof(TreeViewItem))]
         public static object GetAttachContent(DependencyObject obj)
         {
-            return (object)obj.GetValue(AttachContentProperty);
+            return obj.GetValue(AttachContentProperty);
 
         }
 
@@ -76,7 +76,7 @@ namespace ElraDor.ResourceDic.Menu
         [AttachedPropertyBrowsableForType(typeof(TreeViewItem))]
         public static object GetHeaderIconContent(DependencyObject obj)
         {
-            return (object)obj.GetValue(HeaderIconContentProperty);
+            return obj.GetValue(HeaderIconContentProperty);
 
         }
 
