@@ -18,7 +18,7 @@ namespace Entities
         /// any of these properties overwrites the previously remembered value.
         /// </summary>
         public string biname { get { return _biname; } set {this._yuan_old = _biname; _biname = value;} }
-        public decimal BottomHighLimit { get { return _bot_hl; } set{this._yuan_old=_bot_hl;_bot_hl=value;} }
+        public decimal bot_hl { get { return _bot_hl; } set{this._yuan_old=_bot_hl;_bot_hl=value;} }
         public decimal top_hl { get { return _top_hl; } set{this._yuan_old=_top_hl;_top_hl=value;} }
         public decimal new_hl { get { return _new_hl; } set{this._yuan_old=_new_hl;_new_hl=value;} }
         public string flag { get { return _flag; } set{this._yuan_old=_flag;_flag=value;} }

@@ -246,7 +246,7 @@ namespace Entities.InvoiceEntities
         /// <summary>
         /// 法定第二数量
         /// </summary>
-        public decimal InvoicedQuantity
+        public decimal LegalQuantity
         {
             // This property is read-only as well. _fd_qnt is never assigned in this class, so it
             // reads 0 unless filled from outside.

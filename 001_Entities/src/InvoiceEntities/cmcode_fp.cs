@@ -28,7 +28,7 @@ namespace Entities.InvoiceEntities
         string _cmunit;//单位
        public string cmunit { get { return _cmunit; } set { this.CreateSetMethod<string>(ref _cmunit, value); } }//单位
         decimal _sl;//税率
-      public decimal Quantity { get { return _sl; } set { this.CreateSetMethod<decimal>(ref _sl, value); } }//税率
+      public decimal TaxRate { get { return _sl; } set { this.CreateSetMethod<decimal>(ref _sl, value); } }//税率
 
         /// <summary>
         /// Plain auto-property, so assignments skip CreateSetMethod, unlike its neighbours.

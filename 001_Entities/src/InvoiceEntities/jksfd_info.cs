@@ -54,24 +54,24 @@ namespace Entities.InvoiceEntities
         /// </summary>
         public DateTime PrintDate { get { return this._sddyrq; } set { this._sddyrq = value; NotifyPropertyChanged("PrintDate"); } }
         /// <summary>
-        /// The code here is read-only, while its display name ImportCardName and the related
-        /// DeclareCard fields can be set. Changing the name alone does not alter any code.
+        /// The code here is read-only, while its display name ImportPortName and the related
+        /// DeclarePort fields can be set. Changing the name alone does not alter any code.
         /// </summary>
         private string _bagq;
         /// <summary>
         /// 关区代码
         /// </summary>
-        public string FilingPeriod { get { return this._bagq; } }
+        public string FilingCustomsDistrict { get { return this._bagq; } }
         private string _jcka;
         /// <summary>
         /// 进出口岸代码
         /// </summary>
-        public string ImportCard { get { return this._jcka; } }
+        public string ImportExportPort { get { return this._jcka; } }
         private string _sbka;
         /// <summary>
         /// 申报地点代码
         /// </summary>
-        public string DeclareCard { get { return this._sbka; } set { this._sbka = value; NotifyPropertyChanged("DeclareCard"); } }
+        public string DeclarePort { get { return this._sbka; } set { this._sbka = value; NotifyPropertyChanged("DeclarePort"); } }
         private string _sbdw;
         /// <summary>
         /// 申报单位CODE
@@ -314,13 +314,13 @@ namespace Entities.InvoiceEntities
         /// 进口口岸名称
         /// </summary>
         private string _jckamc;
-        public string ImportCardName { get { return _jckamc; } set { _jckamc = value; NotifyPropertyChanged("ImportCardName"); } }
+        public string ImportPortName { get { return _jckamc; } set { _jckamc = value; NotifyPropertyChanged("ImportPortName"); } }
 
         /// <summary>
         /// 申报口岸名称
         /// </summary>
         private string _sbkamc;
-        public string DeclareCardName { get { return _sbkamc; } set { _sbkamc = value; NotifyPropertyChanged("DeclareCardName"); } }
+        public string DeclarePortName { get { return _sbkamc; } set { _sbkamc = value; NotifyPropertyChanged("DeclarePortName"); } }
 
         /// <summary>
         /// 申报单位名称

@@ -49,7 +49,7 @@ namespace Entities.RiskControlEntities
             set { _sb_no = value; }
         }
 
-        public string ChangeNoticeNumber
+        public string DeclarationNo
         {
             get { return _bgd_no; }
             set { _bgd_no = value; }
@@ -76,13 +76,13 @@ namespace Entities.RiskControlEntities
             get { return _bicode; }
         }
 
-        public decimal InsuranceAmount
+        public decimal OriginalAmount
         {
             get { return _yb_amt; }
             set { _yb_amt = value; }
         }
 
-        public decimal InsuranceRate
+        public decimal ExchangeRate
         {
             get { return _yb_hl; }
             set { _yb_hl = value; }
@@ -90,7 +90,7 @@ namespace Entities.RiskControlEntities
 
         /// <summary>
         /// RmbAmount only returns its stored field. This class never derives it from
-        /// InsuranceAmount and InsuranceRate, so setting either of those leaves it unchanged.
+        /// OriginalAmount and ExchangeRate, so setting either of those leaves it unchanged.
         /// </summary>
         public decimal RmbAmount
         {
@@ -111,7 +111,7 @@ namespace Entities.RiskControlEntities
 
         /// <summary>
         /// ReviewedInsuranceAmount is read-only but UnreviewedInsuranceAmount is settable. Nothing
-        /// here keeps the two summing to InsuranceAmount.
+        /// here keeps the two summing to OriginalAmount.
         /// </summary>
         public decimal ReviewedInsuranceAmount
         {

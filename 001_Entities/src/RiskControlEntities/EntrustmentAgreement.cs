@@ -95,7 +95,7 @@ namespace Entities.RiskControlEntities
             /// <summary>
             /// Settable, unlike the taxpayer and applicant-name values that follow.
             /// </summary>
-            public string ReviewAgreementNo{
+            public string CreditCode{
             get
             {
                 return _shxy_no;

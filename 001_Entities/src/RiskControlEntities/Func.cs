@@ -13,7 +13,7 @@ namespace Entities.RiskControlEntities
         /// <param name="sp_flag">当前审批标志</param>
         /// <param name="flag">要设置的状态</param>
         /// <param name="msg">不允许时的提示</param>
-        public static bool Pri(string sp_flag, string flag, out string msg)
+        public static bool CanChangeStatus(string sp_flag, string flag, out string msg)
         {
             msg = "";
             if (sp_flag == "1" || string.IsNullOrEmpty(flag) || flag == "0")
@@ -27,7 +27,7 @@ namespace Entities.RiskControlEntities
         /// <summary>
         /// 从代码列表（DataTable）中取第一条有代码的记录的名称，没有时返回 defaultValue
         /// </summary>
-        public static string IsListModel(object list, string nameField, string codeField, string defaultValue)
+        public static string FirstCodedName(object list, string nameField, string codeField, string defaultValue)
         {
             DataTable dt = list as DataTable;
             if (dt != null)

@@ -36,7 +36,7 @@ namespace Entities.RiskControlEntities
 		/// <summary>
 		/// 出口金额
 		/// </summary>
-		public decimal DepositAmount{get{return _ck_amt;}set{this.Set_PropertyState();_ck_amt=value;}}
+		public decimal ExportAmount{get{return _ck_amt;}set{this.Set_PropertyState();_ck_amt=value;}}
 		/// <summary>
 		/// 币种
 		/// </summary>

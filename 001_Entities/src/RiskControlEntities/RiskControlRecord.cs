@@ -399,11 +399,10 @@ namespace Entities.RiskControlEntities
              
             set {
                 // The incoming status is checked against the current sp_flag, in that argument
-                // order. If Func.Pri rejects the pair, its message is thrown as a plain Exception.
-                string Sp_Flag = value;
+                // order. If Func.CanChangeStatus rejects the pair, its message is thrown as a plain Exception.
                 string msg = "";
                 // The check runs before _flag is assigned, so a rejected status is not stored.
-                if (!Func.Pri(this.sp_flag, Sp_Flag,out msg))
+                if (!Func.CanChangeStatus(this.sp_flag, value,out msg))
                     throw new Exception(msg);
                 _flag = value;
                
@@ -711,7 +710,7 @@ namespace Entities.RiskControlEntities
                 // or to any code counts and is logged. That includes the first load of a value.
                 if (value != this.gbhy_dm)
                     stateInfo += "<br>基本注册信息:由[" + this.gbhy_mc + "]变更为[" +
-                        Func.IsListModel(StringHelper.getDropDownListValue(value, conn), "hy_ml_name", "hy_ml_code", string.Empty) + "]";
+                        Func.FirstCodedName(StringHelper.getDropDownListValue(value, conn), "hy_ml_name", "hy_ml_code", string.Empty) + "]";
 
 
                 // Entries begin with "<br>" and are appended, never replaced, so each change adds
