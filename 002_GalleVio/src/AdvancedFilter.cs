@@ -185,9 +185,7 @@ namespace GalleVio
                 bildStr.Insert(0, " "); 
             }
 
-            string strWheres = bildStr.ToString();
-
-            return strWheres;
+            return bildStr.ToString();
         }
         /// <summary>
         /// 对比特殊标识，进行拼接SQL字符串
@@ -221,11 +219,11 @@ namespace GalleVio
                             // Doubling single quotes keeps the value inside the SQL literal. Only
                             // the text between the first and second symbol is used, so "a≈b≈c"
                             // searches for "b".
-                            bildStr.Append(" LIKE '%" + strs[1].ToString().Trim().Replace("'", "''") + "%'" + orAnd);
+                            bildStr.Append(" LIKE '%" + strs[1].Trim().Replace("'", "''") + "%'" + orAnd);
                         }
                         else
-                        { bildStr.Append(ColumnsName.ToString()); 
-                            bildStr.Append(" LIKE '%" + strs[1].ToString().Trim().Replace("'", "''") + "%'" + orAnd); }
+                        { bildStr.Append(ColumnsName); 
+                            bildStr.Append(" LIKE '%" + strs[1].Trim().Replace("'", "''") + "%'" + orAnd); }
                     }
                 }
                 return;
@@ -264,12 +262,12 @@ namespace GalleVio
                         if (fieldAndTable != null && fieldAndTable.ContainsKey(ColumnsName))
                         {
                             bildStr.Append(fieldAndTable[ColumnsName] + "." + ColumnsName);
-                            bildStr.Append(" NOT LIKE '%" + strs[1].ToString().Trim().Replace("'", "''") + "%'" + orAnd);
+                            bildStr.Append(" NOT LIKE '%" + strs[1].Trim().Replace("'", "''") + "%'" + orAnd);
                         }
                         else
                         {
-                            bildStr.Append(ColumnsName.ToString());
-                            bildStr.Append(" NOT LIKE '%" + strs[1].ToString().Trim().Replace("'", "''") + "%'" + orAnd);
+                            bildStr.Append(ColumnsName);
+                            bildStr.Append(" NOT LIKE '%" + strs[1].Trim().Replace("'", "''") + "%'" + orAnd);
                         }
                     }
                 }

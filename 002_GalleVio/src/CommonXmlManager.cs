@@ -31,7 +31,7 @@ namespace GalleVio
             {
                 // ApplicationBase ends with a separator, so the relative path is appended
                 // directly.
-                string imagePath = System.AppDomain.CurrentDomain.SetupInformation.ApplicationBase.ToString() + "Config\\SkinStyle.xml";
+                string imagePath = System.AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "Config\\SkinStyle.xml";
 
                 if (File.Exists(imagePath))
                 {
@@ -45,7 +45,7 @@ namespace GalleVio
                     // overrides an earlier result.
                     foreach (XmlNode item in skinTypes)
                     {
-                        string skinName = item.Attributes["skinType"].Value.ToString();
+                        string skinName = item.Attributes["skinType"].Value;
 
                         if (skinName.Equals(skinStyle))
                         {
@@ -58,13 +58,13 @@ namespace GalleVio
                             switch (imageStyle.ToString())
                             {
                                 case "image":
-                                    result = nodeList[0].InnerText;
+                                    result = nodeList[(int)imagestyle.image].InnerText;
                                     break;
                                 case "leaveImage":
-                                    result = nodeList[1].InnerText;
+                                    result = nodeList[(int)imagestyle.leaveImage].InnerText;
                                     break;
                                 case "moveImage":
-                                    result = nodeList[2].InnerText;
+                                    result = nodeList[(int)imagestyle.moveImage].InnerText;
                                     break;
                                 default:
                                     result = "";
@@ -141,7 +141,7 @@ namespace GalleVio
                 #region Excel处理
                 // The value is returned unparsed. Any failure (a missing file, "set" node or
                 // attribute) gives the default "10".
-                string path = System.AppDomain.CurrentDomain.SetupInformation.ApplicationBase.ToString() + "Config\\LocalConfig.xml";
+                string path = System.AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "Config\\LocalConfig.xml";
                 XmlDocument doc = new XmlDocument();
                 doc.Load(path);
                 XmlNode config = doc.DocumentElement.SelectSingleNode("set");
@@ -165,7 +165,7 @@ namespace GalleVio
                 #region Excel处理
                 // This reads a different LocalConfig.xml, under ExcelReports. Any failure returns
                 // null, so callers must handle null.
-                string path = System.AppDomain.CurrentDomain.SetupInformation.ApplicationBase.ToString() + "\\ExcelReports\\LocalConfig.xml";
+                string path = System.AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "\\ExcelReports\\LocalConfig.xml";
                 XmlDocument doc = new XmlDocument();
                 doc.Load(path);
                 XmlNode config = doc.DocumentElement.SelectSingleNode("set");
@@ -214,7 +214,7 @@ namespace GalleVio
         {
             try
             {
-                string path = System.AppDomain.CurrentDomain.SetupInformation.ApplicationBase.ToString() + "Config\\sqlconfig\\sqlconfig.xml";
+                string path = System.AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "Config\\sqlconfig\\sqlconfig.xml";
                 XmlDocument doc = new XmlDocument();
                 doc.Load(path);
                 XmlNode conn = doc.DocumentElement.SelectSingleNode("connectionString");

@@ -63,7 +63,7 @@ namespace GalleVio
             if (entryName != "")
                 entryName = entryName.Replace(@"//", @"/") + "/";
 
-            int cItem;
+            int bytesRead;
             foreach (var file in filenames)
             {
                 ZipEntry entry = new ZipEntry(entryName + Path.GetFileName(file));
@@ -75,10 +75,10 @@ namespace GalleVio
                     // file.
                     do
                     {
-                        cItem = fs.Read(buffer, 0, buffer.Length);
-                        s.Write(buffer, 0, cItem);
+                        bytesRead = fs.Read(buffer, 0, buffer.Length);
+                        s.Write(buffer, 0, bytesRead);
                     }
-                    while (cItem > 0);
+                    while (bytesRead > 0);
                 }
             }
 
@@ -106,7 +106,7 @@ namespace GalleVio
             // Ends the target with a separator so that entry names can be appended directly.
             extractPath = extractPath.TrimEnd(@"/".ToCharArray()) + "//";
             Directory.CreateDirectory(extractPath);
-            int interval;
+            int bytesRead;
             byte[] buffer = new byte[bufferSize];
             using (var s = new ZipInputStream(File.OpenRead(zipFilePath)))
             {
@@ -133,10 +133,10 @@ namespace GalleVio
                             // the archive.
                             while (true)
                             {
-                                interval = s.Read(buffer, 0, buffer.Length);
-                                if (interval > 0)
+                                bytesRead = s.Read(buffer, 0, buffer.Length);
+                                if (bytesRead > 0)
                                 {
-                                    fs.Write(buffer, 0, interval);
+                                    fs.Write(buffer, 0, bytesRead);
                                 }
                                 else
                                 {
@@ -251,10 +251,10 @@ namespace GalleVio
         /// </summary>
         /// <param name="strDirectory">要压缩的文件夹路径</param>
         /// <param name="zipedFile">压缩后文件路径</param>
-        public void ZipFileDirQuickly(string strDirectory, string zipedFile, bool type)
+        public void ZipFileDirQuickly(string strDirectory, string zipedFile, bool useSharpZipLib)
         {
             // true takes the SharpZipLib path. false calls the native zipShenBao.
-            if (type)  //使用ZipClassLibrary.dll压缩
+            if (useSharpZipLib)  //使用SharpZipLib压缩
             {
                 ZipFileDirectory(strDirectory, zipedFile);
             }
@@ -310,17 +310,17 @@ namespace GalleVio
 
                 //跳过目录名称，设置输出文件夹
                 string path = fileDir;
-                string aFileName = "";
+                string topFolder = "";
                 while ((theEntry = zipinputstream.GetNextEntry()) != null)
                 {
                     // A lone "/" entry is skipped because it names the root itself.
                     if (("/").Equals(theEntry.Name)) continue;
                     if (!IsRelativeEntryName(theEntry.Name)) continue;
                     //获取文件名
-                    aFileName = Path.GetDirectoryName(theEntry.Name);
+                    topFolder = Path.GetDirectoryName(theEntry.Name);
                     // This keeps only the first folder segment. For example, "a\b" gives "a".
-                    if (aFileName.IndexOf("\\") >= 0)
-                        aFileName = aFileName.Substring(0, aFileName.IndexOf("\\"));
+                    if (topFolder.IndexOf("\\") >= 0)
+                        topFolder = topFolder.Substring(0, topFolder.IndexOf("\\"));
 
                     //获取文件路径
                     string pathName = Path.GetDirectoryName(theEntry.Name);
@@ -353,8 +353,8 @@ namespace GalleVio
                     }
 
                     // For a one-level folder the file goes directly under it. For example,
-                    // "a/x.txt" gives pathName and aFileName both "a", so path becomes fileDir\a.
-                    if (pathName == aFileName) path = fileDir + "\\" + aFileName;
+                    // "a/x.txt" gives pathName and topFolder both "a", so path becomes fileDir\a.
+                    if (pathName == topFolder) path = fileDir + "\\" + topFolder;
 
                     if (fileName != String.Empty)     //生成解压目录
                     {
@@ -414,15 +414,15 @@ namespace GalleVio
 
                 //跳过目录名称，设置输出文件夹
                 string path = fileDir;
-                string aFileName = "";
+                string topFolder = "";
                 while ((theEntry = zipinputstream.GetNextEntry()) != null)
                 {
                     if ("/".Equals(theEntry.Name)) continue;
                     if (!IsRelativeEntryName(theEntry.Name)) continue;
                     //获取文件名
-                    aFileName = Path.GetDirectoryName(theEntry.Name);
-                    if (aFileName.IndexOf("\\") >= 0)
-                        aFileName = aFileName.Substring(0, aFileName.IndexOf("\\"));
+                    topFolder = Path.GetDirectoryName(theEntry.Name);
+                    if (topFolder.IndexOf("\\") >= 0)
+                        topFolder = topFolder.Substring(0, topFolder.IndexOf("\\"));
 
                     //获取文件路径
                     string pathName = Path.GetDirectoryName(theEntry.Name);
@@ -453,7 +453,7 @@ namespace GalleVio
 
                     // The same single-level rule applies here: "a/x.txt" is written to
                     // fileDir\a\x.txt.
-                    if (pathName == aFileName) path = fileDir + @"\" + aFileName;
+                    if (pathName == topFolder) path = fileDir + @"\" + topFolder;
 
                     if (fileName != String.Empty)     //生成解压目录
                     {

@@ -51,8 +51,7 @@ namespace GalleVio
 
         public string[] IniGetAllItems(string iniFile, string section)
         {
-            string[] allitem = new string[0];
-            return allitem;
+            return new string[0];
         }
 
     }

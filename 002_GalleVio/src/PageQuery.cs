@@ -182,7 +182,6 @@ namespace GalleVio
             }
             else if (dsName == "yfsj_sb")
             {
-                string sql = "";
                 StringBuilder sb1 = new StringBuilder();
                 sb1.Append(" SELECT ");
                 sb1.Append(" a.yfsjsb_ID, a.sb_ym, a.sb_no, a.ss_year, a.lj_date, a.cmcode, a.cmname, a.ht_no, a.no, a.jwdw_name, a.gbcode_ID, a.gbcode, ");
@@ -197,8 +196,7 @@ namespace GalleVio
                 sb1.Append(" WHERE ");
                 sb1.Append(" sb_ym = '" + sb_ym + "' AND sb_flag = 'R' ");
                 sb1.Append(" ORDER BY a.sb_ym desc,a.sb_no ");
-                sql = sb1.ToString();
-                return sql;
+                return sb1.ToString();
             }
             else
             {
@@ -209,8 +207,7 @@ namespace GalleVio
             {
                 strSql = CreateSql(dsName);
             }
-            string sql1 = (strSql.IndexOf(" ORDER BY") == -1 ? strSql + arg : strSql.Insert(strSql.IndexOf(" ORDER BY"), arg)) + GetSqlOrder(strSql); //没有where还要补排序 1030
-            return sql1;
+            return (strSql.IndexOf(" ORDER BY") == -1 ? strSql + arg : strSql.Insert(strSql.IndexOf(" ORDER BY"), arg)) + GetSqlOrder(strSql); //没有where还要补排序 1030
         }
 
         /// <summary>
@@ -240,8 +237,7 @@ namespace GalleVio
             }
             //判断排序用order
             str1 = GetSqlOrderWM(sql, frmName); //没有where还要补排序 1030  
-            string strSql = GetSqlWhereWM(whereSql, sql) + str1;
-            return strSql;
+            return GetSqlWhereWM(whereSql, sql) + str1;
         }
         /// <summary>
         /// 管理监控系统-根据ds得到Order排序部分SQl
@@ -272,8 +268,7 @@ namespace GalleVio
                 sqlOrder += ((strSql + sqlOrder).IndexOf("ORDER BY") == -1) ? " ORDER BY " : " ,";
                 sqlOrder += "a.fp_no,a.fp_dm";
             }
-            string order = sqlOrder;
-            return order;
+            return sqlOrder;
         }
         /// <summary>
         /// 管理监控系统-根据窗体名得到Where部分SQL(保留功能)
@@ -314,8 +309,7 @@ namespace GalleVio
                 sb.Append(" LEFT JOIN t_jhfscode_info d ON a.jhfscode=d.jhfscode   ");
                 sb.Append(arg);
                 sb.Append(" ORDER BY a.sb_ym,a.sb_no ");
-                string sql = sb.ToString();
-                return sql;
+                return sb.ToString();
             }
             else if (dsName == "bnsh_info")
             {
@@ -331,8 +325,7 @@ namespace GalleVio
                 sb.Append(" LEFT JOIN t_bicode_info c ON  a.sh_bicode=c.bicode  ");
                 sb.Append(arg);
                 sb.Append(" ORDER BY a.sb_ym,a.sb_no ");
-                string sql = sb.ToString();
-                return sql;
+                return sb.ToString();
             }
             else if (dsName == "hdqk_info")
             {
@@ -345,8 +338,7 @@ namespace GalleVio
                 sb.Append(" FROM t_hdqk_info a ");
                 sb.Append(arg);
                 sb.Append("  ORDER BY a.sb_ym desc,a.sb_no ");
-                string sql = sb.ToString();
-                return sql;
+                return sb.ToString();
             }
             else
             {

@@ -186,11 +186,11 @@ namespace SeldaLix
         /// </summary>
         /// <param name="strDirectory">被压缩的文件夹</param>
         /// <param name="strZip">压缩之后文件存放地址</param>
-        /// <param name="type">设置打压方式</param>
-        public void ZipFile(string strDirectory, string strZip, bool type = false)
+        /// <param name="useSharpZipLib">设置打压方式</param>
+        public void ZipFile(string strDirectory, string strZip, bool useSharpZipLib = false)
         {
             GalleVio.FolderZip folderZip = new GalleVio.FolderZip();
-            folderZip.ZipFileDirQuickly(strDirectory, strZip, type);
+            folderZip.ZipFileDirQuickly(strDirectory, strZip, useSharpZipLib);
         }
         #endregion
 
