@@ -9,11 +9,8 @@ namespace Entities.RiskControlEntities
     public class RiskControlRecord4 : ParentClass
     {
         private string _recordId;
-        /// <summary>
-        /// RecordId has no setter, so the key can't be changed through the property.
-        /// </summary>
         [Property("Key")]
-        public string RecordId { get { return _recordId; } }
+        public string RecordId { get { return _recordId; } set { _recordId = value; } }
 
         private string _inv_no;
         public string inv_no { get { return _inv_no; } set { _inv_no = value; } }
@@ -103,9 +100,9 @@ namespace Entities.RiskControlEntities
         //附件设置
         private string _fj_name;
         /// <summary>
-        /// Setting fj_name doesn't touch have_fj, which starts as false, so the two can disagree.
+        /// Setting fj_name also sets have_fj: a record with an attachment name has an attachment.
         /// </summary>
-        public string fj_name { get { return _fj_name; } set { _fj_name = value; } }
+        public string fj_name { get { return _fj_name; } set { _fj_name = value; _have_fj = !string.IsNullOrEmpty(value); } }
         private bool _have_fj;
         public bool have_fj { get { return _have_fj; } }
     }

@@ -13,9 +13,8 @@ namespace Entities.RiskControlEntities
 		[Property("Key")]
 		public string ContractId
 		{		
-		    // Key of the record. It has no setter, so the identifier cannot be changed through
-		    // this property.
 		    get{ return this._gxht_id;}
+		    set{ this._gxht_id=value;}
 		}	
         private string _gxht_id;
 

@@ -15,10 +15,9 @@ namespace Entities.RiskControlEntities
             get { return _cjfs_dm; }
             set
             {
-                // This is raised before the field is assigned, so a handler that reads TradeCode
-                // still sees the old value. It also fires when the value is unchanged.
-                this.NotifyPropertyChanged("TradeCode");
+                // It also fires when the value is unchanged.
                 this._cjfs_dm = value;
+                this.NotifyPropertyChanged("TradeCode");
             }
         }
         private string _cjfs_mc;

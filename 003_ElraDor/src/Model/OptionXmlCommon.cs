@@ -755,7 +755,7 @@ namespace ElraDor.Model
                 return;
             }
             // If the attribute is missing and no EmailSetting element exists, valueContent is
-            // dropped without error.
+            // dropped without error; otherwise it is written under the existing EmailSetting.
             XmlNode curXeNode = xnl.SelectSingleNode("EmailSetting");
             if (curXeNode != null)
             {
@@ -764,19 +764,17 @@ namespace ElraDor.Model
         }
 
         /// <summary>
-        /// A new parent element is always created, so each call adds another sibling under
-        /// CustomsDeclarationApp even when one with that name exists.
+        /// Writes the child under the parent element of that name in CustomsDeclarationApp; either
+        /// is created only where it does not exist yet.
         /// </summary>
         public void CreateChildNode(string parentNode, string childNode, string childNodeValue)
         {
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.Load(this.xmlPath);
             XmlNode xnl = xmlDoc.SelectSingleNode("//Settings/CustomsDeclarationApp");
-            XmlElement newElement = xmlDoc.CreateElement(parentNode);
-            xnl.AppendChild(newElement);
-            XmlElement newChildElement = xmlDoc.CreateElement(childNode);
+            XmlNode newElement = xnl.SelectSingleNode(parentNode) ?? xnl.AppendChild(xmlDoc.CreateElement(parentNode));
+            XmlNode newChildElement = newElement.SelectSingleNode(childNode) ?? newElement.AppendChild(xmlDoc.CreateElement(childNode));
             newChildElement.InnerText = childNodeValue;
-            newElement.AppendChild(newChildElement);
             xmlDoc.Save(xmlPath);
         }
 

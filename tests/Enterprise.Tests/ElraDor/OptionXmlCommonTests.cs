@@ -77,6 +77,7 @@ namespace Enterprise.Tests.ElraDor
             });
             Assert.True(_common.SetVersionData(new List<string> { "x", "y", "z" }, "w"));
             Assert.True(_common.SetXmlCmVersion("2.1", "abc"));
+            _common.UpdateNode("OpToolbarView", "NoSuchKey", "v0");
             _common.UpdateNode("OpToolbarView", "NoSuchKey", "v");
             _common.CreateChildNode("Extra", "Child", "c");
 
@@ -91,6 +92,7 @@ namespace Enterprise.Tests.ElraDor
             Assert.Equal("w", toolbar.Attributes["ShowPartOptions"].Value);
             Assert.Equal("2.1,abc", toolbar.Attributes["LastUpdateVersion"].Value);
             Assert.Equal("v", app.SelectSingleNode("EmailSetting/NoSuchKey").InnerText);
+            Assert.Single(app.SelectNodes("EmailSetting/NoSuchKey"));
             Assert.Equal("c", app.SelectSingleNode("Extra/Child").InnerText);
 
             XmlDocument doc = Saved();

@@ -15,6 +15,20 @@ namespace Enterprise.Tests.Entities
             item["ckbgd_ID"] = "B7";
             Assert.Equal("B7", item.GetPrimaryKeyValue());
             Assert.Null(new dpcode_info().GetPrimaryKeyValue());
+            Assert.Equal("R1", new RiskControlRecord4 { RecordId = "R1" }.GetPrimaryKeyValue());
+            Assert.Equal("C1", new SalesContract { ContractId = "C1" }.GetPrimaryKeyValue());
+        }
+
+        [Fact]
+        public void Change_notice_and_attachment_flag_follow_the_new_value()
+        {
+            var method = new TradeMethod { TradeCode = "01" };
+            string seen = null;
+            method.PropertyChanged += (sender, e) => seen = method.TradeCode;
+            method.TradeCode = "02";
+
+            Assert.Equal("02", seen);
+            Assert.True(new RiskControlRecord4 { fj_name = "a.pdf" }.have_fj);
         }
 
         [Fact]
